@@ -1,0 +1,11 @@
+namespace Partner.GarreLia.Entity
+{
+    /// <summary>
+    /// One page id and name pair.
+    /// </summary>
+    public  class GetPublisherPageItems_Result
+    {
+        public int Id { get; set; }
+        public string PageName { get; set; }
+    }
+}

@@ -1,0 +1,60 @@
+namespace Partner.GarreLia.Entity
+{
+    using System;
+    
+    public partial class TrackingHistoryDaily
+    {
+        /// <summary>
+        /// Daily traffic row. ReportDate is the only non-nullable column, and ID is nullable.
+        /// </summary>
+        public System.DateTime ReportDate { get; set; }
+        public Nullable<int> ID { get; set; }
+        public string ProgramCode { get; set; }
+        public string RegionCode { get; set; }
+        public string NetworkCode { get; set; }
+        public Nullable<int> Impression { get; set; }
+        public Nullable<int> AdImpression { get; set; }
+        public Nullable<int> Click { get; set; }
+        public Nullable<int> OpClick { get; set; }
+        /// <summary>
+        /// TotalClick is a stored column; nothing here keeps it equal to Click plus OpClick.
+        /// </summary>
+        public Nullable<int> TotalClick { get; set; }
+        public Nullable<int> Sale { get; set; }
+        /// <summary>
+        /// Each sale count has its own commission column, such as SaleCommission beside Sale;
+        /// commissions are decimals in CommissionCurrency.
+        /// </summary>
+        public Nullable<decimal> SaleCommission { get; set; }
+        public Nullable<int> SubIdSale { get; set; }
+        public Nullable<decimal> SubIdSaleCommission { get; set; }
+        public Nullable<int> ViewSale { get; set; }
+        public Nullable<int> IsClickSale { get; set; }
+        public Nullable<int> OP { get; set; }
+        public Nullable<int> BK { get; set; }
+        public Nullable<int> TY { get; set; }
+        public Nullable<int> PR { get; set; }
+        /// <summary>
+        /// TargetTypeId is a short, while TargetTypeMaster uses an int key.
+        /// </summary>
+        public Nullable<short> TargetTypeId { get; set; }
+        public Nullable<int> SuClick { get; set; }
+        public Nullable<decimal> Commission { get; set; }
+        public Nullable<int> PublisherId { get; set; }
+        public Nullable<int> PlacementId { get; set; }
+        public Nullable<int> BidId { get; set; }
+        public string CommissionCurrency { get; set; }
+        public Nullable<bool> IsPublisher { get; set; }
+        public string IpCountry { get; set; }
+        public Nullable<int> ClientSaleCount { get; set; }
+        public Nullable<int> CookieSaleCount { get; set; }
+        public Nullable<decimal> ClientSaleCommission { get; set; }
+        public Nullable<decimal> CookieSaleCommission { get; set; }
+        /// <summary>
+        /// viewSaleCommission starts with a lowercase letter, unlike the other commission columns.
+        /// </summary>
+        public Nullable<decimal> viewSaleCommission { get; set; }
+        public Nullable<int> NatSale { get; set; }
+        public Nullable<int> MopClick { get; set; }
+    }
+}

@@ -1,0 +1,327 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Web.Mvc;
+using Partner.GarreLia.Models;
+using Partner.GarreLia.Repository;
+using System.Globalization;
+
+namespace Partner.GarreLia.Service
+{
+    public class DashboardService
+    {
+        /// <summary>
+        /// These top-ten methods rank by Impression and return a new list, leaving the caller's
+        /// list unsorted.
+        /// </summary>
+        public List<MetricModel> GetTopAffiliates(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            returnMatrics = returnMatrics.OrderByDescending(m => m.Impression).Take(10).ToList();
+            return returnMatrics;
+
+
+
+        }
+
+        public List<MetricModel> GetTopCreatives(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            returnMatrics = returnMatrics.OrderByDescending(m => m.Impression).Take(10).ToList();
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTopProducts(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+           
+
+            returnMatrics = returnMatrics.OrderByDescending(m => m.Impression).Take(10).ToList();
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTopCampaigns(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            returnMatrics = returnMatrics.OrderByDescending(m => m.Impression).Take(10).ToList();
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetCategoryCPMs(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            returnMatrics = returnMatrics.OrderByDescending(m => m.Impression).Take(10).ToList();
+            return returnMatrics;
+        }
+
+
+
+        public List<MetricModel> GetSalesvsCTR(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+
+            // The last row sets the window, so the input must be sorted by DateKey; an empty list
+            // makes lastMonth null and the filter throws.
+            var lastMonth = returnMatrics.LastOrDefault();
+
+            returnMatrics = returnMatrics
+            .Where(m => m.DateKey >= lastMonth.DateKey.AddMonths(-12))
+            .OrderBy(m => m.DateKey)
+            .ToList();
+
+            return returnMatrics;
+        }
+
+        /// <summary>
+        /// statWise is computed for the chosen metric but is never placed in the result, so this
+        /// always returns an empty list; an unknown selectType sorts by Impression.
+        /// </summary>
+        public List<dynamic> GetDashboardData(List<MetricModel> committedData, string selectType)
+        {
+            var returnData = new List<dynamic>();
+            var statWise = committedData;
+            switch (selectType)
+            {
+                case "Impression":
+                    statWise = committedData.OrderByDescending(m => m.Impression).Take(10).ToList();
+                    break;
+                case "Sale":
+                    statWise = committedData.OrderByDescending(m => m.Sale).Take(10).ToList();
+                    break;
+                case "Click":
+                    statWise = committedData.OrderByDescending(m => m.Click).Take(10).ToList();
+                    break;
+                case "CTR":
+                    statWise = committedData.OrderByDescending(m => m.CTR).Take(10).ToList();
+                    break;
+                case "CR":
+                    statWise = committedData.OrderByDescending(m => m.CR).Take(10).ToList();
+                    break;
+                case "FC":
+                    statWise = committedData.OrderByDescending(m => m.FC).Take(10).ToList();
+                    break;
+                case "PostView":
+                    statWise = committedData.OrderByDescending(m => m.PostView).Take(10).ToList();
+                    break;
+                case "PostClick":
+                    statWise = committedData.OrderByDescending(m => m.PostClick).Take(10).ToList();
+                    break;
+                case "Checkout":
+                    statWise = committedData.OrderByDescending(m => m.Checkout).Take(10).ToList();
+                    break;
+                case "Basket":
+                    statWise = committedData.OrderByDescending(m => m.Basket).Take(10).ToList();
+                    break;
+                case "Product":
+                    statWise = committedData.OrderByDescending(m => m.Product).Take(10).ToList();
+                    break;
+                case "ViewSale":
+                    statWise = committedData.OrderByDescending(m => m.ViewSale).Take(10).ToList();
+                    break;
+                case "ClickSale":
+                    statWise = committedData.OrderByDescending(m => m.ClickSale).Take(10).ToList();
+                    break;
+                case "SaleCommission":
+                    statWise = committedData.OrderByDescending(m => m.SaleCommission).Take(10).ToList();
+                    break;
+                default:
+                    statWise = committedData.OrderByDescending(m => m.Impression).Take(10).ToList();
+                    break;
+            }
+
+            returnData = new List<dynamic>();
+
+
+            return returnData;
+        }
+
+    }
+
+
+    public class ReportSchedulerService
+    {
+        public List<MetricModel> GetTopAffiliates(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+
+            // Max throws on an empty list, so callers must pass at least one row.
+            var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
+            // The day before the first of the newest row's month is the last day of the previous
+            // month; e.g. newest 2023-05-17 gives 2023-04-30.
+            var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
+            // One month back plus a day gives the first day of that previous month; e.g.
+            // 2023-04-30 gives 2023-03-31, then 2023-04-01.
+            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
+            // Take(10) runs before the date filter, so only the top ten rows by CTR over all dates
+            // are checked against the month, and the result can hold fewer than ten rows.
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTopCreatives(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+
+            var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
+            var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
+            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTopProducts(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            // This assumes the rows are in date order, because the last row sets the twelve-month
+            // window; an empty list makes lastMonth null and the filter throws.
+            var lastMonth = returnMatrics.LastOrDefault();
+            // Rows are grouped by image and category, sales are converted with each row's exchange
+            // rate, and categories are upper-cased after grouping, so names that differ only in
+            // case or spacing stay as separate rows with the same label.
+            returnMatrics = returnMatrics
+                .Where(m => m.DateKey >= lastMonth.DateKey.AddMonths(-12))
+                .GroupBy(g => new { g.ImageKey, g.SalesCatName })
+                .Select(g => new MetricModel
+                {
+                    SalesCatName = g.Key.SalesCatName.ToUpper().Trim() ,
+                    ImageKey = g.Key.ImageKey,
+                    Impression = g.Sum(m => m.Impression),
+                    Sale = g.Sum(m => m.Sale * m.Sale_Ex_Curr_Rate),
+                    Click = g.Sum(m => m.Click),
+                })
+                .OrderByDescending(m => m.Impression).ToList();
+
+            
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTopCampaigns(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+
+            var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
+            var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
+            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetCategoryCPMs(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            var lastMonth = returnMatrics.LastOrDefault();
+            // Sales are scaled by 100 and summed per category, and the six categories with the
+            // most sales are kept.
+            returnMatrics = returnMatrics
+                .Where(m => m.DateKey >= lastMonth.DateKey.AddMonths(-12))
+                .GroupBy(g => new { g.SalesCatName })
+                .Select(g => new MetricModel
+                {
+                    SalesCatName = g.Key.SalesCatName.ToUpper().Trim(),
+                    Impression = g.Sum(m => m.Impression),
+                    CPM = g.Sum(m => m.CPM) ,
+                    Sale = g.Sum(m => m.Sale*100),
+                })
+                .OrderByDescending(m => m.Sale).Take(6).ToList();
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetSalesvsCTR(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+
+            var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
+            var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
+
+            // The window covers the five years that end on the last day of the month before the
+            // newest row.
+            returnMatrics = returnMatrics
+               .Where(m => m.DateKey >= lastMonthStartDate.AddYears(-5) && m.DateKey <= lastMonthStartDate)
+               .OrderBy(m => m.DateKey)
+               .ToList();
+
+
+            return returnMatrics;
+        }
+
+        public List<MetricModel> GetTableData(List<MetricModel> committedData)
+        {
+            var returnMatrics = committedData;
+            var lastMonth = returnMatrics.LastOrDefault();
+            // This keeps one month back from the last row, and it also relies on the rows being in
+            // date order.
+            returnMatrics = returnMatrics
+              .Where(m => m.DateKey >= lastMonth.DateKey.AddMonths(-1))
+              .OrderByDescending(m => m.Impression)
+              .ToList();
+
+            return returnMatrics;
+        }
+        
+        public List<MetricModel> GetParticularGoogleAndReg(string selectType)
+        {
+            var returnData = new List<MetricModel>();
+            MetricModel metric;
+
+            // selectType must end in two 10-character dates, start first, e.g.
+            // "...2023-01-012023-01-31"; a shorter string makes Substring throw.
+            var sDate = selectType.Substring((selectType.Length - 20), 10);
+            var eDate = selectType.Substring((selectType.Length - 10), 10);
+            // The prefix picks the source: "Gmail" reads Google data, "Reg" reads GA data with a
+            // 10-character registration flag, and anything else reads GA data with the text "null"
+            // as the flag.
+            var isGmail = selectType.Substring(0, 5);
+            var isReg = selectType.Substring(0, 3);
+            
+
+            // Invariant culture keeps the date parse the same whatever the server locale is; an
+            // unparseable date throws FormatException.
+            var startDate = Convert.ToDateTime(sDate, CultureInfo.InvariantCulture);
+            var EndDate = Convert.ToDateTime(eDate, CultureInfo.InvariantCulture);
+
+            if (isGmail.Equals("Gmail"))
+            {
+                IntegrationRepository integrationRepository = new IntegrationRepository();
+                List<GoogleDataModel> data = integrationRepository.GetSubGoogleData(startDate, EndDate);
+
+                metric = new MetricModel();
+                metric = integrationRepository.SetGoogleMetrics(data, metric);
+
+                returnData.Add(metric);
+            }
+            else if (isReg.Equals("Reg"))
+            {
+                // This needs at least 10 characters before the dates, so a "Reg" string must be 30
+                // or more characters long.
+                var isRegistered = selectType.Substring(0, 10);
+
+                GAService gaService = new GAService();
+                List<GAModel> gaData = gaService.GetSubGaData(startDate, EndDate);
+
+                metric = gaService.SetGaMetrics(gaData, isRegistered);
+
+                returnData.Add(metric);
+            }
+            else
+            {
+                GAService gaService = new GAService();
+                List<GAModel> gaData = gaService.GetSubGaData(startDate, EndDate);
+
+                metric = gaService.SetGaMetrics(gaData, "null");
+
+                returnData.Add(metric);
+            }
+            return returnData;
+        }
+
+        
+    }
+}
