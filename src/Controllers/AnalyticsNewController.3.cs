@@ -1,7 +1,6 @@
 using Dapper;
 using Newtonsoft.Json;
 using Partner.GarreLia.Models;
-using Partner.GarreLia.Common;
 using Partner.GarreLia.Service;
 using System;
 using System.Collections.Generic;

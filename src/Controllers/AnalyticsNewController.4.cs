@@ -11,7 +11,7 @@ using System.Web.Mvc;
 namespace Partner.GarreLia.Controllers
 {
     [Authorize]
-    public class AnalyticsNewController : Controller
+    public partial class AnalyticsNewController : Controller
     {
         UserService user = new UserService();
         /// <summary>

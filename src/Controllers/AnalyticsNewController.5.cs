@@ -12,12 +12,10 @@ using System.Web;
 using System.Web.Mvc;
 using Newtonsoft.Json;
 using Partner.GarreLia.Models;
-using Partner.Data;
 using OfficeOpenXml;
 using OfficeOpenXml.Style;
 using System.Linq;
 using System.Data.Entity.Core.Objects;
-using Partner.GarreLia.BLL;
 using System.Globalization;
 using NPOI.XSSF.UserModel;
 using NPOI.SS.UserModel;
@@ -33,7 +31,6 @@ using System.Security.Claims;
 using RestSharp;
 using SendMail;
 using System.Net.NetworkInformation;
-using System.Linq.Dynamic;
 using System.Data.Entity.Infrastructure;
 
 #endregion

@@ -80,7 +80,7 @@ namespace Partner.GarreLia.Controllers
                     reportModel.Data = LoadViewSalesReportFromAPI(sd, ed, userId, qs.ToString());
                     break;
             }
-            StringBuilder tableDownload = CreateTableDownload(reportModel.colModel, reportModel.Data, reportModel.Report, 1, group);
+            var tableDownload = CreateTableDownload(reportModel.colModel, reportModel.Data, reportModel.Report, 1, group);
             string html = tableDownload.ToString();
 
             return new MvcHtmlString(html);

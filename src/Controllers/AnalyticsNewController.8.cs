@@ -1,5 +1,3 @@
-using Entity;
-using Partner.GarreLia.Admin;
 using Partner.GarreLia.Entity;
 using Partner.GarreLia.Filters;
 using Partner.GarreLia.Models;

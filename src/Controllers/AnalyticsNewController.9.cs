@@ -20,8 +20,6 @@ namespace Partner.GarreLia.Controllers
     public partial class AnalyticsNewController : Controller
     {
 
-        UserService user = new UserService();
-        public string webApiUrl = System.Configuration.ConfigurationManager.AppSettings["CSMWebApi"];
         /// <summary>
         /// Create Row Entry
         /// </summary>

@@ -8,10 +8,8 @@ using System.Linq;
 using System.Web;
 using System.Web.Mvc;
 //STEP 1: ADD A USING DIRECTIVE for the Excel library
-using Excel = Microsoft.Office.Interop.Excel;
 using System.Globalization;
 using System.Text;
-using Partner.GarreLia.Common;
 using System.Data;
 using System.Net.Http.Headers;
 using System.Net.Http;
@@ -267,7 +265,7 @@ namespace Partner.GarreLia.Controllers
             // Only the first space-separated word of rId is the report code, e.g. "Sales Report"
             // becomes "Sales". The switch then compares it in lower case.
             var rCd = rId == "" ? "Default" : rId.Split(new Char[] {' ' })[0];
-            List<ColumnModel> tCol = GetColumnModels(tUserId, idc, rCd, grp1);
+            List<ColModel> tCol = GetColumnModels(tUserId, idc, rCd, grp1);
             rt.colModel = tCol;
 
             StringBuilder sbParam = new StringBuilder();
@@ -325,7 +323,7 @@ namespace Partner.GarreLia.Controllers
             var tDates = tdate != "" ? DateTime.Parse(tds[0], new CultureInfo("en-US", false)) : DateTime.UtcNow;
             var tDatee = tdate != "" ? DateTime.Parse(tds[tds.Length > 1 ? 1 : 0], new CultureInfo("en-US", false)) : DateTime.UtcNow;
             int reportGrouping = grp.Count();
-            List<ColumnModel> tCol = GetColumnModels(tUserId, idc, rId, grp1);
+            List<ColModel> tCol = GetColumnModels(tUserId, idc, rId, grp1);
 
             rt.colModel = tCol;
             rt.ReportGrouping = reportGrouping;

@@ -7,9 +7,7 @@ using System.Web;
 using System.Web.Caching;
 using System.Web.Mvc;
 using System.Web.UI;
-using Partner.GarreLia.DataAccess;
 using Partner.GarreLia.Models;
-using Partner.GarreLia.Res;
 using Partner.GarreLia.Service;
 
 namespace Partner.GarreLia.Controllers

@@ -3,7 +3,7 @@ namespace Partner.GarreLia.Entity
     using System;
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
-    using System.Data.Objects;
+    using System.Data.Entity.Core.Objects;
     
     public partial class RetargetingReportEntities : DbContext
     {

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Configuration;
 using Partner.GarreLia.Entity;
 using System.Data.SqlClient;
+using MySqlConnector;
 
 namespace Partner.GarreLia.Repository
 {
@@ -162,6 +163,20 @@ namespace Partner.GarreLia.Repository
                 Order = (int)x.ColumnOrder
             }).ToList();
          }
+        #endregion
+
+        #region - region and program lists by user -
+        public List<DropDownModel> GetRegionNameByUserId(int userId, int type)
+        {
+            return (GetDropDown(userId, type, DateTime.Now, DateTime.Now) ?? new List<LookUpModel>())
+                .GroupBy(m => m.RegionCode).Select(g => new DropDownModel { Key = g.Key, Value = g.First().RegionName }).ToList();
+        }
+
+        public List<DropDownModel> GetProgramListByUserId(int userId, int type)
+        {
+            return (GetDropDown(userId, type, DateTime.Now, DateTime.Now) ?? new List<LookUpModel>())
+                .GroupBy(m => m.ProgramCode).Select(g => new DropDownModel { Key = g.Key, Value = g.First().ProgramName }).ToList();
+        }
         #endregion
 
         #region - get drop down data -
@@ -621,10 +636,10 @@ namespace Partner.GarreLia.Repository
             bool result = false;
             try
             {
-                using (SqlConnection sqlconn = new SqlConnection(_connectionString))
+                using (MySqlConnection sqlconn = new MySqlConnection(_connectionString))
                 {
                     string query = "SELECT IsPopUp FROM Users WHERE UserId=@ID";
-                    SqlCommand cmd = new SqlCommand(query, sqlconn);
+                    MySqlCommand cmd = new MySqlCommand(query, sqlconn);
                     cmd.Parameters.AddWithValue("@ID", userId);
                     sqlconn.Open();
                     object popstatus = cmd.ExecuteScalar();

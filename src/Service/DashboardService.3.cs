@@ -1,12 +1,6 @@
 using Dapper;
 using Excel;
-using Partner.GarreLia.Contract.Services;
-using Partner.GarreLia.Entity.Helper;
 using Partner.GarreLia.Models;
-using Partner.GarreLia.Models.Dashboard;
-using Partner.GarreLia.Models.Report;
-using Partner.GarreLia.Utility.Constants;
-using Partner.GarreLia.Utility.Helper;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity.Core.Objects;

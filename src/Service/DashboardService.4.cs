@@ -4,12 +4,10 @@ using System.Collections.Generic;
 using Partner.GarreLia.Models;
 using System.Data;
 using Partner.GarreLia.Entity;
-using Partner.GarreLia.ClientRepository;
 using System.Data.Entity.SqlServer;
 
 using System.Net.Http;
 using System.Net.Http.Headers;
-using Partner.GarreLia.Model;
 
 namespace Partner.GarreLia.Service
 {

@@ -1,4 +1,3 @@
-using Partner.GarreLia.AopCore.Ioc;
 using Partner.GarreLia.Models;
 
 using Partner.GarreLia.Repository;

@@ -8,7 +8,7 @@ using System.Globalization;
 
 namespace Partner.GarreLia.Service
 {
-    public class DashboardService
+    public partial class DashboardService
     {
         /// <summary>
         /// These top-ten methods rank by Impression and return a new list, leaving the caller's

@@ -36,46 +36,46 @@ namespace Partner.GarreLia.Service
             switch (metric)
             {
                 case "Impression":
-                    _list = dataList.Select(x => x.Impression).ToList();
+                    _list = dataList.Select(x => (double)x.Impression).ToList();
                     break;
                 case "Sale":
-                    _list = dataList.Select(x => x.Sale).ToList();
+                    _list = dataList.Select(x => (double)x.Sale).ToList();
                     break;
                 case "Click":
-                    _list = dataList.Select(x => x.Click).ToList();
+                    _list = dataList.Select(x => (double)x.Click).ToList();
                     break;
                 case "CTR":
-                    _list = dataList.Select(x => x.CTR).ToList();
+                    _list = dataList.Select(x => (double)x.CTR).ToList();
                     break;
                 case "CR":
-                    _list = dataList.Select(x => x.CR).ToList();
+                    _list = dataList.Select(x => (double)x.CR).ToList();
                     break;
                 case "FC":
-                    _list = dataList.Select(x => x.FC).ToList();
+                    _list = dataList.Select(x => (double)x.FC).ToList();
                     break;
                 case "PostView":
-                    _list = dataList.Select(x => x.PostView).ToList();
+                    _list = dataList.Select(x => (double)x.PostView).ToList();
                     break;
                 case "PostClick":
-                    _list = dataList.Select(x => x.PostClick).ToList();
+                    _list = dataList.Select(x => (double)x.PostClick).ToList();
                     break;
                 case "Checkout":
-                    _list = dataList.Select(x => x.Checkout).ToList();
+                    _list = dataList.Select(x => (double)x.Checkout).ToList();
                     break;
                 case "Basket":
-                    _list = dataList.Select(x => x.Basket).ToList();
+                    _list = dataList.Select(x => (double)x.Basket).ToList();
                     break;
                 case "Product":
-                    _list = dataList.Select(x => x.Product).ToList();
+                    _list = dataList.Select(x => (double)x.Product).ToList();
                     break;
                 case "ViewSale":
-                    _list = dataList.Select(x => x.ViewSale).ToList();
+                    _list = dataList.Select(x => (double)x.ViewSale).ToList();
                     break;
                 case "ClickSale":
-                    _list = dataList.Select(x => x.ClickSale).ToList();
+                    _list = dataList.Select(x => (double)x.ClickSale).ToList();
                     break;
                 case "SaleCommission":
-                    _list = dataList.Select(x => x.SaleCommission).ToList();
+                    _list = dataList.Select(x => (double)x.SaleCommission).ToList();
                     break;
                 // An unrecognised or null metric returns an empty list rather than null or an
                 // exception, so callers chart nothing instead of failing.
