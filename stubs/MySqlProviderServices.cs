@@ -47,10 +47,18 @@ namespace Stubs
             sql = Regex.Replace(sql, @"CAST\((.+?) AS bit\)", "($1)", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @" AS (int|smallint|bigint|tinyint)\)", " AS SIGNED)", RegexOptions.IgnoreCase);
             sql = Regex.Replace(sql, @" AS n?varchar\((max|\d+)\)\)", " AS CHAR)", RegexOptions.IgnoreCase);
-            Match top = Regex.Match(sql, @"^SELECT TOP \((\d+)\) ");
-            if (top.Success)
+            Match top;
+            while ((top = Regex.Match(sql, @"SELECT TOP \((\d+)\) ")).Success)
             {
-                sql = "SELECT " + sql.Substring(top.Length) + " LIMIT " + top.Groups[1].Value;
+                // LIMIT goes where the SELECT ends: before the bracket that closes its subquery.
+                int end = top.Index + top.Length, depth = 0;
+                for (; end < sql.Length; end++)
+                {
+                    if (sql[end] == '(') depth++;
+                    else if (sql[end] == ')' && --depth < 0) break;
+                }
+                sql = sql.Substring(0, top.Index) + "SELECT " + sql.Substring(top.Index + top.Length, end - top.Index - top.Length)
+                    + " LIMIT " + top.Groups[1].Value + sql.Substring(end);
             }
             return sql;
         }
