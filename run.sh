@@ -25,6 +25,7 @@ install() {
 
 build() {
     dotnet build src/Partner.GarreLia.csproj -nologo -v q
+    dotnet build stubs/ReportApi/ReportApi.csproj -nologo -v q -o "$RUN/reportapi"
 }
 
 database() {
@@ -49,6 +50,7 @@ start() {
     build
     database
     mkdir -p "$RUN" /tmp/garrelia/mail
+    (dotnet "$RUN/reportapi/ReportApi.dll" --urls http://127.0.0.1:5080 > "$RUN/reportapi.log" 2>&1 & echo $! > "$RUN/reportapi.pid")
     (fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 & echo $! > "$RUN/fastcgi.pid")
     cat > "$RUN/nginx.conf" <<CONF
 pid $RUN/nginx.pid;
@@ -71,13 +73,14 @@ http {
 }
 CONF
     nginx -c "$RUN/nginx.conf"
+    wait_for http://127.0.0.1:5080/api/master/getmenusettings
     wait_for http://127.0.0.1:8080/Account/Login
     echo "portal on http://127.0.0.1:8080/"
 }
 
 stop() {
     [ -f "$RUN/nginx.pid" ] && nginx -c "$RUN/nginx.conf" -s stop 2>/dev/null || true
-    for p in fastcgi; do
+    for p in fastcgi reportapi; do
         [ -f "$RUN/$p.pid" ] && { pkill -P "$(cat "$RUN/$p.pid")" 2>/dev/null || true; kill "$(cat "$RUN/$p.pid")" 2>/dev/null || true; rm -f "$RUN/$p.pid"; }
     done
     pkill -f "fastcgi-mono-server4.exe /applications=/:$ROOT/src/" 2>/dev/null || true

@@ -100,7 +100,7 @@ namespace Partner.GarreLia.Controllers
             {
                 string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
                 string url = string.Empty;
-                url = "http://203.0.113.14:8085/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
+                url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
 
                 HttpClient client = new HttpClient();
 
@@ -152,7 +152,7 @@ namespace Partner.GarreLia.Controllers
             bool maxData = (endDate - startDate).TotalDays > 60 ? true : false;
             string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
             string url = string.Empty;
-            url = "http://203.0.113.14:8085/api/clientapi/GetCommissionReport?userid=" + userId + filter;
+            url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetCommissionReport?userid=" + userId + filter;
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));

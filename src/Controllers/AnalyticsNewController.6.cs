@@ -50,19 +50,19 @@ namespace Partner.GarreLia.Controllers
             switch (channelId)
             {
                 case 1:
-                    url = string.Format("http://203.0.113.10:8087/api/report/getClientData?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
+                    url = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
                     break;
                 case 2:
-                    url = string.Format("http://203.0.113.10:8085/api/clientapi/GetProspectivReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
+                    url = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
                     break;
                 case 3:
-                    url = string.Format("http://203.0.113.10:8085/api/clientapi/GetPoPReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
+                    url = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
                     break;
                 case 4:
-                    url = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
+                    url = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
                     break;
                 case 5:
-                    url = string.Format("http://203.0.113.10:8085/api/clientapi/GetBrandingReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
+                    url = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?grouping={0}&userid={1}{2}", grouping, userId, queryDate);
                     break;
 
             }

@@ -103,19 +103,19 @@ namespace Partner.GarreLia.Controllers
             switch (channelId)
             {
                 case 1:
-                    requestUrl = string.Format("http://203.0.113.10:8085/api/clientapi/GetClientDataDownload?userid={0}", userId);
+                    requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetClientDataDownload?userid={0}", userId);
                     break;
                 case 2:
-                    requestUrl = string.Format("http://203.0.113.10:8085/api/clientapi/GetProspectiveDataDownload?userid={0}", userId);
+                    requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectiveDataDownload?userid={0}", userId);
                     break;
                 case 3:
-                    requestUrl = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
+                    requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
                     break;
                 case 4:
-                    requestUrl = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
+                    requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
                     break;
                 case 5:
-                    requestUrl = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
+                    requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
                     break;
             }
             var client = new HttpClient();

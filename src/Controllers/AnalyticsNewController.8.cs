@@ -399,7 +399,7 @@ namespace Partner.GarreLia.Controllers
             {
                 // The whole request, including the query string, is the base address, and
                 // GetAsync("") is sent to it unchanged.
-                string uri = string.Format("http://203.0.113.14:8085/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}", userId, channelId);
+                string uri = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}", userId, channelId);
 
                 HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(uri);

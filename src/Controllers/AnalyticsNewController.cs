@@ -143,7 +143,7 @@ namespace Partner.GarreLia.Controllers
                 string apiPath = string.Empty;
                 // The service is asked for XML, and the reply must deserialize as a sequence of
                 // MenuSetting.
-                apiPath =string.Format("http://203.0.113.14:8085/api/master/GetMenuSettings?userid={0}", userId);
+                apiPath =string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/GetMenuSettings?userid={0}", userId);
                 
                 var client = new HttpClient();
                 client.BaseAddress = new Uri(apiPath);

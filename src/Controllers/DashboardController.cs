@@ -860,7 +860,7 @@ namespace Partner.GarreLia.Controllers
             {
                 case (int)ClientChannel.VPA:
                     {
-                        APICallback = string.Format("http://203.0.113.10:8087/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -868,7 +868,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Prospecting:
                     {
-                        APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -876,7 +876,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Pop:
                     {
-                        APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -884,7 +884,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Media:
                     {
-                        APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -892,7 +892,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Branding:
                     {
-                        APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -914,7 +914,7 @@ namespace Partner.GarreLia.Controllers
                 decimal commission = 0;
 
                 HttpClient httpServerSales = new HttpClient();
-                httpServerSales.BaseAddress = new Uri(string.Format("http://203.0.113.10:8085/api/clientapi/GetSalesData?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy")));
+                httpServerSales.BaseAddress = new Uri(string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetSalesData?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy")));
                 httpServerSales.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
 
                 HttpResponseMessage salResp = httpServerSales.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
@@ -947,7 +947,7 @@ namespace Partner.GarreLia.Controllers
 
             try
             {
-                string APICallback = string.Format("http://203.0.113.10:8085/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}",
+                string APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}",
                             userId,
                             channelId);
 
@@ -1011,7 +1011,7 @@ namespace Partner.GarreLia.Controllers
                 {
                     case (int)ClientChannel.VPA:
                         {
-                            APICallback = string.Format("http://203.0.113.10:8087/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1020,7 +1020,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Prospecting:
                         {
-                            APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1029,7 +1029,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Pop:
                         {
-                            APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1038,7 +1038,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Media:
                         {
-                            APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1047,7 +1047,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Branding:
                         {
-                            APICallback = string.Format("http://203.0.113.10:8085/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,

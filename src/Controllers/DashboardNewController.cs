@@ -428,19 +428,19 @@ namespace Partner.GarreLia.Controllers
                 switch (channelId)
                 {
                     case 1:
-                        req = string.Format("http://203.0.113.14:8087/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
+                        req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
                         break;
                     case 2:
-                        req = string.Format("http://203.0.113.14:8085/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
+                        req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
                         break;
                     case 3:
-                        req = string.Format("http://203.0.113.14:8085/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
+                        req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
                         break;
                     case 4:
-                        req = string.Format("http://203.0.113.14:8085/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
+                        req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
                         break;
                     case 5:
-                        req = string.Format("http://203.0.113.14:8085/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
+                        req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), userId, param);
                         break;
 
                 }
@@ -589,19 +589,19 @@ namespace Partner.GarreLia.Controllers
             switch (channelId)
             {
                 case 1:
-                    req = string.Format("http://203.0.113.14:8087/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
+                    req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
                     break;
                 case 2:
-                    req = string.Format("http://203.0.113.14:8085/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
+                    req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
                     break;
                 case 3:
-                    req = string.Format("http://203.0.113.14:8085/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
+                    req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
                     break;
                 case 4:
-                    req = string.Format("http://203.0.113.14:8085/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
+                    req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
                     break;
                 case 5:
-                    req = string.Format("http://203.0.113.14:8085/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
+                    req = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"), grp, userId);
                     break;
 
             }
@@ -695,7 +695,7 @@ namespace Partner.GarreLia.Controllers
             try
             {
 
-                string reqOrder = string.Format("http://203.0.113.14:8085/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}", userId, channelId);
+                string reqOrder = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}", userId, channelId);
                 HttpClient client = new HttpClient();
                 client.BaseAddress = new Uri(reqOrder);
                 client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));

@@ -94,7 +94,7 @@ namespace Partner.GarreLia.Controllers
             }
             var data = new List<CommissionModel>();
             var url = string.Empty;
-            url = string.Format("http://203.0.113.14:8085/api/clientapi/GetCommissionHistory?userid={0}", userId);
+            url = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetCommissionHistory?userid={0}", userId);
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(url);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));

@@ -63,7 +63,7 @@ namespace Partner.GarreLia.Service
             string strURL = string.Empty;
             // The dates are sent as MM/dd/yyyy using the current culture's date separator, so on a
             // culture whose separator is not "/" the query text changes.
-            strURL = string.Format("http://203.0.113.14:8085/api/master/ListProgramMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListProgramMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(strURL);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
@@ -96,7 +96,7 @@ namespace Partner.GarreLia.Service
             string strURL = string.Empty;
             // programName is placed into the query without escaping, so characters such as '&' or
             // spaces change the request.
-            strURL = string.Format("http://203.0.113.14:8087/api/Common/GetReferralDomain?pageId={0}&impressionDate={1}&programCode={2}", pageId, impDate.ToString("MM/dd/yyyy"), programName);
+            strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterDataApi"] + "/api/Common/GetReferralDomain?pageId={0}&impressionDate={1}&programCode={2}", pageId, impDate.ToString("MM/dd/yyyy"), programName);
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(strURL);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
@@ -121,7 +121,7 @@ namespace Partner.GarreLia.Service
             try
             {
                 string strURL = string.Empty;
-                strURL = string.Format("http://203.0.113.14:8085/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+                strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
                 var client = new System.Net.Http.HttpClient();
                 client.BaseAddress = new Uri(strURL);
                 client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));

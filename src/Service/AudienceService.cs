@@ -20,7 +20,7 @@ namespace Partner.GarreLia.Service
                 string strURL = string.Empty;
                 // The same daily-report endpoint is used by both methods. userId is taken in but
                 // never sent, and programName is not escaped.
-                strURL = string.Format(@"http://audience.example/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+                strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["AudienceApi"] + @"/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
 
                 var client = new System.Net.Http.HttpClient();
                 client.BaseAddress = new Uri(strURL);
@@ -51,7 +51,7 @@ namespace Partner.GarreLia.Service
             try
             {
                 string strURL = string.Empty;
-                strURL = string.Format(@"http://audience.example/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+                strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["AudienceApi"] + @"/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
                 var client = new System.Net.Http.HttpClient();
                 client.BaseAddress = new Uri(strURL);
                 client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
