@@ -87,6 +87,8 @@ stop() {
 }
 
 test_() {
+    service mariadb start >/dev/null
+    mariadb -e "DROP DATABASE IF EXISTS garrelia"
     start
     local rc=0 out="$RUN/test.log"
     dotnet test tests/Portal.Tests.csproj -nologo --logger "console;verbosity=normal" > "$out" 2>&1 || rc=$?

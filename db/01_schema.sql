@@ -118,3 +118,24 @@ CREATE TABLE `ReportConfiguration` (
   `DateAdded` DATETIME,
   PRIMARY KEY (`Id`)
 );
+
+-- One row a sale (conversion), read by the sales procedures.
+CREATE TABLE `TransactionSales` (
+  `Id` INT NOT NULL AUTO_INCREMENT,
+  `UserId` INT NOT NULL,
+  `SalesDate` DATETIME NOT NULL,
+  `ProgramCode` VARCHAR(50) NOT NULL,
+  `ProgramName` VARCHAR(255) NOT NULL,
+  `RegionCode` VARCHAR(10) NOT NULL,
+  `RegionName` VARCHAR(255) NOT NULL,
+  `NetworkCode` VARCHAR(50),
+  `SubId` VARCHAR(50),
+  `IP` VARCHAR(50),
+  `OrderId` VARCHAR(50) NOT NULL,
+  `Amount` DECIMAL(18,2) NOT NULL,
+  `CurrencyCode` VARCHAR(3) NOT NULL,
+  `Commission` DECIMAL(18,2) NOT NULL,
+  `CustomerType` VARCHAR(20),
+  `ConversionTime` INT NOT NULL,
+  PRIMARY KEY (`Id`)
+);

@@ -18,3 +18,17 @@ INSERT INTO `ProgramMaster` (`ProgramCode`, `ProgramName`) VALUES
 INSERT INTO `Client` (`ID`, `ProgramCode`, `RegionCode`, `NetworkCode`, `Activate`, `IsPremiumChannel`) VALUES
 (1, 'laz', 'DE', 'net01', 1, 0), (2, 'laz', 'FR', 'net01', 1, 0), (3, 'lzh', 'GB', 'net02', 1, 0),
 (4, 'uni', 'FR', 'net01', 1, 0), (5, 'abb', 'AE', 'net03', 1, 0);
+
+-- Sales of the last 40 days, one to three a day for each account (65 is the sales source of 570).
+INSERT INTO `TransactionSales` (`UserId`, `SalesDate`, `ProgramCode`, `ProgramName`, `RegionCode`, `RegionName`, `NetworkCode`, `SubId`, `IP`, `OrderId`, `Amount`, `CurrencyCode`, `Commission`, `CustomerType`, `ConversionTime`)
+WITH RECURSIVE `d`(`n`) AS (SELECT 0 UNION ALL SELECT `n` + 1 FROM `d` WHERE `n` < 39),
+`k`(`i`) AS (SELECT 0 UNION ALL SELECT `i` + 1 FROM `k` WHERE `i` < 2)
+SELECT `a`.`UserId`, CURDATE() - INTERVAL `d`.`n` DAY + INTERVAL (9 + `k`.`i` * 4) HOUR, `a`.`ProgramCode`, `a`.`ProgramName`, `a`.`RegionCode`, `a`.`RegionName`,
+       'net01', CONCAT('sub', MOD(`d`.`n`, 4)), '10.0.0.1', CONCAT('S', `a`.`UserId`, '-', `d`.`n`, '-', `k`.`i`),
+       25 + MOD(`d`.`n` * 37 + `k`.`i` * 53 + `a`.`UserId`, 180), `a`.`Currency`, ROUND((25 + MOD(`d`.`n` * 37 + `k`.`i` * 53 + `a`.`UserId`, 180)) * 0.08, 2),
+       IF(MOD(`d`.`n` + `k`.`i`, 3) = 0, 'New', 'Returning'), 1 + MOD(`d`.`n` * 7 + `k`.`i` * 3, 9)
+FROM `d` JOIN `k` ON `k`.`i` <= MOD(`d`.`n`, 3)
+CROSS JOIN (SELECT 1001 AS `UserId`, 'laz' AS `ProgramCode`, 'LAZ SHOP' AS `ProgramName`, 'DE' AS `RegionCode`, 'GERMANY' AS `RegionName`, 'EUR' AS `Currency`
+            UNION ALL SELECT 65, 'laz', 'LAZ SHOP', 'AE', 'UNITED ARAB EMIRATES', 'AED'
+            UNION ALL SELECT 12349, 'uni', 'UNI SHOP', 'FR', 'FRANCE', 'EUR'
+            UNION ALL SELECT 1002, 'laz', 'LAZ SHOP', 'GB', 'UNITED KINGDOM', 'GBP') AS `a`;

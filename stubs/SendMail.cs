@@ -1,6 +1,9 @@
-// Stand-in for the in-house SendMail library: sends through System.Net.Mail.SmtpClient, which
-// takes its host or pickup folder from <system.net><mailSettings> in Web.config.
+// Stand-in for the in-house SendMail library: sends through System.Net.Mail.SmtpClient with the
+// host or pickup folder of <system.net><mailSettings> in Web.config (Mono's SmtpClient does not
+// read that section itself).
 using System;
+using System.Configuration;
+using System.Net.Configuration;
 using System.Net.Mail;
 
 namespace SendMail
@@ -14,6 +17,17 @@ namespace SendMail
                 using (MailMessage message = new MailMessage(from, to, subject, body))
                 using (SmtpClient client = new SmtpClient())
                 {
+                    SmtpSection settings = ConfigurationManager.GetSection("system.net/mailSettings/smtp") as SmtpSection;
+                    if (settings != null && settings.DeliveryMethod == SmtpDeliveryMethod.SpecifiedPickupDirectory)
+                    {
+                        client.DeliveryMethod = SmtpDeliveryMethod.SpecifiedPickupDirectory;
+                        client.PickupDirectoryLocation = settings.SpecifiedPickupDirectory.PickupDirectoryLocation;
+                    }
+                    else if (settings != null)
+                    {
+                        client.Host = settings.Network.Host;
+                        client.Port = settings.Network.Port;
+                    }
                     message.IsBodyHtml = true;
                     if (!string.IsNullOrEmpty(cc)) message.CC.Add(cc);
                     if (!string.IsNullOrEmpty(bcc)) message.Bcc.Add(bcc);

@@ -932,8 +932,8 @@ namespace Partner.GarreLia.Controllers
                     Sale = data.Sum(x => x.Sales ?? 0),
                     Cost = data.Sum(x => x.CommissionValue ?? 0),
                     ValueOrder = data.Sum(x => x.Sales ?? 0) != 0 ? commission / (decimal)data.Sum(x => x.Sales.Value) : 0,
-                    CR = data.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : data.Sum(x => x.Sales ?? 0) / data.Sum(x => x.TotalClicks.Value) * 100,
-                    CTR = data.Sum(x => x.Impression ?? 0) == 0 ? 0 : data.Sum(x => x.TotalClicks ?? 0) / data.Sum(x => x.Impression.Value) * 100,
+                    CR = data.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.Sales ?? 0) / data.Sum(x => x.TotalClicks.Value) * 100,
+                    CTR = data.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.TotalClicks ?? 0) / data.Sum(x => x.Impression.Value) * 100,
                     CurrencyCode = data.Select(x => x.CommissionCurrency).FirstOrDefault(),
                 };
             }

@@ -1,0 +1,47 @@
+using System.Diagnostics;
+using System.Globalization;
+
+namespace Portal.Tests;
+
+/// <summary>
+/// The seed data the portal's answers are computed from: the report server stand-in's data files
+/// (stubs/ReportApi/data) and the MariaDB database (read with the mariadb client).
+/// </summary>
+public static class SeedData
+{
+    public record Fact(int UserId, int Channel, DateTime Date, string ProgramCode, string RegionCode, string RegionName, string NetworkCode,
+        string IPCountry, int Impression, int Clicks, int PostClickSales, int PostViewSale, decimal CommissionValue)
+    {
+        public int Sales => PostClickSales + PostViewSale;
+    }
+
+    public static readonly string Root = FindRoot();
+    public static readonly List<Fact> Facts = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/facts.csv")).Skip(1)
+        .Select(l => l.Split(','))
+        .Select(c => new Fact(int.Parse(c[0]), int.Parse(c[1]), DateTime.Today.AddDays(-int.Parse(c[2])), c[3], c[5], c[6], c[7], c[9],
+            int.Parse(c[11]), int.Parse(c[12]), int.Parse(c[13]), int.Parse(c[14]), decimal.Parse(c[15], CultureInfo.InvariantCulture)))
+        .ToList();
+
+    /// <summary>The rows of a user's channel from daysAgo days back up to today.</summary>
+    public static List<Fact> Of(int userId, int channel, int daysAgo) =>
+        Facts.Where(f => f.UserId == userId && f.Channel == channel && f.Date >= DateTime.Today.AddDays(-daysAgo)).ToList();
+
+    public static string Day(int daysAgo) => DateTime.Today.AddDays(-daysAgo).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+
+    /// <summary>Rows of a query on the portal's database, tab-separated.</summary>
+    public static List<string[]> Sql(string query)
+    {
+        var info = new ProcessStartInfo("mariadb", new[] { "garrelia", "-N", "-B", "-e", query }) { RedirectStandardOutput = true };
+        using var process = Process.Start(info);
+        string output = process.StandardOutput.ReadToEnd();
+        process.WaitForExit();
+        return output.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('\t')).ToList();
+    }
+
+    private static string FindRoot()
+    {
+        var dir = new DirectoryInfo(AppContext.BaseDirectory);
+        while (!File.Exists(Path.Combine(dir.FullName, "run.sh"))) dir = dir.Parent;
+        return dir.FullName;
+    }
+}
