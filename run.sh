@@ -51,7 +51,8 @@ start() {
     database
     mkdir -p "$RUN" /tmp/garrelia/mail
     (dotnet "$RUN/reportapi/ReportApi.dll" --urls http://127.0.0.1:5080 > "$RUN/reportapi.log" 2>&1 & echo $! > "$RUN/reportapi.pid")
-    (fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 & echo $! > "$RUN/fastcgi.pid")
+    # The portal runs in src/, so the relative folders of its settings (IxvonexFolder) resolve there.
+    (cd src && fastcgi-mono-server4 /applications=/:"$ROOT/src/" /socket=tcp:127.0.0.1:9000 > "$RUN/fastcgi.log" 2>&1 & echo $! > "$RUN/fastcgi.pid")
     cat > "$RUN/nginx.conf" <<CONF
 pid $RUN/nginx.pid;
 error_log $RUN/nginx-error.log;

@@ -18,7 +18,7 @@ public static class SeedData
     public static readonly string Root = FindRoot();
     public static readonly List<Fact> Facts = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/facts.csv")).Skip(1)
         .Select(l => l.Split(','))
-        .Select(c => new Fact(int.Parse(c[0]), int.Parse(c[1]), DateTime.Today.AddDays(-int.Parse(c[2])), c[3], c[5], c[6], c[7], c[9],
+        .Select(c => new Fact(int.Parse(c[0]), int.Parse(c[1]), (c[2].Contains('-') ? DateTime.Parse(c[2], CultureInfo.InvariantCulture) : DateTime.Today.AddDays(-int.Parse(c[2]))), c[3], c[5], c[6], c[7], c[9],
             int.Parse(c[11]), int.Parse(c[12]), int.Parse(c[13]), int.Parse(c[14]), decimal.Parse(c[15], CultureInfo.InvariantCulture)))
         .ToList();
 

@@ -23,9 +23,10 @@
     }
 
     function get(action, pId, done) {
-        var r = range();
+        var r = range(), campaign = filter.campreg ? filter.campreg.value.split('-') : ['', ''];
         var url = '/' + controller + '/' + action + '?cId=' + channel + '&pId=' + encodeURIComponent(pId) +
-            '&sDate=' + encodeURIComponent(r.s) + '&eDate=' + encodeURIComponent(r.e) + '&period=' + r.p + '&reg=&camp=';
+            '&sDate=' + encodeURIComponent(r.s) + '&eDate=' + encodeURIComponent(r.e) + '&period=' + r.p +
+            '&camp=' + encodeURIComponent(campaign[0]) + '&reg=' + encodeURIComponent(campaign[1] || '');
         fetch(url, { credentials: 'same-origin' }).then(function (res) { return res.json(); }).then(done);
     }
 

@@ -57,7 +57,7 @@ app.Run(async context =>
             break;
         case "/api/master/getclientconfiguration":
             int cId = q.Int("channelid");
-            rows = data.ForUser(data.Configurations, q.Int("userid")).Select(c =>
+            rows = data.ForUser(data.Configurations, q.Int("userid"), "ConfigId").Select(c =>
             {
                 var row = JsonSerializer.Deserialize<Dictionary<string, object>>(c.GetRawText());
                 row["UserId"] = q.Int("userid");
@@ -66,7 +66,7 @@ app.Run(async context =>
             });
             break;
         case "/api/master/getmenusettings":
-            rows = data.ForUser(data.Menus, q.Int("userid")).Cast<object>();
+            rows = data.ForUser(data.Menus, q.Int("userid"), "TargetType").Cast<object>();
             break;
         case "/api/master/listprogrammaster":
             rows = data.AllFacts.Where(f => f.UserId == q.Int("userid")).GroupBy(f => f.ProgramCode)
@@ -164,16 +164,18 @@ class Data
         Commissions = json.GetProperty("commissions").EnumerateArray().ToList();
     }
 
-    static DateTime Day(string daysAgo) => Data.Today.AddDays(-int.Parse(daysAgo));
+    // A day is given as days before today, or as a fixed date (yyyy-MM-dd).
+    static DateTime Day(string day) => day.Contains('-') ? DateTime.ParseExact(day, "yyyy-MM-dd", CultureInfo.InvariantCulture) : Data.Today.AddDays(-int.Parse(day));
 
     static List<T> Csv<T>(string folder, string file, Func<string[], T> read) =>
         File.ReadLines(Path.Combine(folder, file)).Skip(1).Select(l => read(l.Split(','))).ToList();
 
-    /// <summary>The user's own rows, or the rows for every user (UserId 0) when it has none.</summary>
-    public IEnumerable<JsonElement> ForUser(List<JsonElement> rows, int userId)
+    /// <summary>The rows for every user (UserId 0), each replaced by the user's own row of the same key.</summary>
+    public IEnumerable<JsonElement> ForUser(List<JsonElement> rows, int userId, string key)
     {
         var own = rows.Where(r => r.GetProperty("UserId").GetInt32() == userId).ToList();
-        return own.Count > 0 ? own : rows.Where(r => r.GetProperty("UserId").GetInt32() == 0);
+        return own.Concat(rows.Where(r => r.GetProperty("UserId").GetInt32() == 0
+            && !own.Any(o => o.GetProperty(key).GetInt32() == r.GetProperty(key).GetInt32())));
     }
 
     /// <summary>The user's rows of one channel (0: every channel) inside the dates and filters asked for.</summary>

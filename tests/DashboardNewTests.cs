@@ -1,0 +1,73 @@
+using System.Globalization;
+using static Portal.Tests.SeedData;
+
+namespace Portal.Tests;
+
+public class DashboardNewTests
+{
+    private static string Number(int n) => n.ToString("#,0", CultureInfo.InvariantCulture);
+
+    [Fact]
+    public void Index_ShowsTheLeftMenuAndTheWidgets()
+    {
+        string page = Portal.SignedIn("demo", "demo123").Text("/DashboardNew/Index/2");
+        Assert.Contains("href=\"/AnalyticsNew/Index/2\"", page);
+        Assert.Contains("data-controller=\"DashboardNew\"", page);
+        Assert.Contains("overview_impression", page);
+        Assert.DoesNotContain("name=\"campreg\"", page);
+    }
+
+    [Fact]
+    public void Index_ForAChannelTheUserHasNot_GoesToTheErrorPage()
+    {
+        Assert.Equal("/Error/PageNotFound", Portal.Location(Portal.SignedIn("multi", "multi123").Get("/DashboardNew/Index/4")));
+    }
+
+    [Fact]
+    public void Index_ForAccount1059_ListsEachCampaignWithEachRegion()
+    {
+        string page = Portal.SignedIn("multi", "multi123").Text("/DashboardNew/Index/1");
+        foreach (string pair in new[] { "laz-DE", "laz-GB", "lzh-DE", "lzh-GB" })
+            Assert.Contains($"<option value=\"{pair}\"", page);
+    }
+
+    [Fact]
+    public void LoadOverview_WithoutDates_SumsYesterday()
+    {
+        var rows = Of(1001, 2, 1).Where(f => f.Date == DateTime.Today.AddDays(-1)).ToList();
+        var overview = Portal.SignedIn("demo", "demo123").Json("/DashboardNew/LoadOverview?cId=2");
+        Assert.Equal(Number(rows.Sum(f => f.Impression)), overview.GetProperty("Impression").GetString());
+        Assert.Equal(Number(rows.Sum(f => f.Clicks)), overview.GetProperty("Click").GetString());
+        Assert.Equal("0", overview.GetProperty("Audience").GetString());
+    }
+
+    [Fact]
+    public void LoadOverview_ForAccount12349_AddsYesterdaysAudience()
+    {
+        var audience = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv"))
+            .Select(l => l.Split(',')).Single(c => c[0] == "uni shop" && c[1] == "1");
+        var overview = Portal.SignedIn("unishop", "uni123").Json("/DashboardNew/LoadOverview?cId=1");
+        Assert.Equal(Number(audience.Skip(2).Sum(int.Parse)), overview.GetProperty("Audience").GetString());
+    }
+
+    [Fact]
+    public void LoadOverview_ForIxvonex_TakesClicksFromTheWorkbooksDailyCtr()
+    {
+        // 01_2017.xlsx gives ctr_daily 2.0 for 2017-01-04; the report server has 28,000 views that day.
+        var rows = Facts.Where(f => f.UserId == 12991 && f.Date == new DateTime(2017, 1, 4)).ToList();
+        var overview = Portal.SignedIn("ixvonex", "ixv123").Json("/DashboardNew/LoadOverview?cId=1&sDate=01/04/2017&eDate=01/04/2017");
+        Assert.Equal(Number(rows.Sum(f => f.Impression)), overview.GetProperty("Impression").GetString());
+        Assert.Equal(Number((int)(2.0m * rows.Sum(f => f.Impression) / 100)), overview.GetProperty("Click").GetString());
+    }
+
+    [Fact]
+    public void LoadOverview_ForMivevo_ReadsTheAccountOfEachChannel()
+    {
+        var portal = Portal.SignedIn("mivevo", "mivevo123");
+        foreach (var (channel, account) in new[] { (1, 3), (2, 601), (3, 828) })
+        {
+            var rows = Of(account, channel, 1).Where(f => f.Date == DateTime.Today.AddDays(-1));
+            Assert.Equal(Number(rows.Sum(f => f.Impression)), portal.Json($"/DashboardNew/LoadOverview?cId={channel}").GetProperty("Impression").GetString());
+        }
+    }
+}
