@@ -32,3 +32,28 @@ CROSS JOIN (SELECT 1001 AS `UserId`, 'laz' AS `ProgramCode`, 'LAZ SHOP' AS `Prog
             UNION ALL SELECT 65, 'laz', 'LAZ SHOP', 'AE', 'UNITED ARAB EMIRATES', 'AED'
             UNION ALL SELECT 12349, 'uni', 'UNI SHOP', 'FR', 'FRANCE', 'EUR'
             UNION ALL SELECT 1002, 'laz', 'LAZ SHOP', 'GB', 'UNITED KINGDOM', 'GBP') AS `a`;
+
+-- Report columns of every report kind, for each seed account and channel (3, 65, 601 and 828 are 570's sources).
+INSERT INTO `ReportConfiguration` (`Id`, `UserId`, `ChannelId`, `ReportType`, `ColumnOrder`, `ColumnName`, `ColumnIndex`, `ColumnKey`, `ColumnStatus`, `TextAlignment`, `ColumnLabel`, `ColumnWidth`, `DateAdded`)
+SELECT ROW_NUMBER() OVER (ORDER BY `u`.`UserId`, `c`.`ChannelId`, `t`.`ReportType`, `t`.`ColumnOrder`), `u`.`UserId`, `c`.`ChannelId`, `t`.`ReportType`, `t`.`ColumnOrder`,
+       `t`.`ColumnIndex`, `t`.`ColumnIndex`, `t`.`ColumnOrder` = 1, 0, IF(`t`.`ColumnOrder` = 1, 'left', 'right'), `t`.`ColumnLabel`, 100, CURDATE()
+FROM (SELECT 1001 AS `UserId` UNION ALL SELECT 570 UNION ALL SELECT 3 UNION ALL SELECT 65 UNION ALL SELECT 601 UNION ALL SELECT 828
+      UNION ALL SELECT 12349 UNION ALL SELECT 12991 UNION ALL SELECT 1002 UNION ALL SELECT 1059) AS `u`
+CROSS JOIN (SELECT 1 AS `ChannelId` UNION ALL SELECT 2 UNION ALL SELECT 3 UNION ALL SELECT 4 UNION ALL SELECT 5) AS `c`
+CROSS JOIN (
+          SELECT 'Default' AS `ReportType`, 1 AS `ColumnOrder`, 'Name' AS `ColumnIndex`, 'Date' AS `ColumnLabel`
+UNION ALL SELECT 'Default', 2, 'Impression', 'Views' UNION ALL SELECT 'Default', 3, 'Clicks', 'Clicks' UNION ALL SELECT 'Default', 4, 'CTR', 'CTR'
+UNION ALL SELECT 'Default', 5, 'PCSale', 'Post Click Sales' UNION ALL SELECT 'Default', 6, 'PVSale', 'Post View Sales'
+UNION ALL SELECT 'Default', 7, 'TotalSales', 'Total Sales' UNION ALL SELECT 'Default', 8, 'CR', 'CR' UNION ALL SELECT 'Default', 9, 'VTR', 'VTR'
+UNION ALL SELECT 'Default', 10, 'Cost', 'Cost'
+UNION ALL SELECT 'Sales', 1, 'Date', 'Date' UNION ALL SELECT 'Sales', 2, 'ProgramName', 'Campaign' UNION ALL SELECT 'Sales', 3, 'RegionName', 'Region'
+UNION ALL SELECT 'Sales', 4, 'OrderId', 'Order Id' UNION ALL SELECT 'Sales', 5, 'Amount', 'Amount' UNION ALL SELECT 'Sales', 6, 'TimeToConversion', 'Time to Conversion'
+UNION ALL SELECT 'Sales', 7, 'CommissionType', 'Commission Type' UNION ALL SELECT 'Sales', 8, 'Commission', 'Commission' UNION ALL SELECT 'Sales', 9, 'CostCurrency', 'Currency'
+UNION ALL SELECT 'ViewSale', 1, 'Date', 'Date' UNION ALL SELECT 'ViewSale', 2, 'ProgramName', 'Campaign' UNION ALL SELECT 'ViewSale', 3, 'RegionName', 'Region'
+UNION ALL SELECT 'ViewSale', 4, 'OrderId', 'Order Id' UNION ALL SELECT 'ViewSale', 5, 'Amount', 'Amount' UNION ALL SELECT 'ViewSale', 6, 'CustomerType', 'Customer Type'
+UNION ALL SELECT 'ViewSale', 7, 'Commission', 'Commission' UNION ALL SELECT 'ViewSale', 8, 'CostCurrency', 'Currency'
+UNION ALL SELECT 'Inventory', 1, 'Name', 'Date' UNION ALL SELECT 'Inventory', 2, 'Domain', 'Domain' UNION ALL SELECT 'Inventory', 3, 'Impression', 'Views'
+UNION ALL SELECT 'Inventory', 4, 'Clicks', 'Clicks' UNION ALL SELECT 'Inventory', 5, 'CTR', 'CTR' UNION ALL SELECT 'Inventory', 6, 'PCSale', 'Post Click Sales'
+UNION ALL SELECT 'Inventory', 7, 'PVSale', 'Post View Sales' UNION ALL SELECT 'Inventory', 8, 'Sales', 'Sales' UNION ALL SELECT 'Inventory', 9, 'CR', 'CR'
+UNION ALL SELECT 'Commission', 1, 'Name', 'Region'
+) AS `t`;

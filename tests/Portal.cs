@@ -53,5 +53,12 @@ public class Portal
 
     public JsonElement Json(string url) => JsonDocument.Parse(Text(url)).RootElement;
 
+    /// <summary>The cells of each table row in the html, as text.</summary>
+    public static List<string[]> Rows(string html) =>
+        Regex.Matches(html, "<tr[^>]*>(.*?)</tr>", RegexOptions.Singleline)
+            .Select(row => Regex.Matches(row.Groups[1].Value, "<td[^>]*>(.*?)</td>", RegexOptions.Singleline)
+                .Select(cell => WebUtility.HtmlDecode(Regex.Replace(cell.Groups[1].Value, "<[^>]+>", "")).Trim()).ToArray())
+            .Where(cells => cells.Length > 0).ToList();
+
     public static string Location(HttpResponseMessage response) => response.Headers.Location?.OriginalString ?? "";
 }
