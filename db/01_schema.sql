@@ -139,3 +139,29 @@ CREATE TABLE `TransactionSales` (
   `ConversionTime` INT NOT NULL,
   PRIMARY KEY (`Id`)
 );
+
+-- Daily tracking figures per account, campaign, region and network. TrackingType: 1 retargeting
+-- (live), 2 prospecting, 4 display.
+CREATE TABLE `TrackingHistoryDaily` (
+  `Id` INT NOT NULL AUTO_INCREMENT,
+  `UserId` INT NOT NULL,
+  `TrackingType` TINYINT NOT NULL,
+  `ReportDate` DATE NOT NULL,
+  `ProgramCode` VARCHAR(50) NOT NULL,
+  `ProgramName` VARCHAR(255) NOT NULL,
+  `RegionCode` VARCHAR(10) NOT NULL,
+  `RegionName` VARCHAR(255) NOT NULL,
+  `NetworkCode` VARCHAR(50) NOT NULL,
+  `Impression` INT NOT NULL,
+  `Click` INT NOT NULL,
+  `ClickSale` INT NOT NULL,
+  `ViewSale` INT NOT NULL,
+  `Basket` INT NOT NULL,
+  `Product` INT NOT NULL,
+  `Checkout` INT NOT NULL,
+  `SaleCommission` DECIMAL(18,2) NOT NULL,
+  `CommissionValue` DECIMAL(18,2) NOT NULL,
+  `CommissionCurrency` VARCHAR(3) NOT NULL,
+  `CommissionType` VARCHAR(10) NOT NULL,
+  PRIMARY KEY (`Id`)
+);

@@ -23,4 +23,47 @@ BEGIN
     WHERE r.`RowNo` > `startRow` AND r.`RowNo` <= `endRow`;
 END //
 
+-- Daily tracking rows of one kind (see TrackingHistoryDaily) for the dashboard lists.
+CREATE PROCEDURE `TrackingDashboardRows`(IN `trackingType` INT, IN `startdate` DATETIME, IN `enddate` DATETIME, IN `userId` INT)
+BEGIN
+    SELECT t.`ReportDate`, t.`RegionCode`, t.`ProgramCode`, t.`ProgramName`, t.`ProgramName` AS `Program`, t.`NetworkCode`,
+           SUM(t.`Impression`) AS `Impression`, SUM(t.`Click`) AS `Click`, SUM(t.`ClickSale` + t.`ViewSale`) AS `Sale`,
+           SUM(t.`Basket`) AS `Basket`, SUM(t.`Product`) AS `Product`, SUM(t.`Checkout`) AS `Checkout`,
+           SUM(t.`ClickSale`) AS `ClickSale`, SUM(t.`ViewSale`) AS `ViewSale`, SUM(t.`SaleCommission`) AS `SaleCommission`
+    FROM `TrackingHistoryDaily` t
+    WHERE t.`UserId` = `userId` AND t.`TrackingType` = `trackingType` AND t.`ReportDate` BETWEEN DATE(`startdate`) AND DATE(`enddate`)
+    GROUP BY t.`ReportDate`, t.`ProgramCode`, t.`ProgramName`, t.`RegionCode`, t.`NetworkCode`
+    ORDER BY t.`ReportDate`;
+END //
+
+CREATE PROCEDURE `V4TrackingHistoryLive_ClientDashboard`(IN `startdate` DATETIME, IN `enddate` DATETIME, IN `userId` INT)
+BEGIN
+    CALL `TrackingDashboardRows`(1, `startdate`, `enddate`, `userId`);
+END //
+
+CREATE PROCEDURE `V4TrackingHistoryLive_ClientDisplayDashboard`(IN `startdate` DATETIME, IN `enddate` DATETIME, IN `userId` INT)
+BEGIN
+    CALL `TrackingDashboardRows`(4, `startdate`, `enddate`, `userId`);
+END //
+
+-- Prospecting figures a day.
+CREATE PROCEDURE `V4TrackingHistoryProspective_ClientReport`(IN `startdate` DATETIME, IN `enddate` DATETIME, IN `userId` INT)
+BEGIN
+    SELECT t.`ReportDate`, SUM(t.`Click`) AS `Click`, SUM(t.`Impression`) AS `Impression`,
+           SUM(t.`ClickSale` + t.`ViewSale`) AS `Sales`, SUM(t.`ViewSale`) AS `ViewSales`
+    FROM `TrackingHistoryDaily` t
+    WHERE t.`UserId` = `userId` AND t.`TrackingType` = 2 AND t.`ReportDate` BETWEEN DATE(`startdate`) AND DATE(`enddate`)
+    GROUP BY t.`ReportDate`
+    ORDER BY t.`ReportDate`;
+END //
+
+-- The sales amounts of the days from START_DATE to END_DATE.
+CREATE PROCEDURE `V4TransactionSales_ClientDashboard`(IN `USERID` INT, IN `START_DATE` DATETIME, IN `END_DATE` DATETIME)
+BEGIN
+    SELECT t.`ProgramCode`, t.`RegionCode`, t.`Amount`, t.`CurrencyCode` AS `Currency`
+    FROM `TransactionSales` t
+    WHERE t.`UserId` = `USERID` AND DATE(t.`SalesDate`) BETWEEN DATE(`START_DATE`) AND DATE(`END_DATE`)
+    ORDER BY t.`SalesDate`;
+END //
+
 DELIMITER ;

@@ -57,3 +57,22 @@ UNION ALL SELECT 'Inventory', 4, 'Clicks', 'Clicks' UNION ALL SELECT 'Inventory'
 UNION ALL SELECT 'Inventory', 7, 'PVSale', 'Post View Sales' UNION ALL SELECT 'Inventory', 8, 'Sales', 'Sales' UNION ALL SELECT 'Inventory', 9, 'CR', 'CR'
 UNION ALL SELECT 'Commission', 1, 'Name', 'Region'
 ) AS `t`;
+
+-- Tracking figures of the last 40 days (3 and 65 are 570's sources, 328 the prospecting source of every other account).
+INSERT INTO `TrackingHistoryDaily` (`UserId`, `TrackingType`, `ReportDate`, `ProgramCode`, `ProgramName`, `RegionCode`, `RegionName`, `NetworkCode`,
+    `Impression`, `Click`, `ClickSale`, `ViewSale`, `Basket`, `Product`, `Checkout`, `SaleCommission`, `CommissionValue`, `CommissionCurrency`, `CommissionType`)
+WITH RECURSIVE `d`(`n`) AS (SELECT 0 UNION ALL SELECT `n` + 1 FROM `d` WHERE `n` < 39)
+SELECT `a`.`UserId`, `a`.`TrackingType`, CURDATE() - INTERVAL `d`.`n` DAY, `a`.`ProgramCode`, `a`.`ProgramName`, `r`.`RegionCode`, `r`.`RegionName`, IF(MOD(`d`.`n`, 2) = 0, 'net01', 'net02'),
+       `a`.`Base` / `r`.`Share` + MOD(`d`.`n` * 131 + `a`.`UserId`, 400), (`a`.`Base` / `r`.`Share`) / 50 + MOD(`d`.`n` * 17, 30),
+       MOD(`d`.`n` * 7 + `r`.`Share`, 4), MOD(`d`.`n` * 3 + `a`.`TrackingType`, 3), 20 + MOD(`d`.`n` * 11, 25), 60 + MOD(`d`.`n` * 13, 50), 5 + MOD(`d`.`n` * 5, 9),
+       MOD(`d`.`n` * 7 + `r`.`Share`, 4) * 4.5, ((`a`.`Base` / `r`.`Share`) / 50 + MOD(`d`.`n` * 17, 30)) * 0.25, `a`.`Currency`, 'CPC'
+FROM `d`
+CROSS JOIN (SELECT 1001 AS `UserId`, 1 AS `TrackingType`, 'laz' AS `ProgramCode`, 'LAZ SHOP' AS `ProgramName`, 'EUR' AS `Currency`, 6000 AS `Base`
+            UNION ALL SELECT 1001, 4, 'laz', 'LAZ SHOP', 'EUR', 8000
+            UNION ALL SELECT 3, 1, 'laz', 'LAZ SHOP', 'AED', 5000
+            UNION ALL SELECT 3, 4, 'laz', 'LAZ SHOP', 'AED', 7000
+            UNION ALL SELECT 65, 2, 'laz', 'LAZ SHOP', 'AED', 4000
+            UNION ALL SELECT 328, 2, 'pro', 'PROSPECTING POOL', 'USD', 9000
+            UNION ALL SELECT 12349, 1, 'uni', 'UNI SHOP', 'EUR', 3000
+            UNION ALL SELECT 12349, 4, 'uni', 'UNI SHOP', 'EUR', 4000) AS `a`
+CROSS JOIN (SELECT 'DE' AS `RegionCode`, 'GERMANY' AS `RegionName`, 1 AS `Share` UNION ALL SELECT 'FR', 'FRANCE', 2) AS `r`;

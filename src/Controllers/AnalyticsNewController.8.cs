@@ -612,7 +612,7 @@ namespace Partner.GarreLia.Controllers
                 // currency symbol.
                 res.ValueOrder = GetCurrencySymbol(data.CurrencyCode) + " " + data.ValueOrder.ToString("#,0.##", CultureInfo.InvariantCulture);
                 res.ViewSale = data.ViewSale.ToString("#,0", CultureInfo.InvariantCulture);
-
+                res.Audience = data.Audience.ToString("#,0", CultureInfo.InvariantCulture);
             }
             else
             {
