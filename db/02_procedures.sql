@@ -66,4 +66,73 @@ BEGIN
     ORDER BY t.`SalesDate`;
 END //
 
+-- The report tree of one tracking kind: level 0 grouped by the first grouping column, level 1 by the
+-- first two and level 2 by all three (as many levels as SELECTED_GRP asks). A grouping names
+-- ReportDate, ProgramCode or RegionCode; CurrentId is the row's own key, PrimaryId, SecondaryId and
+-- TertiaryId the keys of its levels. Campaign and region filters are comma lists.
+CREATE PROCEDURE `TrackingTreeReport`(IN `trackingType` INT, IN `GROUPING_FRT` VARCHAR(20), IN `GROUPING_SCD` VARCHAR(20), IN `GROUPING_THD` VARCHAR(20),
+    IN `SELECTED_GRP` INT, IN `startdate` VARCHAR(10), IN `enddate` VARCHAR(10), IN `programcode` VARCHAR(500), IN `regioncode` VARCHAR(500), IN `clientId` INT)
+BEGIN
+    WITH `s` AS (
+        SELECT t.*,
+               CASE `GROUPING_FRT` WHEN 'ReportDate' THEN DATE_FORMAT(t.`ReportDate`, '%Y-%m-%d') WHEN 'ProgramCode' THEN t.`ProgramCode` WHEN 'RegionCode' THEN t.`RegionCode` ELSE '' END AS `K1`,
+               CASE `GROUPING_SCD` WHEN 'ReportDate' THEN DATE_FORMAT(t.`ReportDate`, '%Y-%m-%d') WHEN 'ProgramCode' THEN t.`ProgramCode` WHEN 'RegionCode' THEN t.`RegionCode` ELSE '' END AS `K2`,
+               CASE `GROUPING_THD` WHEN 'ReportDate' THEN DATE_FORMAT(t.`ReportDate`, '%Y-%m-%d') WHEN 'ProgramCode' THEN t.`ProgramCode` WHEN 'RegionCode' THEN t.`RegionCode` ELSE '' END AS `K3`
+        FROM `TrackingHistoryDaily` t
+        WHERE t.`UserId` = `clientId` AND t.`TrackingType` = `trackingType`
+          AND t.`ReportDate` BETWEEN STR_TO_DATE(`startdate`, '%m/%d/%Y') AND STR_TO_DATE(`enddate`, '%m/%d/%Y')
+          AND (`programcode` = '' OR FIND_IN_SET(t.`ProgramCode`, `programcode`) > 0)
+          AND (`regioncode` = '' OR FIND_IN_SET(t.`RegionCode`, `regioncode`) > 0)
+    ), `g` AS (
+        SELECT 0 AS `Level`, `K1` AS `CurrentId`, `K1` AS `PrimaryId`, '' AS `SecondaryId`, '' AS `TertiaryId`, s.* FROM `s`
+        UNION ALL SELECT 1, `K2`, `K1`, `K2`, '', s.* FROM `s` WHERE `SELECTED_GRP` >= 2
+        UNION ALL SELECT 2, `K3`, `K1`, `K2`, `K3`, s.* FROM `s` WHERE `SELECTED_GRP` >= 3
+    )
+    SELECT g.`Level`, g.`CurrentId`, g.`PrimaryId`, g.`SecondaryId`, g.`TertiaryId`, MIN(g.`ReportDate`) AS `ReportDate`,
+           SUM(g.`Impression`) AS `Impression`, SUM(g.`Click`) AS `Click`, SUM(g.`ClickSale` + g.`ViewSale`) AS `Sale`,
+           SUM(g.`ViewSale`) AS `ViewSale`, SUM(g.`ClickSale`) AS `ClickSale`, SUM(g.`ClickSale` + g.`ViewSale`) AS `TotalSale`,
+           ROUND(SUM(g.`Click`) * 100 / NULLIF(SUM(g.`Impression`), 0), 2) AS `CTR`,
+           ROUND(SUM(g.`ClickSale` + g.`ViewSale`) * 100 / NULLIF(SUM(g.`Click`), 0), 2) AS `ConversionRate`,
+           ROUND(SUM(g.`ViewSale`) * 100 / NULLIF(SUM(g.`Impression`), 0), 2) AS `VTR`,
+           SUM(g.`CommissionValue`) AS `CommissionValue`, SUM(g.`CommissionValue`) AS `Cost`, MIN(g.`CommissionCurrency`) AS `CommissionCurrency`,
+           MIN(g.`CommissionType`) AS `CommissionType`, MIN(g.`CommissionCurrency`) AS `CostCurrency`
+    FROM `g`
+    GROUP BY g.`Level`, g.`PrimaryId`, g.`SecondaryId`, g.`TertiaryId`, g.`CurrentId`
+    ORDER BY g.`Level`, g.`PrimaryId`, g.`SecondaryId`, g.`TertiaryId`;
+END //
+
+CREATE PROCEDURE `V4TrackingHistoryLive_GetClientDailyReport`(IN `GROUPING_FRT` VARCHAR(20), IN `GROUPING_SCD` VARCHAR(20), IN `GROUPING_THD` VARCHAR(20),
+    IN `SELECTED_GRP` INT, IN `startdate` VARCHAR(10), IN `enddate` VARCHAR(10), IN `programcode` VARCHAR(500), IN `regioncode` VARCHAR(500), IN `clientId` INT)
+BEGIN
+    CALL `TrackingTreeReport`(1, `GROUPING_FRT`, `GROUPING_SCD`, `GROUPING_THD`, `SELECTED_GRP`, `startdate`, `enddate`, `programcode`, `regioncode`, `clientId`);
+END //
+
+CREATE PROCEDURE `V4TrackingHistoryProspective_GetClientDailyReport`(IN `GROUPING_FRT` VARCHAR(20), IN `GROUPING_SCD` VARCHAR(20), IN `GROUPING_THD` VARCHAR(20),
+    IN `SELECTED_GRP` INT, IN `startdate` VARCHAR(10), IN `enddate` VARCHAR(10), IN `programcode` VARCHAR(500), IN `regioncode` VARCHAR(500), IN `clientId` INT)
+BEGIN
+    CALL `TrackingTreeReport`(2, `GROUPING_FRT`, `GROUPING_SCD`, `GROUPING_THD`, `SELECTED_GRP`, `startdate`, `enddate`, `programcode`, `regioncode`, `clientId`);
+END //
+
+-- The inventory (retargeting views, clicks and sales) a day, campaign and region over the
+-- totaldays days up to enddate; rows startRow..endRow.
+CREATE PROCEDURE `TrackingHistoryLive_DailyReport_Partner`(IN `enddate` VARCHAR(10), IN `totaldays` INT, IN `programcode` VARCHAR(500), IN `regioncode` VARCHAR(500),
+    IN `networkcode` VARCHAR(500), IN `startRow` INT, IN `endRow` INT, IN `userId` INT)
+BEGIN
+    SELECT * FROM (
+        SELECT ROW_NUMBER() OVER (ORDER BY t.`ReportDate` DESC, t.`ProgramName`, t.`RegionName`) AS `RowNo`,
+               t.`ReportDate`, t.`ProgramName`, t.`RegionName`, SUM(t.`Impression`) AS `AdImpression`, SUM(t.`Click`) AS `TotalClick`,
+               ROUND(SUM(t.`Click`) * 100 / NULLIF(SUM(t.`Impression`), 0), 2) AS `CTR`, SUM(t.`CommissionValue`) AS `Cost`,
+               SUM(t.`ViewSale`) AS `ViewSale`, SUM(t.`ClickSale`) AS `isClickSale`, SUM(t.`ClickSale` + t.`ViewSale`) AS `Sale`,
+               MIN(t.`CommissionCurrency`) AS `CurrencyCode`
+        FROM `TrackingHistoryDaily` t
+        WHERE t.`UserId` = `userId` AND t.`TrackingType` = 1
+          AND t.`ReportDate` BETWEEN STR_TO_DATE(`enddate`, '%m/%d/%Y') - INTERVAL `totaldays` DAY AND STR_TO_DATE(`enddate`, '%m/%d/%Y')
+          AND (`programcode` = '' OR FIND_IN_SET(t.`ProgramCode`, `programcode`) > 0)
+          AND (`regioncode` = '' OR FIND_IN_SET(t.`RegionCode`, `regioncode`) > 0)
+          AND (`networkcode` = '' OR FIND_IN_SET(t.`NetworkCode`, `networkcode`) > 0)
+        GROUP BY t.`ReportDate`, t.`ProgramName`, t.`RegionName`
+    ) r
+    WHERE r.`RowNo` > `startRow` AND r.`RowNo` <= `endRow`;
+END //
+
 DELIMITER ;

@@ -71,6 +71,7 @@ CROSS JOIN (SELECT 1001 AS `UserId`, 1 AS `TrackingType`, 'laz' AS `ProgramCode`
             UNION ALL SELECT 1001, 4, 'laz', 'LAZ SHOP', 'EUR', 8000
             UNION ALL SELECT 3, 1, 'laz', 'LAZ SHOP', 'AED', 5000
             UNION ALL SELECT 3, 4, 'laz', 'LAZ SHOP', 'AED', 7000
+            UNION ALL SELECT 1001, 2, 'laz', 'LAZ SHOP', 'EUR', 5000
             UNION ALL SELECT 65, 2, 'laz', 'LAZ SHOP', 'AED', 4000
             UNION ALL SELECT 328, 2, 'pro', 'PROSPECTING POOL', 'USD', 9000
             UNION ALL SELECT 12349, 1, 'uni', 'UNI SHOP', 'EUR', 3000
