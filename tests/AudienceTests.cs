@@ -1,0 +1,39 @@
+using System.Globalization;
+using static Portal.Tests.SeedData;
+
+namespace Portal.Tests;
+
+public class AudienceTests
+{
+    // The audience stand-in's rows of a program: Home, Category, Product, Basket, Checkout a day.
+    private static string[] Counts(string program, int daysAgo) =>
+        File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv")).Select(l => l.Split(','))
+            .Single(c => c[0] == program && c[1] == daysAgo.ToString())
+            .Skip(2).Select(n => int.Parse(n).ToString("0,0", CultureInfo.InvariantCulture)).ToArray();
+
+    private static string Label(int daysAgo) => DateTime.Today.AddDays(-daysAgo).ToString("MM.dd.yyyy ddd", new CultureInfo("en-US"));
+
+    [Fact]
+    public void Index_ShowsTodaysAudience()
+    {
+        var rows = Portal.Rows(Portal.SignedIn("unishop", "uni123").Text("/Audience/Index/1"));
+        Assert.Equal(new[] { Label(0) }.Concat(Counts("uni shop", 0)), Assert.Single(rows));
+    }
+
+    [Fact]
+    public void Index_ForMivevo_AddsTheExtraChannels()
+    {
+        var portal = Portal.SignedIn("mivevo", "mivevo123");
+        Assert.Contains("Site Under", portal.Text("/Audience/Index/3"));
+        Assert.Equal("/Error/PageNotFound", Portal.Location(Portal.SignedIn("unishop", "uni123").Get("/Audience/Index/2")));
+    }
+
+    [Fact]
+    public void ReloadReport_GivesOneRowADay()
+    {
+        var portal = Portal.SignedIn("demo", "demo123");
+        var rows = Portal.Rows(portal.Text($"/Audience/ReloadReport?tdate={Day(3)}-{Day(0)}"));
+        Assert.Equal(Enumerable.Range(0, 4).Reverse().Select(d => new[] { Label(d) }.Concat(Counts("demo shop", d))), rows);
+        Assert.Equal(Label(0), Assert.Single(Portal.Rows(portal.Text("/Audience/ReloadReport?tdate=")))[0]);
+    }
+}
