@@ -135,4 +135,13 @@ BEGIN
     WHERE r.`RowNo` > `startRow` AND r.`RowNo` <= `endRow`;
 END //
 
+-- The account details and password of a user.
+CREATE PROCEDURE `Users_Update`(IN `Password` VARCHAR(255), IN `Name` VARCHAR(255), IN `Email` VARCHAR(255), IN `Phone` VARCHAR(255),
+    IN `AddedUser` INT, IN `UserId` INT)
+BEGIN
+    UPDATE `Users` u
+    SET u.`Password` = `Password`, u.`Name` = `Name`, u.`Email` = `Email`, u.`Phone` = `Phone`, u.`AddedUser` = `AddedUser`, u.`UpdatedDate` = NOW()
+    WHERE u.`UserId` = `UserId`;
+END //
+
 DELIMITER ;
