@@ -1,12 +1,5 @@
 // The database analytics page: report kind, period, campaigns (their regions from
 // BindDropDownList), groupings, and the report rows from GetData / ReloadData as a table.
-var groupingOrder = [];
-
-// Called by the grouping checkboxes (MVCHelpers.DropdownCheckbox): keeps the order of choice.
-function AddGrouping(key) {
-    var i = groupingOrder.indexOf(key);
-    if (i >= 0) groupingOrder.splice(i, 1); else groupingOrder.push(key);
-}
 
 (function () {
     var root = document.getElementById('analytics-db');

@@ -1,12 +1,5 @@
 // The analytics page: report kind, filters and groupings, the report table with its drill-down
 // rows, the download, and the metric widgets, each from its AnalyticsNew action.
-var groupingOrder = [];
-
-// Called by the grouping checkboxes (MVCHelpers.DropdownCheckbox): keeps the order of choice.
-function AddGrouping(key) {
-    var i = groupingOrder.indexOf(key);
-    if (i >= 0) groupingOrder.splice(i, 1); else groupingOrder.push(key);
-}
 
 (function () {
     var root = document.getElementById('analytics');
@@ -43,13 +36,17 @@ function AddGrouping(key) {
         });
     }
 
-    document.getElementById('report-list').addEventListener('change', function (e) {
-        report = e.target.value.split(' ')[0];
+    function controls() {
         groupingOrder = [];
         load('/AnalyticsNew/RenderControls?cId=' + channel + '&rCd=' + report, function (html) {
             document.getElementById('controls').innerHTML = html;
             columns();
         });
+    }
+
+    document.getElementById('report-list').addEventListener('change', function (e) {
+        report = e.target.value.split(' ')[0];
+        controls();
     });
 
     form.addEventListener('submit', function (e) {
@@ -82,6 +79,6 @@ function AddGrouping(key) {
         });
     });
 
-    columns();
+    controls();
     overview();
 })();

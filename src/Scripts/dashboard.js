@@ -30,10 +30,12 @@
         fetch(url, { credentials: 'same-origin' }).then(function (res) { return res.json(); }).then(done);
     }
 
+    // Every element of the metric's id: the key figures and the overview may both show one metric.
     function fill(prefix, data) {
         Object.keys(data).forEach(function (key) {
-            var el = document.getElementById(prefix + key.toLowerCase());
-            if (el && data[key] !== null) el.textContent = data[key];
+            Array.prototype.forEach.call(root.querySelectorAll('[id="' + prefix + key.toLowerCase() + '"]'), function (el) {
+                if (data[key] !== null) el.textContent = data[key];
+            });
         });
     }
 
@@ -41,7 +43,7 @@
         var html = '<table>' + rows.map(function (row) {
             return '<tr>' + row.map(function (cell) { return '<td>' + (cell === undefined || cell === null ? '' : cell) + '</td>'; }).join('') + '</tr>';
         }).join('') + '</table>';
-        document.getElementById(id + '_container').innerHTML = html;
+        (document.getElementById(id + '_container') || document.querySelector('#' + id + ' .chart-holder')).innerHTML = html;
     }
 
     function series(id, d) {
