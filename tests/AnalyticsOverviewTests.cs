@@ -35,10 +35,8 @@ public class AnalyticsOverviewTests
     [Fact]
     public void LoadOverview_ForAccount12349_AddsYesterdaysAudience()
     {
-        var audience = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv"))
-            .Select(l => l.Split(',')).Single(c => c[0] == "uni shop" && c[1] == "1");
         var overview = Portal.SignedIn("unishop", "uni123").Json($"/AnalyticsNew/LoadOverview?cId=1&tDate={Week}");
-        Assert.Equal(audience.Skip(2).Sum(int.Parse).ToString("#,0", CultureInfo.InvariantCulture), overview.GetProperty("Audience").GetString());
+        Assert.Equal(Audience("uni shop", 1).Sum().ToString("#,0", CultureInfo.InvariantCulture), overview.GetProperty("Audience").GetString());
         Assert.Equal("0", Portal.SignedIn("demo", "demo123").Json($"/AnalyticsNew/LoadOverview?cId=1&tDate={Week}").GetProperty("Audience").GetString());
     }
 

@@ -5,11 +5,9 @@ namespace Portal.Tests;
 
 public class AudienceTests
 {
-    // The audience stand-in's rows of a program: Home, Category, Product, Basket, Checkout a day.
+    // The audience stand-in's counts of a program on a day, as the table shows them.
     private static string[] Counts(string program, int daysAgo) =>
-        File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv")).Select(l => l.Split(','))
-            .Single(c => c[0] == program && c[1] == daysAgo.ToString())
-            .Skip(2).Select(n => int.Parse(n).ToString("0,0", CultureInfo.InvariantCulture)).ToArray();
+        Audience(program, daysAgo).Select(n => n.ToString("0,0", CultureInfo.InvariantCulture)).ToArray();
 
     private static string Label(int daysAgo) => DateTime.Today.AddDays(-daysAgo).ToString("MM.dd.yyyy ddd", new CultureInfo("en-US"));
 

@@ -44,10 +44,8 @@ public class DashboardNewTests
     [Fact]
     public void LoadOverview_ForAccount12349_AddsYesterdaysAudience()
     {
-        var audience = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv"))
-            .Select(l => l.Split(',')).Single(c => c[0] == "uni shop" && c[1] == "1");
         var overview = Portal.SignedIn("unishop", "uni123").Json("/DashboardNew/LoadOverview?cId=1");
-        Assert.Equal(Number(audience.Skip(2).Sum(int.Parse)), overview.GetProperty("Audience").GetString());
+        Assert.Equal(Number(Audience("uni shop", 1).Sum()), overview.GetProperty("Audience").GetString());
     }
 
     [Fact]

@@ -22,6 +22,11 @@ public static class SeedData
             int.Parse(c[11]), int.Parse(c[12]), int.Parse(c[13]), int.Parse(c[14]), decimal.Parse(c[15], CultureInfo.InvariantCulture)))
         .ToList();
 
+    /// <summary>The audience stand-in's counts of a program on a day: Home, Category, Product, Basket, Checkout.</summary>
+    public static int[] Audience(string program, int daysAgo) =>
+        File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv")).Select(l => l.Split(','))
+            .Single(c => c[0] == program && c[1] == daysAgo.ToString()).Skip(2).Select(int.Parse).ToArray();
+
     /// <summary>The rows of a user's channel from daysAgo days back up to today.</summary>
     public static List<Fact> Of(int userId, int channel, int daysAgo) =>
         Facts.Where(f => f.UserId == userId && f.Channel == channel && f.Date >= DateTime.Today.AddDays(-daysAgo)).ToList();
