@@ -88,6 +88,7 @@ stop() {
 }
 
 test_() {
+    install
     service mariadb start >/dev/null
     mariadb -e "DROP DATABASE IF EXISTS garrelia"
     start
