@@ -1,4 +1,4 @@
-// The database analytics page: report kind, period, campaigns (their regions from
+// The database analytics page: report kind, period (its dates from period.js), campaigns (their regions from
 // BindDropDownList), groupings, and the report rows from GetData / ReloadData as a table.
 
 (function () {
@@ -15,8 +15,9 @@
             .map(function (c) { return c.value; }).join(',');
     }
     function query() {
+        var r = periodRange(form.period.value, form.fdate.value, form.tdate.value);
         return '?cId=' + channel + '&rId=' + form.report.value + '&Grp=' + groupingOrder.join(',') +
-            '&fdate=' + encodeURIComponent(form.fdate.value) + '&tdate=' + encodeURIComponent(form.tdate.value) +
+            '&fdate=' + encodeURIComponent(r.s) + '&tdate=' + encodeURIComponent(r.e) +
             '&camp=' + encodeURIComponent(checked('camp')) + '&reg=' + encodeURIComponent(checked('reg')) + '&dom=';
     }
     function show(rows) {

@@ -20,12 +20,13 @@
             '&reg=' + encodeURIComponent(checked('reg')) + '&dom=';
     }
     function overview() {
-        var dates = form.tdate.value.split('-');
-        load('/AnalyticsNew/LoadOverview?cId=' + channel + '&tDate=' + encodeURIComponent(dates[0] || '') + '&period=', function (text) {
+        load('/AnalyticsNew/LoadOverview?cId=' + channel + '&tDate=' + encodeURIComponent(form.tdate.value) + '&period=', function (text) {
             var data = JSON.parse(text);
+            // Every element of the metric's id: two widgets may show one metric.
             Object.keys(data).forEach(function (key) {
-                var el = document.getElementById('overview_' + key.toLowerCase());
-                if (el && data[key] !== null) el.textContent = data[key];
+                Array.prototype.forEach.call(document.querySelectorAll('[id="overview_' + key.toLowerCase() + '"]'), function (el) {
+                    if (data[key] !== null) el.textContent = data[key];
+                });
             });
         });
     }
@@ -44,8 +45,9 @@
         });
     }
 
+    // The report's key is in its wrapper's id, "<Key>_id" (MVCHelpers.CreateParts).
     document.getElementById('report-list').addEventListener('change', function (e) {
-        report = e.target.value.split(' ')[0];
+        report = e.target.closest('.report-list').id.replace(/_id$/, '');
         controls();
     });
 

@@ -7,25 +7,11 @@
     var channel = root.getAttribute('data-channel');
     var filter = document.getElementById('filter');
 
-    function pad(n) { return (n < 10 ? '0' : '') + n; }
-    function format(d) { return pad(d.getMonth() + 1) + '/' + pad(d.getDate()) + '/' + d.getFullYear(); }
-
-    // The period list's keys as a start and end date; an empty key keeps the typed dates.
-    function range() {
-        var period = filter.period.value, s = new Date(), e = new Date();
-        if (period === 'PreviousDay') { s.setDate(s.getDate() - 1); e = new Date(s); }
-        if (period === 'CurrentWeek') { s.setDate(s.getDate() - s.getDay()); }
-        if (period === 'PreviousWeek') { s.setDate(s.getDate() - s.getDay() - 7); e = new Date(s); e.setDate(e.getDate() + 6); }
-        if (period === 'CurrentMonth') { s.setDate(1); }
-        if (period === 'PreviousMonth') { s = new Date(s.getFullYear(), s.getMonth() - 1, 1); e = new Date(s.getFullYear(), s.getMonth() + 1, 0); }
-        if (period === '') return { s: filter.sDate.value, e: filter.eDate.value, p: period };
-        return { s: format(s), e: format(e), p: period };
-    }
-
     function get(action, pId, done) {
-        var r = range(), campaign = filter.campreg ? filter.campreg.value.split('-') : ['', ''];
+        var r = periodRange(filter.period.value, filter.sDate.value, filter.eDate.value);
+        var campaign = filter.campreg ? filter.campreg.value.split('-') : ['', ''];
         var url = '/' + controller + '/' + action + '?cId=' + channel + '&pId=' + encodeURIComponent(pId) +
-            '&sDate=' + encodeURIComponent(r.s) + '&eDate=' + encodeURIComponent(r.e) + '&period=' + r.p +
+            '&sDate=' + encodeURIComponent(r.s) + '&eDate=' + encodeURIComponent(r.e) + '&period=' + filter.period.value +
             '&camp=' + encodeURIComponent(campaign[0]) + '&reg=' + encodeURIComponent(campaign[1] || '');
         fetch(url, { credentials: 'same-origin' }).then(function (res) { return res.json(); }).then(done);
     }
