@@ -81,6 +81,7 @@ public class AnalyticsNewTests
         Assert.Equal(sales.Count, rows.Count(r => r[0].StartsWith("20")));
         var viewRows = Portal.Rows(portal.Text($"/AnalyticsNew/ReloadReport?cId=1&rId=ViewSale&tdate={Week}"));
         Assert.Equal(sales.Count(c => c[12] == "1"), viewRows.Count(r => r[0] != "Total" && r.Length > 2));
+        Assert.All(viewRows.Where(r => r.Length > 2), r => Assert.Equal("EUR", r[^1]));
     }
 
     [Fact]

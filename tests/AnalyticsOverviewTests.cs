@@ -8,7 +8,8 @@ public class AnalyticsOverviewTests
     private static string Week => $"{Day(5)}-{Day(0)}";
 
     private static int Tracked(int userId, int type, string column) =>
-        int.Parse(Sql($"SELECT SUM({column}) FROM TrackingHistoryDaily WHERE UserId = {userId} AND TrackingType = {type} AND ReportDate >= CURDATE() - INTERVAL 5 DAY")[0][0]);
+        int.Parse(Sql($"SELECT SUM({column}) FROM TrackingHistoryDaily WHERE UserId = @userId AND TrackingType = @type AND ReportDate >= CURDATE() - INTERVAL 5 DAY",
+            ("@userId", userId), ("@type", type))[0][0]);
 
     [Theory]
     [InlineData("demo", "demo123", 4, 1001, 4)]

@@ -9,8 +9,9 @@ public class AnalyticsTests
     private static string Range => $"&fdate={Day(3)}&tdate={Day(0)}";
     private static Portal Demo() => Portal.SignedIn("demo", "demo123");
 
-    private static string Tracked(int type, string where = "") =>
-        int.Parse(Sql($"SELECT SUM(Impression) FROM TrackingHistoryDaily WHERE UserId = 1001 AND TrackingType = {type} AND ReportDate >= CURDATE() - INTERVAL 3 DAY {where}")[0][0])
+    private static string Tracked(int type, string region = null) =>
+        int.Parse(Sql("SELECT SUM(Impression) FROM TrackingHistoryDaily WHERE UserId = 1001 AND TrackingType = @type AND ReportDate >= CURDATE() - INTERVAL 3 DAY" +
+            " AND (@region IS NULL OR RegionCode = @region)", ("@type", type), ("@region", region))[0][0])
             .ToString("#,0", CultureInfo.InvariantCulture);
 
     private static List<JsonElement> Data(Portal portal, string query) =>
@@ -58,7 +59,7 @@ public class AnalyticsTests
     {
         var portal = Demo();
         var two = Data(portal, "&Grp=Campaign,Region");
-        Assert.Equal(Tracked(1, "AND RegionCode = 'FR'"), Views(two, "FRANCE"));
+        Assert.Equal(Tracked(1, "FR"), Views(two, "FRANCE"));
         Assert.Equal("View", Views(two, "Region"));
         var three = Data(portal, "&Grp=Campaign,Region,Date");
         string today = DateTime.Today.ToString("dd.MM.yyyy", CultureInfo.InvariantCulture);
@@ -68,7 +69,7 @@ public class AnalyticsTests
     [Fact]
     public void GetData_RegionFilterNarrowsTheRows()
     {
-        Assert.Equal(Tracked(1, "AND RegionCode = 'DE'"), Views(Data(Demo(), "&Grp=Campaign&reg=DE,"), "LAZ SHOP"));
+        Assert.Equal(Tracked(1, "DE"), Views(Data(Demo(), "&Grp=Campaign&reg=DE,"), "LAZ SHOP"));
     }
 
     [Fact]

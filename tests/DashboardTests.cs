@@ -111,7 +111,7 @@ public class DashboardTests
     [Fact]
     public void LoadCurve_CountsTheSalesOfEachConversionTime()
     {
-        var counts = Sql($"SELECT ConversionTime, COUNT(*) FROM TransactionSales WHERE UserId = 1001 AND SalesDate >= CURDATE() - INTERVAL 13 DAY GROUP BY ConversionTime")
+        var counts = Sql("SELECT ConversionTime, COUNT(*) FROM TransactionSales WHERE UserId = 1001 AND SalesDate >= CURDATE() - INTERVAL 13 DAY GROUP BY ConversionTime")
             .ToDictionary(r => int.Parse(r[0]), r => int.Parse(r[1]));
         var curve = Portal.SignedIn("demo", "demo123").Json("/Dashboard/LoadCurve?cId=1&pId=curve_8" + Range(13));
         var days = curve.GetProperty("categories").EnumerateArray().Select(c => c.GetInt32()).ToList();

@@ -1,11 +1,11 @@
-using System.Diagnostics;
 using System.Globalization;
+using MySqlConnector;
 
 namespace Portal.Tests;
 
 /// <summary>
 /// The seed data the portal's answers are computed from: the report server stand-in's data files
-/// (stubs/ReportApi/data) and the MariaDB database (read with the mariadb client).
+/// (stubs/ReportApi/data) and the MariaDB database (read as the portal's database user).
 /// </summary>
 public static class SeedData
 {
@@ -33,14 +33,18 @@ public static class SeedData
 
     public static string Day(int daysAgo) => DateTime.Today.AddDays(-daysAgo).ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
 
-    /// <summary>Rows of a query on the portal's database, tab-separated.</summary>
-    public static List<string[]> Sql(string query)
+    /// <summary>Rows of a query on the portal's database, each value as text; values go in as parameters.</summary>
+    public static List<string[]> Sql(string query, params (string Name, object Value)[] parameters)
     {
-        var info = new ProcessStartInfo("mariadb", new[] { "garrelia", "-N", "-B", "-e", query }) { RedirectStandardOutput = true };
-        using var process = Process.Start(info);
-        string output = process.StandardOutput.ReadToEnd();
-        process.WaitForExit();
-        return output.Split('\n', StringSplitOptions.RemoveEmptyEntries).Select(l => l.Split('\t')).ToList();
+        using var connection = new MySqlConnection("Server=127.0.0.1;Database=garrelia;User ID=garrelia;Password=garrelia");
+        connection.Open();
+        using var command = new MySqlCommand(query, connection);
+        foreach (var (name, value) in parameters) command.Parameters.AddWithValue(name, value);
+        using var reader = command.ExecuteReader();
+        var rows = new List<string[]>();
+        while (reader.Read())
+            rows.Add(Enumerable.Range(0, reader.FieldCount).Select(i => Convert.ToString(reader.GetValue(i), CultureInfo.InvariantCulture)).ToArray());
+        return rows;
     }
 
     private static string FindRoot()

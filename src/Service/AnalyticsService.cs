@@ -1,6 +1,7 @@
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Repository;
-using System; using System.Net.Http;
+using System;
+using System.Net.Http;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;

@@ -1,7 +1,8 @@
 // Stand-in for the report web services the portal calls (report, client, master, common and
-// audience APIs; see shared/api-contract.md). Every answer is a JSON array computed from the
-// data files in data/: rows are filtered by user, channel (the path), date range and the filter
-// parameters, then grouped by the grouping code. Days in the files are counted back from today.
+// audience APIs), routed on the path alone, whatever host the portal's settings name. Every
+// answer is a JSON array computed from the data files in data/: rows are filtered by user,
+// channel (the path), date range and the filter parameters, then grouped by the grouping code.
+// Days in the files are counted back from today. Amounts stay in their own currency.
 using System.Globalization;
 using System.Text.Json;
 
@@ -9,7 +10,7 @@ var app = WebApplication.CreateBuilder(args).Build();
 var data = new Data(Path.Combine(AppContext.BaseDirectory, "data"));
 var reportPaths = new Dictionary<string, int>
 {
-    ["/api/report/getclientdata"] = 1, ["/api/clientapi/getclientdata"] = 1, ["/api/clientapi/getprospectivreport"] = 2,
+    ["/api/report/getclientdata"] = 1, ["/api/clientapi/getprospectivreport"] = 2,
     ["/api/clientapi/getpopreport"] = 3, ["/api/clientapi/getdisplayreport"] = 4, ["/api/clientapi/getbrandingreport"] = 5,
 };
 var downloadPaths = new Dictionary<string, int>
@@ -126,7 +127,7 @@ record Fact(int UserId, int Channel, DateTime Date, string ProgramCode, string P
             Date = date, Name = name ?? ProgramName, ProgramCode, ProgramName, RegionCode, RegionName, NetworkCode, DomainName, IPCountry, PlacementId,
             Impression, TotalClicks, Click = TotalClicks, PostClickSales, PostViewSale, ClickSale = PostClickSales, ViewSale = PostViewSale,
             TotalSales = sales, Sales = sales, Sale = sales, ClientSales = sales, CommissionValue, ClientCommission = CommissionValue,
-            CommissionCurrency, CovertedCurrency = "USD", CommissionType = "CPC"
+            CommissionCurrency, CovertedCurrency = CommissionCurrency, CommissionType = "CPC"
         };
     }
 }
@@ -137,7 +138,7 @@ record Sale(int UserId, DateTime Date, string ProgramCode, string ProgramName, s
     public object ToRow() => new
     {
         Date, ProgramCode, ProgramName, RegionCode, RegionName, OrderId, OrderValue, CommissionValue, CommissionCurrency,
-        CovertedCurrency = "USD", CommissionType, ConversionTime, isLocalcurrency = CommissionCurrency == "USD", ReportType = NewCustomer
+        CovertedCurrency = CommissionCurrency, CommissionType, ConversionTime, isLocalcurrency = true, ReportType = NewCustomer
     };
 }
 
