@@ -1,5 +1,5 @@
-// The database analytics page: report kind, period (its dates from period.js), campaigns (their regions from
-// BindDropDownList), groupings, and the report rows from GetData / ReloadData as a table.
+// The database analytics page: report kind, period (its dates from portal.js), campaigns (their
+// regions from BindDropDownList), groupings, and the report rows from GetData / ReloadData as a table.
 
 (function () {
     var root = document.getElementById('analytics-db');

@@ -21,13 +21,7 @@
     }
     function overview() {
         load('/AnalyticsNew/LoadOverview?cId=' + channel + '&tDate=' + encodeURIComponent(form.tdate.value) + '&period=', function (text) {
-            var data = JSON.parse(text);
-            // Every element of the metric's id: two widgets may show one metric.
-            Object.keys(data).forEach(function (key) {
-                Array.prototype.forEach.call(document.querySelectorAll('[id="overview_' + key.toLowerCase() + '"]'), function (el) {
-                    if (data[key] !== null) el.textContent = data[key];
-                });
-            });
+            fillMetrics(root, 'overview_', JSON.parse(text));
         });
     }
     function columns() {

@@ -16,15 +16,6 @@
         fetch(url, { credentials: 'same-origin' }).then(function (res) { return res.json(); }).then(done);
     }
 
-    // Every element of the metric's id: the key figures and the overview may both show one metric.
-    function fill(prefix, data) {
-        Object.keys(data).forEach(function (key) {
-            Array.prototype.forEach.call(root.querySelectorAll('[id="' + prefix + key.toLowerCase() + '"]'), function (el) {
-                if (data[key] !== null) el.textContent = data[key];
-            });
-        });
-    }
-
     function table(id, rows) {
         var html = '<table>' + rows.map(function (row) {
             return '<tr>' + row.map(function (cell) { return '<td>' + (cell === undefined || cell === null ? '' : cell) + '</td>'; }).join('') + '</tr>';
@@ -44,9 +35,9 @@
     }
 
     function load(monthly) {
-        each('.overview', 'LoadOverview', function (id, d) { fill('overview_', d); });
+        each('.overview', 'LoadOverview', function (id, d) { fillMetrics(root, 'overview_', d); });
         if (controller !== 'Dashboard') return;
-        each('.metric-type-1, .metric-type-3', 'LoadKeyMetric', function (id, d) { fill('metric_', d); });
+        each('.metric-type-1, .metric-type-3', 'LoadKeyMetric', function (id, d) { fillMetrics(root, 'metric_', d); });
         each('.reach', 'LoadReach', series);
         each('.pie', 'LoadPie', series);
         each('.curve', 'LoadCurve', function (id, d) {
