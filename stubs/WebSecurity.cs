@@ -1,5 +1,5 @@
-// Plain stand-in for WebMatrix.WebData (SimpleMembership), which no registry serves. It keeps the
-// membership set-up is a no-op; the portal signs users in through its own Users table.
+// Plain stand-in for WebMatrix.WebData (SimpleMembership), which no registry serves: its membership
+// set-up does nothing, since the portal signs users in through its own Users table.
 namespace WebMatrix.WebData
 {
     public static class WebSecurity
