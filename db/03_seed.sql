@@ -60,7 +60,7 @@ UNION ALL SELECT 'Inventory', 7, 'PVSale', 'Post View Sales' UNION ALL SELECT 'I
 UNION ALL SELECT 'Commission', 1, 'Name', 'Region'
 ) AS `t`;
 
--- Tracking figures of the last 40 days (3 and 65 are 570's sources, 328 the prospecting source of every other account).
+-- Tracking figures of the last 40 days (3 and 65 are 570's sources).
 INSERT INTO `TrackingHistoryDaily` (`UserId`, `TrackingType`, `ReportDate`, `ProgramCode`, `ProgramName`, `RegionCode`, `RegionName`, `NetworkCode`,
     `Impression`, `Click`, `ClickSale`, `ViewSale`, `Basket`, `Product`, `Checkout`, `SaleCommission`, `CommissionValue`, `CommissionCurrency`, `CommissionType`)
 WITH RECURSIVE `d`(`n`) AS (SELECT 0 UNION ALL SELECT `n` + 1 FROM `d` WHERE `n` < 39)
@@ -71,11 +71,11 @@ SELECT `a`.`UserId`, `a`.`TrackingType`, CURDATE() - INTERVAL `d`.`n` DAY, `a`.`
 FROM `d`
 CROSS JOIN (SELECT 1001 AS `UserId`, 1 AS `TrackingType`, 'laz' AS `ProgramCode`, 'LAZ SHOP' AS `ProgramName`, 'EUR' AS `Currency`, 6000 AS `Base`
             UNION ALL SELECT 1001, 4, 'laz', 'LAZ SHOP', 'EUR', 8000
+            UNION ALL SELECT 1001, 4, 'lzh', 'LAZ HOME', 'EUR', 3000
             UNION ALL SELECT 3, 1, 'laz', 'LAZ SHOP', 'AED', 5000
             UNION ALL SELECT 3, 4, 'laz', 'LAZ SHOP', 'AED', 7000
             UNION ALL SELECT 1001, 2, 'laz', 'LAZ SHOP', 'EUR', 5000
             UNION ALL SELECT 65, 2, 'laz', 'LAZ SHOP', 'AED', 4000
-            UNION ALL SELECT 328, 2, 'pro', 'PROSPECTING POOL', 'USD', 9000
             UNION ALL SELECT 12349, 1, 'uni', 'UNI SHOP', 'EUR', 3000
             UNION ALL SELECT 12349, 4, 'uni', 'UNI SHOP', 'EUR', 4000) AS `a`
 CROSS JOIN (SELECT 'DE' AS `RegionCode`, 'GERMANY' AS `RegionName`, 1 AS `Share` UNION ALL SELECT 'FR', 'FRANCE', 2) AS `r`;

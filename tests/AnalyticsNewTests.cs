@@ -75,8 +75,7 @@ public class AnalyticsNewTests
     public void ReloadReport_SalesAndViewSales_ListTheOrders()
     {
         var portal = Demo();
-        var sales = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/sales.csv")).Skip(1).Select(l => l.Split(','))
-            .Where(c => c[0] == "1001" && int.Parse(c[1]) <= 6).ToList();
+        var sales = Orders.Where(c => c[0] == "1001" && int.Parse(c[1]) <= 6).ToList();
         var rows = Portal.Rows(portal.Text($"/AnalyticsNew/ReloadReport?cId=1&rId=Sales&tdate={Week}"));
         Assert.Equal(sales.Count, rows.Count(r => r[0].StartsWith("20")));
         var viewRows = Portal.Rows(portal.Text($"/AnalyticsNew/ReloadReport?cId=1&rId=ViewSale&tdate={Week}"));

@@ -14,7 +14,7 @@ public class AnalyticsOverviewTests
     [Theory]
     [InlineData("demo", "demo123", 4, 1001, 4)]
     [InlineData("demo", "demo123", 1, 1001, 1)]
-    [InlineData("demo", "demo123", 2, 328, 2)]
+    [InlineData("demo", "demo123", 2, 1001, 2)]
     [InlineData("mivevo", "mivevo123", 2, 65, 2)]
     [InlineData("mivevo", "mivevo123", 4, 3, 4)]
     public void LoadOverview_SumsTheTrackingListOfTheChannel(string userName, string password, int channel, int source, int type)

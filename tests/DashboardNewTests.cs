@@ -49,13 +49,37 @@ public class DashboardNewTests
     }
 
     [Fact]
-    public void LoadOverview_ForIxvonex_TakesClicksFromTheWorkbooksDailyCtr()
+    public void LoadOverview_ForIxvonex_TakesClicksFromTheWorkbookOfTheMonth()
     {
-        // 01_2017.xlsx gives ctr_daily 2.0 for 2017-01-04; the report server has 28,000 views that day.
-        var rows = Facts.Where(f => f.UserId == 12991 && f.Date == new DateTime(2017, 1, 4)).ToList();
-        var overview = Portal.SignedIn("ixvonex", "ixv123").Json("/DashboardNew/LoadOverview?cId=1&sDate=01/04/2017&eDate=01/04/2017");
-        Assert.Equal(Number(rows.Sum(f => f.Impression)), overview.GetProperty("Impression").GetString());
-        Assert.Equal(Number((int)(2.0m * rows.Sum(f => f.Impression) / 100)), overview.GetProperty("Click").GetString());
+        // 01_2017.xlsx gives ctr_daily 2.0 for 2017-01-04 and 02_2017.xlsx 3.0 for 2017-02-01.
+        var portal = Portal.SignedIn("ixvonex", "ixv123");
+        foreach (var (day, ctr) in new[] { (new DateTime(2017, 1, 4), 2.0m), (new DateTime(2017, 2, 1), 3.0m) })
+        {
+            var rows = Facts.Where(f => f.UserId == 12991 && f.Date == day).ToList();
+            string date = day.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+            var overview = portal.Json($"/DashboardNew/LoadOverview?cId=1&sDate={date}&eDate={date}");
+            Assert.Equal(Number(rows.Sum(f => f.Impression)), overview.GetProperty("Impression").GetString());
+            Assert.Equal(Number((int)(ctr * rows.Sum(f => f.Impression) / 100)), overview.GetProperty("Click").GetString());
+        }
+    }
+
+    [Fact]
+    public void LoadOverview_ADayWithoutData_ShowsItsMonth_AFailedCallShowsNA()
+    {
+        var portal = Portal.SignedIn("ixvonex", "ixv123");
+        var month = portal.Json("/DashboardNew/LoadOverview?cId=1&sDate=01/10/2017&eDate=01/10/2017");
+        Assert.Equal("CurrentMonth", month.GetProperty("PeriodType").GetString());
+        Assert.Equal(Number(Facts.Where(f => f.UserId == 12991 && f.Date.Year == 2017 && f.Date.Month == 1).Sum(f => f.Impression)), month.GetProperty("Impression").GetString());
+        Assert.Equal("NA", portal.Json("/DashboardNew/LoadOverview?cId=9").GetProperty("Impression").GetString());
+    }
+
+    [Fact]
+    public void LoadOverview_ValuePerOrderIsTheOrderAmountOverTheSales()
+    {
+        decimal amount = Orders.Where(c => c[0] == "1001" && int.Parse(c[1]) <= 6).Sum(c => decimal.Parse(c[7], CultureInfo.InvariantCulture));
+        decimal perOrder = amount / Of(1001, 2, 6).Sum(f => f.Sales);
+        var overview = Portal.SignedIn("demo", "demo123").Json($"/DashboardNew/LoadOverview?cId=2&sDate={Day(6)}&eDate={Day(0)}");
+        Assert.Equal("€  " + perOrder.ToString("#,0.##", CultureInfo.InvariantCulture), overview.GetProperty("ValueOrder").GetString());
     }
 
     [Fact]

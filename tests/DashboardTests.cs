@@ -116,7 +116,7 @@ public class DashboardTests
         var curve = Portal.SignedIn("demo", "demo123").Json("/Dashboard/LoadCurve?cId=1&pId=curve_8" + Range(13));
         var days = curve.GetProperty("categories").EnumerateArray().Select(c => c.GetInt32()).ToList();
         var data = curve.GetProperty("data").EnumerateArray().Select(c => c.GetInt32()).ToList();
-        Assert.Equal(Enumerable.Range(counts.Keys.Min(), counts.Keys.Max() - counts.Keys.Min()), days);
+        Assert.Equal(Enumerable.Range(counts.Keys.Min(), counts.Keys.Max() - counts.Keys.Min() + 1), days);
         Assert.Equal(days.Select(d => counts.GetValueOrDefault(d)), data);
     }
 
@@ -143,13 +143,14 @@ public class DashboardTests
     {
         var before = DateTime.Now.AddSeconds(-1);
         var portal = Portal.SignedIn("demo", "demo123");
-        Assert.Equal("\"later\"", portal.Text("/Dashboard/SendApplication?Prosp=true&Brand=false&rtg=true&cType=CPM&budget=%24%20200&reg=DE,GB&fc=5&lp=shop.example&ban=email&pay=later"));
+        Assert.Equal("\"later\"", portal.Text("/Dashboard/SendApplication?Prosp=true&Brand=false&rtg=true&cType=CPM&budget=%3C%20%24%20200&reg=DE,GB&fc=5&lp=shop.example&ban=email&pay=later"));
         var mails = Directory.GetFiles("/tmp/garrelia/mail", "*.eml").Where(f => File.GetLastWriteTime(f) >= before)
             .Select(ReadMail).Where(m => m.Contains("shop.example")).ToList();
         Assert.Equal(2, mails.Count);
         Assert.Contains(mails, m => m.Contains("Subject: Campaign Confirmation") && m.Contains("To: demo@shop.example"));
         Assert.Contains(mails, m => m.Contains("Subject: Pending Partner Request"));
         Assert.All(mails, m => Assert.True(m.Contains("GERMANY") && m.Contains("UNITED KINGDOM") && !m.Contains("FRANCE")));
+        Assert.All(mails, m => Assert.Contains("<p>Daily Budget: &lt; $ 200</p>", m));
     }
 
     /// <summary>A pickup-folder mail: its headers and its base64 body decoded.</summary>

@@ -22,6 +22,9 @@ public static class SeedData
             int.Parse(c[11]), int.Parse(c[12]), int.Parse(c[13]), int.Parse(c[14]), decimal.Parse(c[15], CultureInfo.InvariantCulture)))
         .ToList();
 
+    /// <summary>The report server stand-in's orders, the columns of sales.csv as text (UserId, DaysAgo, ..., OrderValue at 7).</summary>
+    public static readonly List<string[]> Orders = File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/sales.csv")).Skip(1).Select(l => l.Split(',')).ToList();
+
     /// <summary>The audience stand-in's counts of a program on a day: Home, Category, Product, Basket, Checkout.</summary>
     public static int[] Audience(string program, int daysAgo) =>
         File.ReadLines(Path.Combine(Root, "stubs/ReportApi/data/audience.csv")).Select(l => l.Split(','))

@@ -137,14 +137,14 @@ namespace Partner.GarreLia.Controllers
                         }).ToList();
                     }
                     // For these user ids, clicks, CTR and cost are not taken from the service.
-                    // They are estimated from impressions and per-day rates loaded for a fixed
-                    // month and year.
+                    // They are estimated from impressions and per-day rates loaded for the
+                    // months of the report.
                     if (userId == 12991 || userId == 12988 || userId == 2680)
                     {
                         var service = new AnalyticsService();
-                        // The period passed here is fixed and does not follow startDate/endDate.
-                        // Rows whose day has no match get the default value from FirstOrDefault.
-                        var data = service.GetIxvonexExcelData("01", "2017");
+                        // The workbook of each month in the report is read. Rows whose day has no
+                        // match get the default value from FirstOrDefault.
+                        var data = localreport.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => service.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
                         // Rows are matched to the loaded data by formatting both dates as
                         // dd/MM/yyyy strings, so only the calendar day counts. With grouping 5,
                         // the region is also matched to IPCountry, trimmed and case-insensitive,

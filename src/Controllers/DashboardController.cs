@@ -89,7 +89,7 @@ namespace Partner.GarreLia.Controllers
 
             content.AppendFormat("<p>Client Name: {0}</p>", user.Display);
             content.AppendFormat("<p>Client Email: {0}</p>", user.Email);
-            content.AppendFormat("<p>Website/Landing Page: {0}</p>", lp);
+            content.AppendFormat("<p>Website/Landing Page: {0}</p>", HttpUtility.HtmlEncode(lp));
 
             content.AppendLine("<div><p>Advertising Goal</p><ul>");
             if (Prosp == "true")
@@ -110,7 +110,7 @@ namespace Partner.GarreLia.Controllers
             string bidRate = cType == "CPC" ? "$ 0.10" : cType == "CPM" ? "$ 0.20" : "$ 0.05";
             content.AppendFormat("<p>Preffered Channel: {0}</p>", cTypeString);
             content.AppendFormat("<p>Bid Rate: {0}</p>", bidRate);
-            content.AppendFormat("<p>Daily Budget: {0}</p>", budget);
+            content.AppendFormat("<p>Daily Budget: {0}</p>", HttpUtility.HtmlEncode(budget));
 
             content.AppendLine("<div><p>Target Countries</p><ul>");
             string[] region = reg.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
@@ -123,7 +123,7 @@ namespace Partner.GarreLia.Controllers
             }
             content.AppendLine("</ul></div>");
 
-            content.AppendFormat("<p>Frequency Cap: {0}</p>", fc);
+            content.AppendFormat("<p>Frequency Cap: {0}</p>", HttpUtility.HtmlEncode(fc));
 
             string banCreation = ban == "garreliacreate" ? "GarreLia will create banners for me." : "I will send my banners via email.";
             content.AppendFormat("<p>Banner: {0}</p>", banCreation);
@@ -848,7 +848,7 @@ namespace Partner.GarreLia.Controllers
 
         private MetricModel LoadAPI(DateTime startDate, DateTime endDate, int userId, int channelId, string param)
         {
-            MetricModel model = new MetricModel();
+            MetricModel model = null;
 
             if (userId == (int)PartnerAccount.Normeno || userId == (int)PartnerAccount.NormenoB2B)
             {
@@ -1086,7 +1086,7 @@ namespace Partner.GarreLia.Controllers
                     else if ((userId == (int)PartnerAccount.Garneza || userId == (int)PartnerAccount.BraritoKSA || userId == (int)PartnerAccount.Ixvonex) && grp == 1 && !regional)
                     {
                         AnalyticsService dbService = new AnalyticsService();
-                        List<IxvonexModel> aliData = dbService.GetIxvonexExcelData("01", "2017");
+                        List<IxvonexModel> aliData = data.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => dbService.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
 
                         model = data.Select(x => new MetricModel
                         {

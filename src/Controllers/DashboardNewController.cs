@@ -406,12 +406,13 @@ namespace Partner.GarreLia.Controllers
         }
 
         /// <summary>
-        /// Performs one blocking GET against the report endpoint for the channel and aggregates all
-        /// returned rows into a single model.
+        /// Performs a blocking GET against the report endpoint for the channel, and one for the
+        /// range's sales, and aggregates all returned rows into a single model. A range with no
+        /// rows or a failed call gives null.
         /// </summary>
         private MetricModel LoadAPI(DateTime startDate, DateTime endDate, int userId, int channelId, string param)
         {
-            MetricModel resList = new MetricModel();
+            MetricModel resList = null;
 
             // For these two accounts the start date is raised to a fixed floor, so earlier ranges
             // return data only from that date on.
@@ -424,7 +425,7 @@ namespace Partner.GarreLia.Controllers
             {
                 string req = string.Empty;
                 // Only channels 1 to 5 have an endpoint. Any other id leaves req empty, and new
-                // Uri throws, which the catch below absorbs.
+                // Uri throws, so null comes back as for a failed call.
                 switch (channelId)
                 {
                     case 1:
@@ -454,8 +455,22 @@ namespace Partner.GarreLia.Controllers
                 {
                     System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
                     var resorder = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                    // A range with no rows has no data, so null lets the caller widen it.
+                    if (!resorder.Any())
+                    {
+                        return null;
+                    }
+                    resList = new MetricModel();
                     decimal totalValue = 0;
-                    string currencyCode = string.Empty;
+                    // The order values of the range's sales give the value per order.
+                    HttpClient salesClient = new HttpClient();
+                    salesClient.BaseAddress = new Uri(string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetSalesData?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy")));
+                    HttpResponseMessage salesResponse = salesClient.GetAsync(string.Empty).Result;
+                    if (salesResponse.IsSuccessStatusCode)
+                    {
+                        totalValue = salesResponse.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.Sum(x => x.OrderValue ?? 0);
+                    }
+                    string currencyCode = resorder.Select(x => x.CommissionCurrency).FirstOrDefault();
 
                     // For these three accounts, clicks are not read from the report. They are
                     // estimated as the daily ctr_daily for the start date times total impressions
@@ -465,7 +480,7 @@ namespace Partner.GarreLia.Controllers
                     if (userId == 12991 || userId == 12988 || userId == 2680)
                     {
                         var analyticsService = new AnalyticsService();
-                        var aliData = analyticsService.GetIxvonexExcelData("01", "2017");
+                        var aliData = analyticsService.GetIxvonexExcelData(startDate.ToString("MM"), startDate.ToString("yyyy"));
 
                         // Rates are percentages built from summed totals, not averages of per-row
                         // rates. For example, 1,200 clicks over 48,000 impressions give a CTR of
@@ -474,13 +489,13 @@ namespace Partner.GarreLia.Controllers
                         {
                             Click = (int)(aliData.Where(m => m.date.ToString("dd/MM/yyyy") == startDate.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * resorder.Sum(x => x.Impression ?? 0) / 100),
                             Impression = resorder.Sum(x => x.Impression ?? 0),
-                            PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales.Value) / resorder.Sum(x => x.TotalClicks.Value) * 100 : 0,
-                            PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale.Value) / resorder.Sum(x => x.Impression.Value) * 100 : 0,
+                            PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0,
+                            PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0,
                             Sale = resorder.Sum(x => x.TotalSales ?? 0),
                             Cost = resorder.Sum(x => x.CommissionValue ?? 0),
-                            ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales.Value) : 0,
-                            CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks.Value) * 100,
-                            CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression.Value) * 100,
+                            ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0,
+                            CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100,
+                            CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100,
                             CurrencyCode = currencyCode
                         };
                     }
@@ -488,8 +503,8 @@ namespace Partner.GarreLia.Controllers
                     {
                         resList.Click = resorder.Sum(x => x.TotalClicks ?? 0);
                         resList.Impression = resorder.Sum(x => x.Impression ?? 0);
-                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks.Value) * 100 : 0;
-                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression.Value) * 100 : 0;
+                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
+                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0;
                         // Account 13220 cannot reach this branch, so Sale is always TotalSales
                         // here.
                         resList.Sale = userId == 13220 ? resorder.Sum(x => x.ClientSales ?? 0) : resorder.Sum(x => x.TotalSales ?? 0);
@@ -497,21 +512,21 @@ namespace Partner.GarreLia.Controllers
                         resList.ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0;
                         // CR is sales over clicks times 100. For example, 30 sales on 1,200 clicks
                         // give 2.5. Zero clicks give 0 instead of a division error.
-                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks.Value) * 100;
-                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression.Value) * 100;
+                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100;
+                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100;
                         resList.CurrencyCode = currencyCode;
                     }
                     else
                     {
                         resList.Click = resorder.Sum(x => x.TotalClicks ?? 0);
                         resList.Impression = resorder.Sum(x => x.Impression ?? 0);
-                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks.Value) * 100 : 0;
-                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression.Value) * 100 : 0;
+                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
+                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0;
                         resList.Sale = userId == 13220 ? resorder.Sum(x => x.ClientSales ?? 0) : resorder.Sum(x => x.TotalSales ?? 0);
                         resList.Cost = resorder.Sum(x => x.CommissionValue ?? 0);
                         resList.ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0;
-                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks.Value) * 100;
-                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression.Value) * 100;
+                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100;
+                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100;
                         resList.CurrencyCode = currencyCode;
                     }
                     // The audience count depends on the signed-in user, not on the userId passed
@@ -519,7 +534,7 @@ namespace Partner.GarreLia.Controllers
                     resList.Audience = LoadAudienceCount();
                 }
             }
-            catch (Exception) { }
+            catch (Exception) { resList = null; }
             return resList;
         }
 
@@ -619,7 +634,7 @@ namespace Partner.GarreLia.Controllers
                 if ((userId == 12991 || userId == 12988 || userId == 2680) && grp == 1)
                 {
                     var analyticsService = new AnalyticsService();
-                    var aliData = analyticsService.GetIxvonexExcelData("01", "2017");
+                    var aliData = resorder.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => analyticsService.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
 
                     resList = resorder.Select(x =>
                     {

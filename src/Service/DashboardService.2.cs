@@ -23,20 +23,19 @@ namespace Partner.GarreLia.Service
 
             // Account 570 sees figures from fixed source accounts instead of its own: 3 for the
             // tracking-history channels and 65 for Prospective. Every other user reads its own
-            // rows, except Prospective, which always reads 328.
+            // rows. All rows of the range form one group, so the figures are the client's totals.
             if (userId == 570)
             {
                 switch (channelId)
                 {
                     case (int)Channel.Display:
                         // ToList runs the query before grouping, so the grouping and sums run in
-                        // memory on rows whose ProgramCode is already trimmed and lower-cased. The
-                        // Select changes the returned row objects in place. Rows with a null
-                        // ProgramCode would throw at Trim.
+                        // memory. The Select trims and lower-cases ProgramCode on the returned row
+                        // objects in place. Rows with a null ProgramCode would throw at Trim.
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, 3)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -55,11 +54,8 @@ namespace Partner.GarreLia.Service
                         .FirstOrDefault();
                         break;
                     case (int)Channel.Prospective:
-                        // Prospective rows are grouped by the untrimmed ProgramCode, so codes
-                        // differing only in case or spaces form separate groups. As elsewhere,
-                        // only the first group is returned.
                         data = _iComRepository.GetTrackingHistoryProspectiveList(65, startDate, endDate)
-                            .GroupBy(x => x.ProgramCode)
+                            .GroupBy(x => userId)
                             .Select(grp => new MetricModel
                             {
                                 Impression = grp.Sum(m => m.ProspImpression).Value,
@@ -74,7 +70,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, 3)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -96,7 +92,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, 3)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -118,7 +114,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, 3)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -148,7 +144,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, userId)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -167,8 +163,8 @@ namespace Partner.GarreLia.Service
                         .FirstOrDefault();
                         break;
                     case (int)Channel.Prospective:
-                        data = _iComRepository.GetTrackingHistoryProspectiveList(328, startDate, endDate)
-                            .GroupBy(x => x.ProgramCode)
+                        data = _iComRepository.GetTrackingHistoryProspectiveList(userId, startDate, endDate)
+                            .GroupBy(x => userId)
                             .Select(grp => new MetricModel
                             {
                                 Impression = grp.Sum(m => m.ProspImpression).Value,
@@ -183,7 +179,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, userId)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -205,7 +201,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetDisplayTrackingHistoryDailyList(startDate, endDate, userId)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),
@@ -229,7 +225,7 @@ namespace Partner.GarreLia.Service
                         data = _iComRepository.GetTrackingHistoryDailyList(startDate, endDate, userId)
                         .Select(x => { x.ProgramCode = x.ProgramCode.Trim().ToLower(); return x; })
                         .ToList()
-                        .GroupBy(x => x.ProgramCode.Trim().ToLower())
+                        .GroupBy(x => userId)
                         .Select(grp => new MetricModel
                         {
                             Sale = grp.Sum(m => m.Sale),

@@ -30,12 +30,10 @@ namespace Partner.GarreLia.Service
 
             //Calculate OverAll KPI
             reportData = (from data in clientData
-                          group data by new { data.ProgramCode, data.RegionCode } into grp
+                          group data by data.RegionCode into grp
                           select new MetricModel
                           {
-                              // Groups are keyed on program and region, but only the region is
-                              // copied out, so one region can appear once per program.
-                              RegionCode = grp.Key.RegionCode,
+                              RegionCode = grp.Key,
                               Sale = grp.Sum(m => m.Sale),
                               Click = grp.Sum(m => m.Click),
                               Impression = grp.Sum(m => m.Impression),

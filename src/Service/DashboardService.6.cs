@@ -25,18 +25,17 @@ namespace Partner.GarreLia.Service
             // Despite the names, this is the smallest conversion time, because the list is sorted
             // descending and the last element is taken.
             var max = unsortedResult.OrderByDescending(m => m.ConversionTime).Select(m => m.ConversionTime).LastOrDefault();
-            // This is the largest conversion time. On an empty report both bounds are 0, so the
-            // loop never runs and an empty list is returned.
+            // This is the largest conversion time. An empty report returns an empty list.
             var min = unsortedResult.OrderByDescending(m => m.ConversionTime).Select(m => m.ConversionTime).FirstOrDefault();
 
             // Capping the upper bound at 31 keeps the series within about a month, whatever
             // outliers the report holds.
             min = min > 31 ? 31 : min;
 
-            // The series runs from the smallest time up to, but not including, the capped bound,
-            // with one entry per day. For example, times {2, 5, 40} give days 2 to 30 (29
-            // entries), and every day except 2 and 5 has a count of 0.
-            for (int i = max; i < min; i++)
+            // The series runs from the smallest time up to and including the capped bound, with
+            // one entry per day. For example, times {2, 5, 40} give days 2 to 31 (30 entries),
+            // and every day except 2 and 5 has a count of 0.
+            for (int i = max; i <= min && unsortedResult.Any(); i++)
             {
                 var result = unsortedResult.Where(m => m.ConversionTime == i).FirstOrDefault();
                 if (result != null)
@@ -86,13 +85,13 @@ namespace Partner.GarreLia.Service
                     SaleCommission = grp.Sum(m => m.SaleCommission)
                 }).ToList();
 
-            // Only the first program's name is used as a prefix pattern. With no metrics, null +
-            // "%" yields just "%".
-            string programName = metricResult.Select(x => x.ProgramName).FirstOrDefault();
+            // Each program's name is used as a prefix pattern, so the client data of every
+            // program is read.
             List<SegmentModel> tempResult = new List<SegmentModel>();
-            List<SegmentModel> clientInfoPrograms = _iComRepository.GetClientInfoPrograms(startDate, endDate,
-                programName + "%");
-            tempResult.AddRange(clientInfoPrograms);
+            foreach (string programName in metricResult.Select(x => x.ProgramName).Distinct())
+            {
+                tempResult.AddRange(_iComRepository.GetClientInfoPrograms(startDate, endDate, programName + "%"));
+            }
             // This is an inner join, so days without client funnel data are dropped. Product,
             // basket and checkout values come from the client data, not from the tracking sums.
             sortedResult = metricResult.Join(tempResult,

@@ -150,13 +150,11 @@ namespace Partner.GarreLia.Service
             // The day before the first of the newest row's month is the last day of the previous
             // month; e.g. newest 2023-05-17 gives 2023-04-30.
             var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
-            // One month back plus a day gives the first day of that previous month; e.g.
-            // 2023-04-30 gives 2023-03-31, then 2023-04-01.
-            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
-            // Take(10) runs before the date filter, so only the top ten rows by CTR over all dates
-            // are checked against the month, and the result can hold fewer than ten rows.
-            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
-              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+            // The first day of that previous month; e.g. 2023-04-30 gives 2023-04-01.
+            var lastMonthEndDate = new DateTime(lastMonthStartDate.Year, lastMonthStartDate.Month, 1);
+            // The top ten rows by CTR are taken from the rows of that month.
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).Take(10).ToList();
 
             return returnMatrics;
         }
@@ -167,9 +165,9 @@ namespace Partner.GarreLia.Service
 
             var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
             var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
-            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
-            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
-              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+            var lastMonthEndDate = new DateTime(lastMonthStartDate.Year, lastMonthStartDate.Month, 1);
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).Take(10).ToList();
 
             return returnMatrics;
         }
@@ -207,9 +205,9 @@ namespace Partner.GarreLia.Service
 
             var lastUpdatedDatePullFrom = returnMatrics.Max(m => m.DateKey);
             var lastMonthStartDate = new DateTime(lastUpdatedDatePullFrom.Year, lastUpdatedDatePullFrom.Month, 1).AddDays(-1);
-            var lastMonthEndDate = lastMonthStartDate.AddMonths(-1).AddDays(1);
-            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR).Take(10)
-              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).ToList();
+            var lastMonthEndDate = new DateTime(lastMonthStartDate.Year, lastMonthStartDate.Month, 1);
+            returnMatrics = returnMatrics.OrderByDescending(m => m.CTR)
+              .Where(m => m.DateKey >= lastMonthEndDate && m.DateKey <= lastMonthStartDate).Take(10).ToList();
 
             return returnMatrics;
         }
