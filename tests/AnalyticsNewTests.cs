@@ -84,6 +84,14 @@ public class AnalyticsNewTests
     }
 
     [Fact]
+    public void ReloadReport_InventoryShowsTheDomainAsText()
+    {
+        // Account 12349 has a visit from "deals.example.org/?ref=a&b" today, the only one on net09.
+        string html = Portal.SignedIn("unishop", "uni123").Text($"/AnalyticsNew/ReloadReport?cId=1&rId=Inventory&Grp=TrafficSource&tdate={Day(0)}-{Day(0)}");
+        Assert.Contains(">deals.example.org/?ref=a&amp;b</a>", html);
+    }
+
+    [Fact]
     public void RenderHeaderAndChild_OpenACampaignIntoItsRegions()
     {
         var portal = Demo();

@@ -12,6 +12,7 @@ public class DashboardNewTests
     {
         string page = Portal.SignedIn("demo", "demo123").Text("/DashboardNew/Index/2");
         Assert.Contains("href=\"/AnalyticsNew/Index/2\"", page);
+        Assert.Contains("href=\"/Audience/Index/2\"", page);
         Assert.Contains("data-controller=\"DashboardNew\"", page);
         Assert.Contains("overview_impression", page);
         Assert.DoesNotContain("name=\"campreg\"", page);
@@ -21,6 +22,15 @@ public class DashboardNewTests
     public void Index_ForAChannelTheUserHasNot_GoesToTheErrorPage()
     {
         Assert.Equal("/Error/PageNotFound", Portal.Location(Portal.SignedIn("multi", "multi123").Get("/DashboardNew/Index/4")));
+    }
+
+    [Fact]
+    public void Index_ShowsWidgetTextWithBraces()
+    {
+        // Account 1059's views widget is subtitled "Impressions served {all campaigns}".
+        var portal = Portal.SignedIn("multi", "multi123");
+        Assert.Contains("Impressions served {all campaigns}", portal.Text("/DashboardNew/Index/1"));
+        Assert.Contains("Impressions served {all campaigns}", portal.Text("/AnalyticsNew/Index/1"));
     }
 
     [Fact]

@@ -34,46 +34,46 @@ namespace Partner.GarreLia.Helpers
                     switch (portlet.PortletId)
                     {
                         case 1:
-                            portletBuilder.AppendFormat(GenerateOverviewPortlet(portlet, userId));
+                            portletBuilder.Append(GenerateOverviewPortlet(portlet, userId));
                             break;
                         case 2:
-                            portletBuilder.AppendFormat(GenerateKeyMetric1Portlet(portlet, userId));
+                            portletBuilder.Append(GenerateKeyMetric1Portlet(portlet, userId));
                             break;
                         case 3:
-                            portletBuilder.AppendFormat(GenerateKeyMetric2Portlet(portlet, userId));
+                            portletBuilder.Append(GenerateKeyMetric2Portlet(portlet, userId));
                             break;
                         case 4:
-                            portletBuilder.AppendFormat(GenerateKeyMetric3Portlet(portlet, userId));
+                            portletBuilder.Append(GenerateKeyMetric3Portlet(portlet, userId));
                             break;
                         case 5:
-                            portletBuilder.AppendFormat(GenerateTrendPortlet(portlet, userId));
+                            portletBuilder.Append(GenerateTrendPortlet(portlet, userId));
                             break;
                         case 6:
-                            portletBuilder.AppendFormat(GenerateDistributionPortlet(portlet, userId));
+                            portletBuilder.Append(GenerateDistributionPortlet(portlet, userId));
                             break;
                         case 7:
-                            portletBuilder.AppendFormat(GenerateReachPortlet(portlet, userId));
+                            portletBuilder.Append(GenerateReachPortlet(portlet, userId));
                             break;
                         case 8:
-                            portletBuilder.AppendFormat(GenerateCurvePortlet(portlet, userId));
+                            portletBuilder.Append(GenerateCurvePortlet(portlet, userId));
                             break;
                         case 9:
-                            portletBuilder.AppendFormat(GenerateRegionalBreakdownPortlet(portlet, userId));
+                            portletBuilder.Append(GenerateRegionalBreakdownPortlet(portlet, userId));
                             break;
                         case 10:
                             // Only the metric portlet receives isAnalytics; every other generator
                             // renders the same on both pages.
-                            portletBuilder.AppendFormat(GenerateMetricPortlet(portlet, userId, isAnalytics));
+                            portletBuilder.Append(GenerateMetricPortlet(portlet, userId, isAnalytics));
                             break;
                         case 11:
-                            portletBuilder.AppendFormat(GenerateMetricSlidePortlet(portlet, userId));
+                            portletBuilder.Append(GenerateMetricSlidePortlet(portlet, userId));
                             break;
                         case 12:
-                            portletBuilder.AppendFormat(GeneratePiePortlet(portlet, userId));
+                            portletBuilder.Append(GeneratePiePortlet(portlet, userId));
                             break;
                     }
                 }
-                sb.AppendFormat(portletBuilder.ToString());
+                sb.Append(portletBuilder.ToString());
             }
 
             // MvcHtmlString is not re-encoded by Razor, so the built markup is written to the page
@@ -314,9 +314,8 @@ namespace Partner.GarreLia.Helpers
             // A null or empty icon falls back to "default", giving the class "widget-default".
             var iData = (portlet.Metric1Icon == "" || portlet.Metric1Icon == null) ? "default" : portlet.Metric1Icon;
             
-            // For this user, an Audience metric on the dashboard first gets an empty widget with
-            // class "widget-null". The else branch below then runs as well, because the second
-            // check needs isAnalytics.
+            // For this user, an Audience metric on the dashboard gets an empty widget with class
+            // "widget-null" instead.
             if (userId == 12349 && portlet.Metric1 == "Audience" && !isAnalytics)
             {
                 sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", "null");
@@ -325,7 +324,7 @@ namespace Partner.GarreLia.Helpers
 
             // On the analytics page, the same user and metric show the fixed Sale widget instead
             // of the configured metric.
-            if (userId == 12349 && portlet.Metric1 == "Audience" && isAnalytics)
+            else if (userId == 12349 && portlet.Metric1 == "Audience" && isAnalytics)
             {
                 sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iData);
                 sb.AppendFormat("<div class='widget-title'><div class='widget-int' id='overview_{0}'></div><div class='widget-title'>{1}</div><div class='widget-subtitle'>{2}</div></div></div>", "sale", "Sale", "Conversion Sale");

@@ -120,7 +120,7 @@ namespace Partner.GarreLia.Helpers
                     if (ActionName == "AnalyticsNew")
                         downUlLiAnalytics.MergeAttribute("class", "active");
                     if (ActionName == "Audience")
-                        downUlLiAnalytics.MergeAttribute("class", "active");
+                        downUlLiAudience.MergeAttribute("class", "active");
                 }
                 else if (m.ChannelId == id)
                 {
@@ -143,9 +143,9 @@ namespace Partner.GarreLia.Helpers
                 // on the li does not touch its contents, so this order is not needed for
                 // correctness.
                 downUlLi.InnerHtml = downUlLiA.ToString();
-                string finalDown = string.Empty;
+                string finalDown = downUlLiAudience.ToString();
                 // The nested list holds, in order, the Dashboard link, the Analytics link and
-                // finalDown, which is empty.
+                // finalDown, the Audience link.
                 downUl.InnerHtml = downUlLi.ToString() + downUlLiAnalytics.ToString() + finalDown;
 
                 // The toggle anchor must come before the nested ul.
@@ -186,13 +186,13 @@ namespace Partner.GarreLia.Helpers
                     switch (p.PortletId)
                     {
                         case 10:
-                            topRowPortlets.AppendFormat(GenerateMetricPortlet(p));
+                            topRowPortlets.Append(GenerateMetricPortlet(p));
                             break;
                         case 11:
-                            topRowPortlets.AppendFormat(GenerateMetricSlidePortlet(p));
+                            topRowPortlets.Append(GenerateMetricSlidePortlet(p));
                             break;
                         case 12:
-                            topRowPortlets.AppendFormat(GeneratePiePortlet(p));
+                            topRowPortlets.Append(GeneratePiePortlet(p));
                             break;
                         // Ids outside 10 to 12 add nothing inside this panel.
                         default:
@@ -207,7 +207,7 @@ namespace Partner.GarreLia.Helpers
                 // This closes the panel-body div and the three divs opened above. Only the portlet
                 // markup goes inside it; the topRow builder set just before is not written out.
                 totaltemp.AppendFormat("<div class='panel-body padding-0'>{0}</div></div></div></div>", topRowPortlets.ToString());
-                portlet.AppendFormat( totaltemp.ToString());
+                portlet.Append(totaltemp.ToString());
             }
 
 
@@ -224,31 +224,31 @@ namespace Partner.GarreLia.Helpers
                     switch (p.PortletId)
                     {
                         case 1:
-                            rowPortlets.AppendFormat(GenerateOverviewPortlet(p));
+                            rowPortlets.Append(GenerateOverviewPortlet(p));
                             break;
                         case 2:
-                            rowPortlets.AppendFormat(GenerateKeyMetric1Portlet(p));
+                            rowPortlets.Append(GenerateKeyMetric1Portlet(p));
                             break;
                         case 3:
-                            rowPortlets.AppendFormat(GenerateKeyMetric2Portlet(p));
+                            rowPortlets.Append(GenerateKeyMetric2Portlet(p));
                             break;
                         case 4:
-                            rowPortlets.AppendFormat(GenerateKeyMetric3Portlet(p));
+                            rowPortlets.Append(GenerateKeyMetric3Portlet(p));
                             break;
                         case 5:
-                            rowPortlets.AppendFormat(GenerateTrendPortlet(p));
+                            rowPortlets.Append(GenerateTrendPortlet(p));
                             break;
                         case 6:
-                            rowPortlets.AppendFormat(GenerateDistributionPortlet(p));
+                            rowPortlets.Append(GenerateDistributionPortlet(p));
                             break;
                         case 7:
-                            rowPortlets.AppendFormat(GenerateReachPortlet(p));
+                            rowPortlets.Append(GenerateReachPortlet(p));
                             break;
                         case 8:
-                            rowPortlets.AppendFormat(GenerateCurvePortlet(p));
+                            rowPortlets.Append(GenerateCurvePortlet(p));
                             break;
                         case 9:
-                            rowPortlets.AppendFormat(GenerateRegionalBreakdownPortlet(p));
+                            rowPortlets.Append(GenerateRegionalBreakdownPortlet(p));
                             break;
                         // Unknown portlet ids add nothing, but their row div is still emitted,
                         // possibly empty.
@@ -257,7 +257,7 @@ namespace Partner.GarreLia.Helpers
                     }
                 }
                 row.InnerHtml = rowPortlets.ToString();
-                portlet.AppendFormat(row.ToString());
+                portlet.Append(row.ToString());
             }
 
             return new MvcHtmlString(portlet.ToString());
@@ -299,9 +299,8 @@ namespace Partner.GarreLia.Helpers
                 TagBuilder radio = new TagBuilder("input");
                 radio.MergeAttribute("type", "radio");
                 radio.MergeAttribute("value", part.Value);
-                // Every radio button gets the same id. The label's for attribute points at
-                // part.Key instead, so it is not bound to this input.
-                radio.MergeAttribute("id", "ReportType");
+                // The id comes from Key, which the label's for attribute points at.
+                radio.MergeAttribute("id", part.Key);
                 radio.MergeAttribute("name", "ReportType");
                 TagBuilder label = new TagBuilder("label");
                 label.MergeAttribute("for", part.Key);

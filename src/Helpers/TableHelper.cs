@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
+using System.Web;
 using System.Web.Mvc;
 
 namespace Partner.GarreLia.Helpers
@@ -455,7 +456,7 @@ namespace Partner.GarreLia.Helpers
                             }
                             else
                             {
-                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", colorRow, FontStyle, item.SubId);
+                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", colorRow, FontStyle, HttpUtility.HtmlEncode(item.SubId));
                             }
                             break;
                         case "OrderId":
@@ -516,7 +517,7 @@ namespace Partner.GarreLia.Helpers
                             }
                             else
                             {
-                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'><a class='referralGrp' id='{2}_{3}' href='#'>{4}</a></td>", colorRow, FontStyle, item.PlacementId, item.FilterCode, item.Domain);
+                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'><a class='referralGrp' id='{2}_{3}' href='#'>{4}</a></td>", colorRow, FontStyle, item.PlacementId, item.FilterCode, HttpUtility.HtmlEncode(item.Domain));
                             }
                             break;
                         case "v_Clicks":
@@ -546,7 +547,7 @@ namespace Partner.GarreLia.Helpers
                             }
                             else
                             {
-                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", colorRow, FontStyle, item.CouponCode);
+                                cols.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", colorRow, FontStyle, HttpUtility.HtmlEncode(item.CouponCode));
                             }
                             break;
                     }
