@@ -92,6 +92,15 @@ public class AnalyticsNewTests
     }
 
     [Fact]
+    public void ReloadReport_AnOrderWithoutValue_ShowsZero()
+    {
+        // Account 1002's order ORD-2000 of two days ago, a post-view sale, came without an order value.
+        var portal = Portal.SignedIn("partner_shop", "partner123");
+        foreach (string report in new[] { "Sales", "ViewSale" })
+            Assert.Contains(Portal.Rows(portal.Text($"/AnalyticsNew/ReloadReport?cId=1&rId={report}&tdate={Week}")), r => r.Contains("ORD-2000") && r.Contains("0.00"));
+    }
+
+    [Fact]
     public void RenderHeaderAndChild_OpenACampaignIntoItsRegions()
     {
         var portal = Demo();

@@ -179,24 +179,24 @@ namespace Partner.GarreLia.Controllers
                     hdata.Level = 0;
                     fdate.Add(hdata);
                     // The next first-level row starts one past the highest number used so far, so
-                    // the blocks do not overlap.
-                    j = tcounter + 1;
+                    // the blocks do not overlap, also after a row without children.
+                    j = Math.Max(tcounter, j) + 1;
                 }
 
                 var total = new FinalReportModel();
                 // The total gets a number above every row, so it always sorts last.
-                total.MainId = tcounter + 1;
+                total.MainId = j;
                 total.Impression = frtdat.Sum(d => d.Impression).ToString("#,0", CultureInfo.InvariantCulture);
                 // The sums are divided as double, so zero total impressions produce NaN or
                 // infinity in the text instead of an exception.
                 total.CTR = ((double)frtdat.Sum(d => d.Clicks) / frtdat.Sum(d => d.Impression) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %";
-                total.VTR = ((double)frtdat.Sum(d => d.VTR) / frtdat.Sum(d => d.Impression) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %";
+                total.VTR = ((double)frtdat.Sum(d => d.PVSale) / frtdat.Sum(d => d.Impression) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %";
                 // Currency, commission type and commission value of the total come from the first
                 // first-level row and are not aggregated. With no first-level rows, these stay at
                 // their default values.
                 total.CostCurrency = frtdat.Select(d => d.CostCurrency).FirstOrDefault();
                 total.Cost = GetCurrencySymbol(total.CostCurrency) + " " + ((double)frtdat.Sum(d => d.Cost)).ToString("#,0.00", new CultureInfo("en-US"));
-                total.CR = ((double)frtdat.Sum(d => d.CR) / frtdat.Sum(d => d.Impression) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %";
+                total.CR = ((double)frtdat.Sum(d => d.Sale) / frtdat.Sum(d => d.Clicks) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %";
                 total.CommissionCurrency = frtdat.Select(d => d.CommissionCurrency).FirstOrDefault();
                 total.CommissionType = frtdat.Select(d => d.CommissionType).FirstOrDefault();
                 total.PCSale = frtdat.Sum(d => d.PCSale).ToString("#,0", CultureInfo.InvariantCulture);
@@ -222,12 +222,13 @@ namespace Partner.GarreLia.Controllers
         {
             var list = new List<DropDownModel>();
 
-            // The key combines user, cId, grouping and both dates, so different filters never
-            // share a cached list.
-            string key = string.Format("DD{0}{1}{2}{3}{4}", userId.ToString(), cId, grouping,
+            // The key combines user, cId, grouping and both dates, each apart, so different
+            // filters never share a cached list.
+            string key = string.Format("DD{0}_{1}_{2}_{3}_{4}", userId.ToString(), cId, grouping,
                 startDate.ToString("MMddyyy"), endDate.ToString("MMddyyyy"));
 
-            if (HttpContext.Cache.Get(key) == null)
+            list = (List<DropDownModel>)HttpContext.Cache.Get(key);
+            if (list == null)
             {
                 AnalyticsService srv = new Service.AnalyticsService();
                 list = srv.GetList(grouping, userId, startDate, endDate, cId);
@@ -235,10 +236,6 @@ namespace Partner.GarreLia.Controllers
                 // load the same key at once, the first stored list remains.
                 HttpContext.Cache.Add(key, list, null, System.DateTime.UtcNow.AddSeconds(200),
                     System.Web.Caching.Cache.NoSlidingExpiration, System.Web.Caching.CacheItemPriority.High, null);
-            }
-            else
-            {
-                list = ((List<DropDownModel>)HttpContext.Cache.Get(key));
             }
 
             return list;

@@ -182,64 +182,60 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> LoadSalesReportFromAPI(DateTime startDate, DateTime endDate, int userId, string filters = "")
         {
             var reports = new List<FinalReportModel>();
-            try
+            if (userId == 13060 || userId == 13253)
             {
-                if (userId == 13060 || userId == 13253)
-                {
-                    startDate = startDate > new DateTime(2017, 11, 1) ? startDate : new DateTime(2017, 11, 1);
-                }
-
-                var date = filters.Contains("fromDate") ? filters : filters + string.Format("&startdate={0}&enddate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
-                date = date.Contains("region") ? date : date + "&regionCode=";
-                string reportUrl = string.Empty;
-
-                var userinfo = user.GetUserData();
-                reportUrl = string.Format("{0}/api/report/GetSales?userid={1}{2}&programCode=&networkCode=", webApiUrl, userId, date);
-
-                var client = new HttpClient();
-                var hash = new Sha256HashService();
-                client.BaseAddress = new Uri(reportUrl);
-                client.DefaultRequestHeaders.Accept.Add(
-                    new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
-                client.DefaultRequestHeaders.Add("Token", userinfo.UserName + ":" + hash.GetStringSha256Hash(userinfo.UserName + userinfo.UserId + userinfo.UserTypeId));
-
-                HttpResponseMessage response = client.GetAsync(string.Empty).Result;
-                if (response.IsSuccessStatusCode)
-                {
-                    CultureInfo enUS = new CultureInfo("en-US");
-                    var result = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                    TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
-
-                    var IsAny = result.Any();
-                    reports = result.Select(x => new FinalReportModel
-                    {
-                        Date = x.Date.ToString("dd.MM.yyyy ddd", enUS),
-                        DateSort = x.Date.ToString("yyyy/MM/dd", enUS),
-                        ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                        RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
-                        OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
-                        Amount = x.OrderValue.Value.ToString("#,0.00", new CultureInfo("en-US")),
-                        TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
-                        CommissionType = (userId == 13060) ? "USD " + ((x.CommissionValue ?? 0) * 1.17M).ToString("#,0.00", new CultureInfo("en-US")) : x.CommissionType,
-                        Commission = (x.CommissionValue != null) ? (userId == 13060) ? "EUR " + (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "",
-                        CostCurrency = (userId == 13060) ? x.CommissionCurrency + " " + ((x.OrderValue ?? 0) * 0.03M).ToString("#,0.00", new CultureInfo("en-US")) : x.CommissionCurrency
-                    }).ToList();
-
-                    reports.Add(new FinalReportModel
-                    {
-                        Name = "Total",
-                        Date = "Total",
-                        ProgramName = "",
-                        RegionName = "",
-                        OrderId = "",
-                        Amount = IsAny ? result.Sum(x => x.OrderValue ?? 0).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
-                        Commission = IsAny ? (userId == 13060) ? "EUR " + result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
-                        CostCurrency = (userId == 13060) ? result.Select(x => x.CommissionCurrency).FirstOrDefault() + " " + (result.Sum(x => x.OrderValue ?? 0) * 0.03M).ToString("#,0.00", CultureInfo.InvariantCulture) : result.Select(x => x.CommissionCurrency).FirstOrDefault(),
-                        FilterCode = ""
-                    });
-                }
+                startDate = startDate > new DateTime(2017, 11, 1) ? startDate : new DateTime(2017, 11, 1);
             }
-            catch { }
+
+            var date = filters.Contains("fromDate") ? filters : filters + string.Format("&startdate={0}&enddate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            date = date.Contains("region") ? date : date + "&regionCode=";
+            string reportUrl = string.Empty;
+
+            var userinfo = user.GetUserData();
+            reportUrl = string.Format("{0}/api/report/GetSales?userid={1}{2}&programCode=&networkCode=", webApiUrl, userId, date);
+
+            var client = new HttpClient();
+            var hash = new Sha256HashService();
+            client.BaseAddress = new Uri(reportUrl);
+            client.DefaultRequestHeaders.Accept.Add(
+                new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
+            client.DefaultRequestHeaders.Add("Token", userinfo.UserName + ":" + hash.GetStringSha256Hash(userinfo.UserName + userinfo.UserId + userinfo.UserTypeId));
+
+            HttpResponseMessage response = client.GetAsync(string.Empty).Result;
+            if (response.IsSuccessStatusCode)
+            {
+                CultureInfo enUS = new CultureInfo("en-US");
+                var result = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
+
+                var IsAny = result.Any();
+                reports = result.Select(x => new FinalReportModel
+                {
+                    Date = x.Date.ToString("dd.MM.yyyy ddd", enUS),
+                    DateSort = x.Date.ToString("yyyy/MM/dd", enUS),
+                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
+                    Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
+                    TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
+                    CommissionType = (userId == 13060) ? "USD " + ((x.CommissionValue ?? 0) * 1.17M).ToString("#,0.00", new CultureInfo("en-US")) : x.CommissionType,
+                    Commission = (x.CommissionValue != null) ? (userId == 13060) ? "EUR " + (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "",
+                    CostCurrency = (userId == 13060) ? x.CommissionCurrency + " " + ((x.OrderValue ?? 0) * 0.03M).ToString("#,0.00", new CultureInfo("en-US")) : x.CommissionCurrency
+                }).ToList();
+
+                reports.Add(new FinalReportModel
+                {
+                    Name = "Total",
+                    Date = "Total",
+                    ProgramName = "",
+                    RegionName = "",
+                    OrderId = "",
+                    Amount = IsAny ? result.Sum(x => x.OrderValue ?? 0).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
+                    Commission = IsAny ? (userId == 13060) ? "EUR " + result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
+                    CostCurrency = (userId == 13060) ? result.Select(x => x.CommissionCurrency).FirstOrDefault() + " " + (result.Sum(x => x.OrderValue ?? 0) * 0.03M).ToString("#,0.00", CultureInfo.InvariantCulture) : result.Select(x => x.CommissionCurrency).FirstOrDefault(),
+                    FilterCode = ""
+                });
+            }
             return reports;
         }
         #endregion

@@ -31,57 +31,50 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> LoadViewSalesReportFromAPI(DateTime startDate, DateTime endDate, int userId, String filters = "")
         {
             List<FinalReportModel> data = new List<FinalReportModel>();
-            try
-            {
-                string filter = filters.Contains("fromDate") ? filters : filters + "&startdate=" + startDate.ToString("MM/dd/yyyy") + "&enddate=" + endDate.ToString("MM/dd/yyyy");
-                string url = string.Empty;
-                UserModel userInfo = user.GetUserData();
-                url = string.Format("{0}/api/report/GetViewSales?userid={1}{2}&programCode=&regionCode=&networkCode=", webApiUrl, userId, filter);
-                HttpClient client = new HttpClient();
-                Sha256HashService hash = new Sha256HashService();
+            string filter = filters.Contains("fromDate") ? filters : filters + "&startdate=" + startDate.ToString("MM/dd/yyyy") + "&enddate=" + endDate.ToString("MM/dd/yyyy");
+            string url = string.Empty;
+            UserModel userInfo = user.GetUserData();
+            url = string.Format("{0}/api/report/GetViewSales?userid={1}{2}&programCode=&regionCode=&networkCode=", webApiUrl, userId, filter);
+            HttpClient client = new HttpClient();
+            Sha256HashService hash = new Sha256HashService();
 
-                client.BaseAddress = new Uri(url);
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
-                client.DefaultRequestHeaders.Add("Token", userInfo.UserName + ":" + hash.GetStringSha256Hash(userInfo.UserName + Convert.ToString(userInfo.UserId) + Convert.ToString(userInfo.UserTypeId)));
-                HttpResponseMessage response = client.GetAsync(string.Empty).Result;
-                if (response.IsSuccessStatusCode)
+            client.BaseAddress = new Uri(url);
+            client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+            client.DefaultRequestHeaders.Add("Token", userInfo.UserName + ":" + hash.GetStringSha256Hash(userInfo.UserName + Convert.ToString(userInfo.UserId) + Convert.ToString(userInfo.UserTypeId)));
+            HttpResponseMessage response = client.GetAsync(string.Empty).Result;
+            if (response.IsSuccessStatusCode)
+            {
+                CultureInfo culture = new CultureInfo("en-US");
+                List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
+                bool maxData = addatas.Any();
+                data = addatas.Select(x => new FinalReportModel
                 {
-                    CultureInfo culture = new CultureInfo("en-US");
-                    List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                    TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
-                    bool maxData = addatas.Any();
-                    data = addatas.Select(x => new FinalReportModel
-                    {
-                        Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
-                        DateSort = x.Date.ToString("yyyy/MM/dd", culture),
-                        ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                        RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
-                        OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
-                        Amount = x.OrderValue.Value.ToString("#,0.00", new CultureInfo("en-US")),
-                        TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
-                        CommissionType = x.CommissionType,
-                        CostCurrency = x.isLocalcurrency != null && x.isLocalcurrency == false ? (userId == 12349 ? x.CommissionCurrency : x.CovertedCurrency) : x.CommissionCurrency,
-                        Commission = x.CommissionValue != null ? Convert.ToDecimal(x.CommissionValue).ToString("#,0.00", new CultureInfo("en-US")) : "",
-                        CustomerType = x.ReportType == null ? "" : (Convert.ToBoolean(x.ReportType) == true ? "New" : "Old")
-                    }).ToList();
+                    Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
+                    DateSort = x.Date.ToString("yyyy/MM/dd", culture),
+                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
+                    Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
+                    TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
+                    CommissionType = x.CommissionType,
+                    CostCurrency = x.isLocalcurrency != null && x.isLocalcurrency == false ? (userId == 12349 ? x.CommissionCurrency : x.CovertedCurrency) : x.CommissionCurrency,
+                    Commission = x.CommissionValue != null ? Convert.ToDecimal(x.CommissionValue).ToString("#,0.00", new CultureInfo("en-US")) : "",
+                    CustomerType = x.ReportType == null ? "" : (Convert.ToBoolean(x.ReportType) == true ? "New" : "Old")
+                }).ToList();
 
-                    data.Add(new FinalReportModel
-                    {
-                        Name = "Total",
-                        Date = "Total",
-                        ProgramName = "",
-                        RegionName = "",
-                        OrderId = "",
-                        Amount = maxData ? addatas.Sum(x => x.OrderValue ?? 0M).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
-                        Commission = maxData ? addatas.Sum(x => x.CommissionValue ?? 0M).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
-                        CostCurrency = addatas.Select(x => x.CommissionCurrency).FirstOrDefault(),
-                        FilterCode = ""
-                    });
-                }
-            }
-            catch (Exception)
-            {
-
+                data.Add(new FinalReportModel
+                {
+                    Name = "Total",
+                    Date = "Total",
+                    ProgramName = "",
+                    RegionName = "",
+                    OrderId = "",
+                    Amount = maxData ? addatas.Sum(x => x.OrderValue ?? 0M).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
+                    Commission = maxData ? addatas.Sum(x => x.CommissionValue ?? 0M).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
+                    CostCurrency = addatas.Select(x => x.CommissionCurrency).FirstOrDefault(),
+                    FilterCode = ""
+                });
             }
             return data;
         }
@@ -96,44 +89,37 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> LoadConversionSalesReportFromAPI(DateTime startDate, DateTime endDate, int userId, String filters = "")
         {
             List<FinalReportModel> data = new List<FinalReportModel>();
-            try
+            string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
+            string url = string.Empty;
+            url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
+
+            HttpClient client = new HttpClient();
+
+            client.BaseAddress = new Uri(url);
+            client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+
+            HttpResponseMessage response = client.GetAsync(string.Empty).Result;
+            if (response.IsSuccessStatusCode)
             {
-                string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
-                string url = string.Empty;
-                url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
+                CultureInfo culture = new CultureInfo("en-US");
+                List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
 
-                HttpClient client = new HttpClient();
-
-                client.BaseAddress = new Uri(url);
-                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
-
-                HttpResponseMessage response = client.GetAsync(string.Empty).Result;
-                if (response.IsSuccessStatusCode)
+                bool maxData = addatas.Any();
+                data = addatas.Select(x => new FinalReportModel
                 {
-                    CultureInfo culture = new CultureInfo("en-US");
-                    List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                    TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
-
-                    bool maxData = addatas.Any();
-                    data = addatas.Select(x => new FinalReportModel
-                    {
-                        Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
-                        DateSort = x.Date.ToString("yyyy/MM/dd", culture),
-                        ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                        RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
-                        OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
-                        Amount = x.OrderValue.Value.ToString("#,0.00", new CultureInfo("en-US")),
-                        TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
-                        CommissionType = x.CommissionType,
-                        CostCurrency = x.isLocalcurrency != null && x.isLocalcurrency == false ? (userId == 12349 ? x.CommissionCurrency : x.CovertedCurrency) : x.CommissionCurrency,
-                        Commission = x.CommissionValue != null ? Convert.ToDecimal(x.CommissionValue).ToString("#,0.00", new CultureInfo("en-US")) : "",
-                        CustomerType = x.ReportType == null ? "" : (Convert.ToBoolean(x.ReportType) == true ? "New" : "Old")
-                    }).ToList();
-                }
-            }
-            catch (Exception)
-            {
-
+                    Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
+                    DateSort = x.Date.ToString("yyyy/MM/dd", culture),
+                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
+                    Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
+                    TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
+                    CommissionType = x.CommissionType,
+                    CostCurrency = x.isLocalcurrency != null && x.isLocalcurrency == false ? (userId == 12349 ? x.CommissionCurrency : x.CovertedCurrency) : x.CommissionCurrency,
+                    Commission = x.CommissionValue != null ? Convert.ToDecimal(x.CommissionValue).ToString("#,0.00", new CultureInfo("en-US")) : "",
+                    CustomerType = x.ReportType == null ? "" : (Convert.ToBoolean(x.ReportType) == true ? "New" : "Old")
+                }).ToList();
             }
             return data;
         }

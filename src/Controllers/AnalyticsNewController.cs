@@ -182,9 +182,9 @@ namespace Partner.GarreLia.Controllers
         {
 
             int uid = user.GetUserData().UserId;
-            // The channel id and user id are joined with no separator, so channel 1 with user 23
-            // and channel 12 with user 3 both give "ClientConfig_123" and share one entry.
-            var k = string.Format("ClientConfig_{0}{1}", cId.ToString(), uid.ToString());
+            // The channel id and user id are joined with a separator, so each pair has its own
+            // entry.
+            var k = string.Format("ClientConfig_{0}_{1}", cId.ToString(), uid.ToString());
             List<PortletModel> rModel = new List<PortletModel>();
             if (HttpContext.Cache.Get(k) == null)
             {
@@ -240,7 +240,7 @@ namespace Partner.GarreLia.Controllers
 
         /// <summary>
         /// Grp is a comma list of up to three grouping names, and only the first one picks the
-        /// grouping code. tdate is "start-end" in en-US format. If it has no '-', tds[1] throws.
+        /// grouping code. tdate is "start-end" in en-US format; a single date is both ends.
         /// </summary>
         public ActionResult ReloadReport(String cId = "", string rId = "",string Grp="",string tdate="", string dom= "", string camp="", string reg="")
         {
@@ -258,7 +258,7 @@ namespace Partner.GarreLia.Controllers
             var grpc = grp.Count()>0 ? GetGrouping(grp[0]) : 1;
             string[] tds = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             var tDates = tdate != "" ? DateTime.Parse(tds[0], new CultureInfo("en-US", false)) : DateTime.Now;
-            var tDatee = tdate != "" ? DateTime.Parse(tds[1], new CultureInfo("en-US", false)) : DateTime.Now;
+            var tDatee = tdate != "" ? DateTime.Parse(tds[tds.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
             // ReportGrouping counts the grouping names but is never below 1. In GetData the same
             // field can be 0.
             int reportGrouping = grp.Count()==0 ? 1 : grp.Count();
@@ -271,8 +271,8 @@ namespace Partner.GarreLia.Controllers
             StringBuilder sbParam = new StringBuilder();
             // Each filter is appended as its own query-string fragment starting with '&', so the
             // loaders must add it after existing parameters.
-            if (camp != "") { sbParam.AppendFormat("&programcode={0}", camp); }
-            if (reg != "") { sbParam.AppendFormat("&regioncode={0}", reg); }
+            if (camp != "") { sbParam.AppendFormat("&programcode={0}", Uri.EscapeDataString(camp)); }
+            if (reg != "") { sbParam.AppendFormat("&regioncode={0}", Uri.EscapeDataString(reg)); }
             rt.ReportGrouping = reportGrouping;
             switch (rCd.ToLower())
             {

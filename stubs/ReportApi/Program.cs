@@ -133,7 +133,7 @@ record Fact(int UserId, int Channel, DateTime Date, string ProgramCode, string P
 }
 
 record Sale(int UserId, DateTime Date, string ProgramCode, string ProgramName, string RegionCode, string RegionName, string OrderId,
-    decimal OrderValue, decimal CommissionValue, string CommissionCurrency, string CommissionType, string ConversionTime, bool PostView, bool NewCustomer)
+    decimal? OrderValue, decimal CommissionValue, string CommissionCurrency, string CommissionType, string ConversionTime, bool PostView, bool NewCustomer)
 {
     public object ToRow() => new
     {
@@ -156,7 +156,7 @@ class Data
     {
         AllFacts = Csv(folder, "facts.csv", c => new Fact(int.Parse(c[0]), int.Parse(c[1]), Day(c[2]), c[3], c[4], c[5], c[6], c[7], c[8], c[9],
             int.Parse(c[10]), int.Parse(c[11]), int.Parse(c[12]), int.Parse(c[13]), int.Parse(c[14]), decimal.Parse(c[15], CultureInfo.InvariantCulture), c[16]));
-        AllSales = Csv(folder, "sales.csv", c => new Sale(int.Parse(c[0]), Day(c[1]), c[2], c[3], c[4], c[5], c[6], decimal.Parse(c[7], CultureInfo.InvariantCulture),
+        AllSales = Csv(folder, "sales.csv", c => new Sale(int.Parse(c[0]), Day(c[1]), c[2], c[3], c[4], c[5], c[6], c[7] == "" ? null : decimal.Parse(c[7], CultureInfo.InvariantCulture),
             decimal.Parse(c[8], CultureInfo.InvariantCulture), c[9], c[10], c[11], c[12] == "1", c[13] == "1"));
         Audience = Csv(folder, "audience.csv", c => new AudienceDay(c[0], Day(c[1]), int.Parse(c[2]), int.Parse(c[3]), int.Parse(c[4]), int.Parse(c[5]), int.Parse(c[6])));
         var json = JsonDocument.Parse(File.ReadAllText(Path.Combine(folder, "data.json"))).RootElement;
