@@ -84,6 +84,14 @@ public class AnalyticsNewTests
     }
 
     [Fact]
+    public void ReloadReport_InventoryRegionFilterNarrowsTheRows()
+    {
+        var rows = Portal.Rows(Demo().Text($"/AnalyticsNew/ReloadReport?cId=1&rId=Inventory&Grp=Date&tdate={Week}&reg=DE"));
+        var germany = Facts.Where(f => f.UserId == 1001 && f.ProgramCode == "laz" && f.RegionCode == "DE" && f.Date >= DateTime.Today.AddDays(-6) && f.Date <= DateTime.Today);
+        Assert.Equal(germany.Sum(f => f.Impression), rows.Where(r => r[0].Contains('.')).Sum(r => int.Parse(r[2], NumberStyles.AllowThousands, Invariant)));
+    }
+
+    [Fact]
     public void ReloadReport_InventoryShowsTheDomainAsText()
     {
         // Account 12349 has a visit from "deals.example.org/?ref=a&b" today, the only one on net09.
@@ -117,6 +125,13 @@ public class AnalyticsNewTests
     {
         var rows = Portal.Rows(Demo().Text($"/AnalyticsNew/DownloadReport?cId=1&rId=Default&Grp=Region&tdate={Week}"));
         Assert.Equal(Of(1001, 1, 6).Count, rows.Count(r => r.Length > 3 && r[0].Contains('.')));
+    }
+
+    [Fact]
+    public void DownloadReport_WithoutAChannel_GivesAnEmptyTable()
+    {
+        var rows = Portal.Rows(Demo().Text($"/AnalyticsNew/DownloadReport?cId=&rId=Default&Grp=Date&tdate={Week}"));
+        Assert.DoesNotContain(rows, r => r.Length > 3 && r[0].Contains('.'));
     }
 
     [Fact]

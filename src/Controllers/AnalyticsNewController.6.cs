@@ -22,9 +22,9 @@ namespace Partner.GarreLia.Controllers
 
         /// <summary>
         /// Fetches one report from the reporting service and turns it into display rows plus a
-        /// summary metric. Any exception is swallowed, so the caller gets whatever rows were built
-        /// before the failure (possibly none) and a default MetricModel. The metric is filled only
-        /// in the last two branches, and only when total is true.
+        /// summary metric. A channel without an endpoint gives no rows and a default MetricModel;
+        /// any other failure reaches the caller. The metric is filled only in the last two
+        /// branches, and only when total is true.
         /// </summary>
         private Tuple<List<FinalReportModel>, MetricModel> LoadDefaultReportFromAPI(int channelId, DateTime startDate, DateTime endDate, int grouping, int userId, string filters = "", bool total = true)
         {
@@ -46,7 +46,7 @@ namespace Partner.GarreLia.Controllers
             string queryDate = filters.Contains("fromDate") ? filters : filters + string.Format("&fromDate={0}&toDate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
             var url = string.Empty;
             // Any channelId outside 1 to 5 leaves url empty. new Uri then throws, the catch
-            // absorbs it, and an empty result is returned.
+            // takes it, and an empty result is returned.
             switch (channelId)
             {
                 case 1:
@@ -206,8 +206,8 @@ namespace Partner.GarreLia.Controllers
                                 PCSale = "0",
                                 PVSale = "0",
                                 CR = "0.00 %",
-                                CTR = ((decimal)reports.Sum(x => x.ClicksComputed) / (decimal)reports.Sum(x => x.ImpressionComputed) * 100).ToString("#,0.00", CultureInfo.InvariantCulture) + "%",
-                                v_CTR = ((decimal)reports.Sum(x => x.v_ClicksComputed) / (decimal)reports.Sum(x => x.ImpressionComputed) * 100).ToString("#,0.00", CultureInfo.InvariantCulture) + "%",
+                                CTR = reports.Sum(x => x.ImpressionComputed) == 0 ? "0.00%" : ((decimal)reports.Sum(x => x.ClicksComputed) / (decimal)reports.Sum(x => x.ImpressionComputed) * 100).ToString("#,0.00", CultureInfo.InvariantCulture) + "%",
+                                v_CTR = reports.Sum(x => x.ImpressionComputed) == 0 ? "0.00%" : ((decimal)reports.Sum(x => x.v_ClicksComputed) / (decimal)reports.Sum(x => x.ImpressionComputed) * 100).ToString("#,0.00", CultureInfo.InvariantCulture) + "%",
                                 v_Clicks = reports.Sum(x => x.v_ClicksComputed).ToString("#,0", CultureInfo.InvariantCulture),
                                 VTR = "0.00 %",
                                 Sales = "0",
@@ -296,8 +296,7 @@ namespace Partner.GarreLia.Controllers
                             FinalReportModel report = new FinalReportModel();
                             // Grouping picks the label. 1 = date, 2 and 3 = title-cased name, 4
                             // and 5 = first letter upper-cased, anything else = empty. A null Name
-                            // for groupings 2 to 5 throws, and the catch then returns only the
-                            // rows built so far.
+                            // for groupings 2 to 5 throws.
                             report.Name = grouping == 1 ? x.Date.ToString("dd.MM.yyyy ddd", culture) : grouping == 2 ? textinfo.ToTitleCase(x.Name.ToLower()) : grouping == 3 ? textinfo.ToTitleCase(x.Name.ToLower()) : grouping == 4 ? FirstCharToUpper(x.Name) : grouping == 5 ? FirstCharToUpper(x.Name) : "";
                             // FilterCode carries the key the grouping was built on, and it is
                             // passed back as a filter. The date uses MM-dd-yyyy, matching the
@@ -374,11 +373,9 @@ namespace Partner.GarreLia.Controllers
                 }
 
             }
-            catch (Exception)
+            catch (UriFormatException)
             {
             }
-            // Reached on success, on a non-success status, and after a swallowed exception alike.
-            // Callers cannot tell an empty report from a failed fetch.
             return new Tuple<List<FinalReportModel>, MetricModel>(reports, metric);
         }
         #endregion

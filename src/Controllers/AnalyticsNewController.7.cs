@@ -98,8 +98,8 @@ namespace Partner.GarreLia.Controllers
             // string that already has one keeps its own range.
             var f = filters.Contains("fromDate") ? filters : filters + string.Format("&fromDate={0}&toDate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
             var requestUrl = string.Empty;
-            // Channels 3, 4 and 5 share one endpoint. Any other channel leaves requestUrl empty,
-            // and the Uri built from the filters alone will not be absolute.
+            // Channels 3, 4 and 5 share one endpoint. Any other channel has no endpoint and gives
+            // no rows.
             switch (channelId)
             {
                 case 1:
@@ -117,6 +117,10 @@ namespace Partner.GarreLia.Controllers
                 case 5:
                     requestUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayDataDownload?userid={0}", userId);
                     break;
+            }
+            if (requestUrl == string.Empty)
+            {
+                return ls;
             }
             var client = new HttpClient();
             // The whole query is put into BaseAddress, so the request below uses an empty relative
@@ -138,7 +142,7 @@ namespace Partner.GarreLia.Controllers
                     // hyphens, while FirstGroupCode uses slashes, and callers depend on each form.
                     // A null count shows as "0". Rates are percentages with two decimals: for
                     // example, 5 sales over 200 clicks gives "2.50 %", and a zero or null divisor
-                    // gives "0.00 %". For user 12349, Cost gets a fixed "EUR" suffix; otherwise it
+                    // gives "0.00 %". A null commission counts as 0. For user 12349, Cost gets a fixed "EUR" suffix; otherwise it
                     // is prefixed with the symbol for the row's commission currency.
                     ls = lstRslt.Select(x => new FinalReportModel()
                     {
@@ -155,7 +159,7 @@ namespace Partner.GarreLia.Controllers
                         CR = x.TotalClicks != null && x.TotalClicks != 0 ? ((decimal)(x.TotalSales ?? 0) / x.TotalClicks.Value * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
                         CTR = x.Impression != null && x.Impression != 0 ? ((decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
                         VTR = x.Impression != null && x.Impression != 0 ? ((decimal)(x.PostViewSale ?? 0) / x.Impression.Value * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
-                        Cost = userId == 12349 ? x.CommissionValue.Value.ToString("#,0.00", new CultureInfo("en-US")) + " EUR" : GetCurrencySymbol(x.CommissionCurrency) + x.CommissionValue.Value.ToString("#,0.00", new CultureInfo("en-US")),
+                        Cost = userId == 12349 ? (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) + " EUR" : GetCurrencySymbol(x.CommissionCurrency) + (x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
                         TotalSales = x.TotalSales != null ? x.TotalSales.Value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture) : "0",
 
                         CostCurrency = userId == 12349 ? "EUR" : x.CommissionCurrency,

@@ -499,12 +499,12 @@ namespace Partner.GarreLia.Controllers
         /// </summary>
         private MetricModel GetClientData(int channelId, int userId, DateTime startDate, DateTime endDate)
         {
-            string key = string.Format("MetricModel_{0}{1}{2}{3}", channelId.ToString(), userId.ToString(), startDate.ToString("MMddyyyy"), endDate.ToString("MMddyyyy"));
-            MetricModel res = new MetricModel();
+            string key = string.Format("MetricModel_{0}_{1}_{2}_{3}", channelId.ToString(), userId.ToString(), startDate.ToString("MMddyyyy"), endDate.ToString("MMddyyyy"));
             DashboardService serv = new DashboardService();
             // A null result from the service is not cached, so every later call for the same key
             // asks the service again.
-            if (HttpContext.Cache.Get(key) == null)
+            MetricModel res = (MetricModel)HttpContext.Cache.Get(key);
+            if (res == null)
             {
                 res = serv.ClientData(channelId, userId, startDate, endDate);
 
@@ -518,12 +518,6 @@ namespace Partner.GarreLia.Controllers
                     // entry that already exists in place.
                     HttpContext.Cache.Add(key, res, null, DateTime.UtcNow.AddSeconds(160), System.Web.Caching.Cache.NoSlidingExpiration, System.Web.Caching.CacheItemPriority.High, null);
                 }
-            }
-            else
-            {
-                // The entry can expire between the check above and this read, so this can return
-                // null even though the check found an entry.
-                res = (MetricModel)HttpContext.Cache.Get(key);
             }
 
             return res;
@@ -564,9 +558,9 @@ namespace Partner.GarreLia.Controllers
         private List<AudienceReportAPI> GetAudienceCacheData(DateTime startDate, DateTime endDate, int uId, string programName)
         {
             string key = string.Format("Audience_{0}{1}{2}{3}", uId.ToString(), startDate.ToString("MMddyyy"), endDate.ToString("MMddyyy"), programName);
-            var res = new List<AudienceReportAPI>();
             AudienceService audienceService = new AudienceService();
-            if (HttpContext.Cache.Get(key) == null)
+            var res = (List<AudienceReportAPI>)HttpContext.Cache.Get(key);
+            if (res == null)
             {
                 res = audienceService.LoadAudienceReportRaw(uId, startDate, endDate, programName);
 
@@ -574,10 +568,6 @@ namespace Partner.GarreLia.Controllers
                 {
                     HttpContext.Cache.Add(key, res, null, DateTime.UtcNow.AddSeconds(160), System.Web.Caching.Cache.NoSlidingExpiration, System.Web.Caching.CacheItemPriority.High, null);
                 }
-            }
-            else
-            {
-                res = (List<AudienceReportAPI>)HttpContext.Cache.Get(key);
             }
 
             return res;
