@@ -11,6 +11,7 @@ public class AccountTests
         var response = portal.SignIn("demo", "demo123");
         Assert.Equal(HttpStatusCode.Found, response.StatusCode);
         Assert.Equal("/Dashboard/Index", Portal.Location(response));
+        Assert.DoesNotContain(response.Headers.GetValues("Set-Cookie"), c => c.Contains("expires=", StringComparison.OrdinalIgnoreCase));
     }
 
     [Fact]

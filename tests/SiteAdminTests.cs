@@ -48,6 +48,8 @@ public class SiteAdminTests
         Assert.Contains(rows, r => r[1] == "France" && r[3] == "8.00 %");
         var mivevo = Portal.Rows(Portal.SignedIn("mivevo", "mivevo123").Text("/SiteAdmin/CommissionHistory/3"));
         Assert.Equal("United arab emirates", Assert.Single(mivevo)[1]);
+        // Account 1002's commission came without a value.
+        Assert.Equal("0.00 GBP", Assert.Single(Portal.Rows(Portal.SignedIn("partner_shop", "partner123").Text("/SiteAdmin/CommissionHistory/1")))[3]);
     }
 
     [Fact]

@@ -108,7 +108,7 @@ namespace Partner.GarreLia.Controllers
                 // empty, so one such row fails the whole list.
                 var enUS = new System.Globalization.CultureInfo("en-US");
 
-                // Each row's CommissionValue.Value throws if the service sends a null value.
+                // A null CommissionValue shows as 0.
                 var productList = response.Content.ReadAsAsync<IEnumerable<CommissionAPIModel>>().Result.ToList();               
 
                 System.Globalization.TextInfo TextCase = new System.Globalization.CultureInfo("en-US", false).TextInfo;
@@ -117,7 +117,7 @@ namespace Partner.GarreLia.Controllers
                     Client = FirstCharToUpper(x.ProgramName.ToLower()),
                     Region = FirstCharToUpper(x.RegionName.ToLower()),
                     CommissionType = x.CommissionType,
-                    CommissionValue= ((x.Fixed==false) ? x.CommissionValue.Value.ToString("#,0.00", new System.Globalization.CultureInfo("en-US")) + " " + x.CurCode : x.CommissionValue.Value.ToString("#,0.00", new System.Globalization.CultureInfo("en-US")) + " %"),
+                    CommissionValue= ((x.Fixed==false) ? (x.CommissionValue ?? 0).ToString("#,0.00", new System.Globalization.CultureInfo("en-US")) + " " + x.CurCode : (x.CommissionValue ?? 0).ToString("#,0.00", new System.Globalization.CultureInfo("en-US")) + " %"),
                     Currency = x.CurCode,
                     LastUpdate = x.DateUpdated.ToString("dd.MM.yyyy", enUS)
 
@@ -204,8 +204,9 @@ namespace Partner.GarreLia.Controllers
 
                 uModel.Phone = siteModel.UserData.Phone;                
                 uModel.Email = siteModel.UserData.Email;
-                // Password fields are encrypted before the checks. The comparisons below use the
-                // raw posted values, not these.
+                // Password fields are encrypted before the checks. uModel is siteModel.UserData, so
+                // the checks below see the encrypted values; Encrypt keeps an empty or null text as
+                // it is, so a blank field still reads as blank, and equal texts stay equal.
                 uModel.Password = crypto.Encrypt(siteModel.UserData.Password);
                 uModel.NewPassword = crypto.Encrypt(siteModel.UserData.NewPassword);
                 uModel.ConfirmPassword = crypto.Encrypt(siteModel.UserData.ConfirmPassword);
@@ -244,7 +245,7 @@ namespace Partner.GarreLia.Controllers
                     {                        
                         // With no new password, NewPassword is set to the encrypted current one,
                         // so the update keeps the password unchanged.
-                        uModel.NewPassword = crypto.Encrypt(siteModel.UserData.Password);
+                        uModel.NewPassword = uModel.Password;
                         if (user.UpdateUserDetails(uModel))
                         {
                             ViewData["Message"] = "User details was successfully updated.";

@@ -28,13 +28,14 @@ namespace Partner.GarreLia.Service
             if (userData != null)
                 userDataString = new JavaScriptSerializer().Serialize(userData);
             // The ticket lasts 4 hours from local server time, and the serialized UserModel
-            // travels inside the encrypted cookie, so a larger model makes a larger cookie.
+            // travels inside the encrypted cookie, so a larger model makes a larger cookie. Only
+            // a persistent sign-in gives the cookie an expiry, so any other ends with the browser.
             var ticket = new FormsAuthenticationTicket(14, name, DateTime.Now, DateTime.Now.AddHours(4), isPersistant, userDataString);
             string encryptedTicket = FormsAuthentication.Encrypt(ticket);
             var faCookie = new HttpCookie(FormsAuthentication.FormsCookieName, encryptedTicket)
             {
                 HttpOnly = true,
-                Expires = ticket.Expiration
+                Expires = isPersistant ? ticket.Expiration : DateTime.MinValue
             };
             HttpContext.Current.Response.Cookies.Add(faCookie);
         }

@@ -52,7 +52,7 @@ app.Run(async context =>
                 {
                     ProgramName = c.GetProperty("ProgramName").GetString(), RegionName = c.GetProperty("RegionName").GetString(),
                     CommissionType = c.GetProperty("CommissionType").GetString(), Fixed = c.GetProperty("Fixed").GetBoolean(),
-                    CommissionValue = c.GetProperty("CommissionValue").GetDecimal(), CurCode = c.GetProperty("CurCode").GetString(),
+                    CommissionValue = c.GetProperty("CommissionValue").ValueKind == JsonValueKind.Null ? (decimal?)null : c.GetProperty("CommissionValue").GetDecimal(), CurCode = c.GetProperty("CurCode").GetString(),
                     DateUpdated = Data.Today.AddDays(-c.GetProperty("DaysAgo").GetInt32())
                 });
             break;
