@@ -27,6 +27,14 @@ public class AudienceTests
     }
 
     [Fact]
+    public void ReloadReport_AfterTheOverviewCountedTheSameDay_GivesItsRow()
+    {
+        var portal = Portal.SignedIn("unishop", "uni123");
+        portal.Text($"/AnalyticsNew/LoadOverview?cId=1&tDate={Day(1)}-{Day(1)}");
+        Assert.Equal(new[] { Label(1) }.Concat(Counts("uni shop", 1)), Assert.Single(Portal.Rows(portal.Text($"/Audience/ReloadReport?tdate={Day(1)}-{Day(1)}"))));
+    }
+
+    [Fact]
     public void ReloadReport_GivesOneRowADay()
     {
         var portal = Portal.SignedIn("demo", "demo123");

@@ -81,6 +81,8 @@ public class DashboardNewTests
         Assert.Equal("CurrentMonth", month.GetProperty("PeriodType").GetString());
         Assert.Equal(Number(Facts.Where(f => f.UserId == 12991 && f.Date.Year == 2017 && f.Date.Month == 1).Sum(f => f.Impression)), month.GetProperty("Impression").GetString());
         Assert.Equal("NA", portal.Json("/DashboardNew/LoadOverview?cId=9").GetProperty("Impression").GetString());
+        // 03_2017.xlsx gives ctr_daily as "2.5%", which is no number.
+        Assert.Equal("NA", portal.Json("/DashboardNew/LoadOverview?cId=1&sDate=03/01/2017&eDate=03/01/2017").GetProperty("Click").GetString());
     }
 
     [Fact]

@@ -57,7 +57,7 @@ namespace Partner.GarreLia.Controllers
             // resolves to id itself.
             _AVM.CurrentId = id == 0 ? _AVM.ChannelList.Where(m => m.IsActive == true).Select(m => m.ChannelId).FirstOrDefault() : _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() == 0 ? (_AVM.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault() == 0 ? _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() : _AVM.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault()) : _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault();
             // Channel 2 never offers the Sales report.
-            _AVM.ReportList = id == 2 ? _service.ReportList(_AVM.CurrentId).Where(m => m.Key != "Sales").ToList() : _service.ReportList(_AVM.CurrentId);
+            _AVM.ReportList = _AVM.CurrentId == 2 ? _service.ReportList(_AVM.CurrentId).Where(m => m.Key != "Sales").ToList() : _service.ReportList(_AVM.CurrentId);
             _AVM.ReportCode = "Default";
             // Campaigns and regions are loaded for today only, in UTC. Grouping is offered only
             // when either list has more than one entry.

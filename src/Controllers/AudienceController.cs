@@ -69,31 +69,21 @@ namespace Partner.GarreLia.Controllers
         {
             // The key joins the user id, both dates formatted to day precision, and the
             // lower-cased program name, so any range inside the same days reuses one entry for
-            // that user and program.
-            string key = string.Format("Audience_{0}{1}{2}{3}", uId.ToString(), startDate.ToString("MMddyyy"), endDate.ToString("MMddyyy"), programName);
-            List<AudienceReport> data = new List<AudienceReport>();
+            // that user and program. Its prefix keeps it apart from the raw audience rows that
+            // the overviews cache.
+            string key = string.Format("AudienceReport_{0}{1}{2}{3}", uId.ToString(), startDate.ToString("MMddyyy"), endDate.ToString("MMddyyy"), programName);
             AudienceService service = new AudienceService();
-            try
+            List<AudienceReport> data = (List<AudienceReport>)HttpContext.Cache.Get(key);
+            if (data == null)
             {
-                // The check and the later read are separate cache lookups, so an entry that
-                // expires in between makes the cast yield null.
-                if (HttpContext.Cache.Get(key) == null)
+                data = service.LoadAudienceReport(uId, startDate, endDate, programName);
+                if (data != null)
                 {
-                    data = service.LoadAudienceReport(uId, startDate, endDate, programName);
-                    if (data != null)
-                    {
-                        // The entry lives 160 seconds from insertion whether or not it is read; a
-                        // null result is not cached, so the next request queries again.
-                        HttpContext.Cache.Add(key, data, null, DateTime.UtcNow.AddSeconds(160), Cache.NoSlidingExpiration, CacheItemPriority.High, null);
-                    }
-                }
-                else
-                {
-                    data = (List<AudienceReport>)HttpContext.Cache.Get(key);
+                    // The entry lives 160 seconds from insertion whether or not it is read; a
+                    // null result is not cached, so the next request queries again.
+                    HttpContext.Cache.Add(key, data, null, DateTime.UtcNow.AddSeconds(160), Cache.NoSlidingExpiration, CacheItemPriority.High, null);
                 }
             }
-            catch (Exception)
-            { }
             return data;
         }
     }

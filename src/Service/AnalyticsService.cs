@@ -68,8 +68,8 @@ namespace Partner.GarreLia.Service
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(strURL);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
-            // This blocks on .Result. A network failure here throws to the caller because this
-            // method has no try/catch, unlike LoadRegionListAPI.
+            // This blocks on .Result. A network failure here throws to the caller, as in
+            // LoadRegionListAPI.
             System.Net.Http.HttpResponseMessage response = client.GetAsync(string.Empty).Result;
             // A non-success status gives an empty list rather than an exception.
             if (response.IsSuccessStatusCode)
@@ -119,27 +119,23 @@ namespace Partner.GarreLia.Service
         private List<DropDownModel> LoadRegionListAPI(int userId, DateTime startDate, DateTime endDate)
         {
             List<DropDownModel> dropdownList = new List<DropDownModel>();
-            try
+            string strURL = string.Empty;
+            strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            var client = new System.Net.Http.HttpClient();
+            client.BaseAddress = new Uri(strURL);
+            client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
+            System.Net.Http.HttpResponseMessage response = client.GetAsync(string.Empty).Result;
+            if (response.IsSuccessStatusCode)
             {
-                string strURL = string.Empty;
-                strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
-                var client = new System.Net.Http.HttpClient();
-                client.BaseAddress = new Uri(strURL);
-                client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
-                System.Net.Http.HttpResponseMessage response = client.GetAsync(string.Empty).Result;
-                if (response.IsSuccessStatusCode)
-                {
-                    System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-                    var reportData = response.Content.ReadAsAsync<IEnumerable<DropDownAPIModel>>().Result.ToList();
+                System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
+                var reportData = response.Content.ReadAsAsync<IEnumerable<DropDownAPIModel>>().Result.ToList();
 
-                    dropdownList = reportData.Select(x => new DropDownModel()
-                    {
-                        Key = x.RegionCode,
-                        Value = x.RegionName
-                    }).ToList();
-                }
+                dropdownList = reportData.Select(x => new DropDownModel()
+                {
+                    Key = x.RegionCode,
+                    Value = x.RegionName
+                }).ToList();
             }
-            catch (Exception ex) { }
             return dropdownList;
         }
         #endregion
@@ -434,11 +430,13 @@ namespace Partner.GarreLia.Service
                 {
                     return csvData;
                 }
-                FileStream stream = File.Open(string.Format("{0}\\{1}", folderPath, fileName), FileMode.Open, FileAccess.Read);
-                Excel.IExcelDataReader excelReader = Excel.ExcelReaderFactory.CreateOpenXmlReader(stream);
+                Excel.IExcelDataReader excelReader;
                 // The stream is closed before AsDataSet reads the workbook, and the reader must
                 // not depend on the stream staying open.
-                stream.Close();
+                using (FileStream stream = File.Open(string.Format("{0}\\{1}", folderPath, fileName), FileMode.Open, FileAccess.Read))
+                {
+                    excelReader = Excel.ExcelReaderFactory.CreateOpenXmlReader(stream);
+                }
 
                 excelReader.IsFirstRowAsColumnNames = true;
                 DataSet dataSet = excelReader.AsDataSet();
@@ -459,7 +457,8 @@ namespace Partner.GarreLia.Service
                     });
                 }
             }
-            catch (Exception ex) { }
+            // A month without a workbook has no rates; any other failure reaches the caller.
+            catch (FileNotFoundException) { }
             return csvData;
         }
         #endregion
