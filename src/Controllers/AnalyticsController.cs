@@ -698,10 +698,8 @@ namespace Partner.GarreLia.Controllers
             }
             if (headerName != "")
             {
-                // ToList forces the Select to run, and it renames the cached objects in place. The
-                // new label therefore stays in the cache for later requests until the entry
-                // expires.
-                _list.Where(m => m.name == "Name").Select(s => { s.label = headerName; return s; }).ToList();
+                // The renamed column is a copy, so the cached columns keep their labels.
+                _list = _list.Select(s => s.name != "Name" ? s : new ColModel { ReportType = s.ReportType, ChannelId = s.ChannelId, name = s.name, index = s.index, label = headerName, width = s.width, align = s.align, key = s.key, hidden = s.hidden, Order = s.Order }).ToList();
             }
             // A channel or report type with no configured columns returns an empty list.
             return _list.Where(m => m.ChannelId == channelId && m.ReportType == reportType).ToList();

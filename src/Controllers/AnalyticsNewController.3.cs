@@ -173,7 +173,7 @@ namespace Partner.GarreLia.Controllers
             if (headerName != "")
             {
                 headerName = headerName == "TrafficSource" ? "Traffic Source" : headerName;
-                data.Where(m => m.index == "Name").Select(s => { s.label = headerName; return s; }).ToList();
+                data = data.Select(s => s.index != "Name" ? s : new ColModel { ReportType = s.ReportType, ChannelId = s.ChannelId, name = s.name, index = s.index, label = headerName, width = s.width, align = s.align, key = s.key, hidden = s.hidden, Order = s.Order }).ToList();
             }
 
             return data.Where(m => m.ChannelId == channelId && m.ReportType == reportType).ToList();

@@ -46,10 +46,10 @@ namespace Partner.GarreLia.Controllers
             // an empty Grp gives {1}.
             int[] grp = group.Count() > 0 ? group.Select(x => (x == "Date" ? 1 : (x == "Region" ? 3 : 2))).ToArray() : new int[] { 1 };
             // tdate is expected as two en-US dates joined by "-", so the dates themselves cannot
-            // contain hyphens. A single part leaves no arrDate[1] for the end date.
+            // contain hyphens. A single date is both ends.
             var arrDate = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             DateTime sd = tdate != "" ? DateTime.Parse(arrDate[0], new CultureInfo("en-US", false)) : DateTime.Now;
-            DateTime ed = tdate != "" ? DateTime.Parse(arrDate[1], new CultureInfo("en-US", false)) : DateTime.Now;
+            DateTime ed = tdate != "" ? DateTime.Parse(arrDate[arrDate.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
             int groupCount = group.Count() == 0 ? 1 : group.Count();
             // Only the first word of rId selects the report, compared case-insensitively below.
             // For example, "Sales Summary" runs the "sales" branch.
@@ -270,7 +270,7 @@ namespace Partner.GarreLia.Controllers
             string groupBy = string.Empty;
             var arrDate = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             DateTime sd = tdate != "" ? DateTime.Parse(arrDate[0], new CultureInfo("en-US", false)) : DateTime.Now;
-            DateTime ed = tdate != "" ? DateTime.Parse(arrDate[1], new CultureInfo("en-US", false)) : DateTime.Now;
+            DateTime ed = tdate != "" ? DateTime.Parse(arrDate[arrDate.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
             var parentVal = pId.Split(new string[] { "_" }, StringSplitOptions.RemoveEmptyEntries);
             // pId is split on "_". Its second part is the value of the first-level parent and its
             // third part is the value of the second-level parent. For example, "r_A_B" filters

@@ -464,7 +464,7 @@ namespace Partner.GarreLia.Controllers
             // An empty tDate makes both ends "now", so the first lookup covers the current day
             // only.
             DateTime startDate = (tDate != "") ? DateTime.Parse(dt[0], new CultureInfo("en-US", false)) : DateTime.Now;
-            DateTime endDate = (tDate != "") ? DateTime.Parse(dt[1], new CultureInfo("en-US", false)) : DateTime.Now;
+            DateTime endDate = (tDate != "") ? DateTime.Parse(dt[dt.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
 
             MetricModel data = GetClientData(cId, userId, startDate, endDate);
 

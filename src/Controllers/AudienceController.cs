@@ -52,13 +52,12 @@ namespace Partner.GarreLia.Controllers
         public ActionResult ReloadReport(string tdate = "")
         {
             AudienceReportVM m = new AudienceReportVM();
-            // A range string is split on "-" into start and end; with empty entries dropped, both
-            // parts must exist or the index throws.
+            // A range string is split on "-" into start and end; a single date is both ends.
             string[] selectedDate = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             // Dates are parsed with the en-US culture regardless of server settings; with no range
             // given, start and end are both the current time.
             DateTime sd = tdate != "" ? DateTime.Parse(selectedDate[0], new CultureInfo("en-US", false)) : DateTime.Now;
-            DateTime ed = tdate != "" ? DateTime.Parse(selectedDate[1], new CultureInfo("en-US", false)) : DateTime.Now;
+            DateTime ed = tdate != "" ? DateTime.Parse(selectedDate[selectedDate.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
             UserModel userData = user.GetUserData();
             int uId = userData.UserId;
             m.Report = GetAudienceCacheData(sd, ed, uId, userData.Display.ToLower());
