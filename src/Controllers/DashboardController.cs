@@ -927,13 +927,13 @@ namespace Partner.GarreLia.Controllers
                 {
                     Click = data.Sum(x => x.TotalClicks ?? 0),
                     Impression = data.Sum(x => x.Impression ?? 0),
-                    PostClick = data.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)data.Sum(x => x.PostClickSales.Value) / (decimal)data.Sum(x => x.TotalClicks.Value) * 100 : 0,
-                    PostView = data.Sum(x => x.Impression ?? 0) != 0 ? (decimal)data.Sum(x => x.PostViewSale.Value) / (decimal)data.Sum(x => x.Impression.Value) * 100 : 0,
+                    PostClick = data.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)data.Sum(x => x.PostClickSales ?? 0) / (decimal)data.Sum(x => x.TotalClicks ?? 0) * 100 : 0,
+                    PostView = data.Sum(x => x.Impression ?? 0) != 0 ? (decimal)data.Sum(x => x.PostViewSale ?? 0) / (decimal)data.Sum(x => x.Impression ?? 0) * 100 : 0,
                     Sale = data.Sum(x => x.Sales ?? 0),
                     Cost = data.Sum(x => x.CommissionValue ?? 0),
-                    ValueOrder = data.Sum(x => x.Sales ?? 0) != 0 ? commission / (decimal)data.Sum(x => x.Sales.Value) : 0,
-                    CR = data.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.Sales ?? 0) / data.Sum(x => x.TotalClicks.Value) * 100,
-                    CTR = data.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.TotalClicks ?? 0) / data.Sum(x => x.Impression.Value) * 100,
+                    ValueOrder = data.Sum(x => x.Sales ?? 0) != 0 ? commission / (decimal)data.Sum(x => x.Sales ?? 0) : 0,
+                    CR = data.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.Sales ?? 0) / data.Sum(x => x.TotalClicks ?? 0) * 100,
+                    CTR = data.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)data.Sum(x => x.TotalClicks ?? 0) / data.Sum(x => x.Impression ?? 0) * 100,
                     CurrencyCode = data.Select(x => x.CommissionCurrency).FirstOrDefault(),
                 };
             }
@@ -1079,8 +1079,8 @@ namespace Partner.GarreLia.Controllers
                             ViewSale = x.PostViewSale ?? 0,
                             Impression = x.Impression ?? 0,
                             Sale = x.TotalSales ?? 0,
-                            CR = x.TotalClicks == 0 || x.TotalClicks == null ? 0 : (x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
-                            CTR = x.Impression == 0 || x.Impression == null ? 0 : (x.TotalClicks ?? 0) / x.Impression.Value * 100
+                            CR = x.TotalClicks == 0 || x.TotalClicks == null ? 0 : (decimal)(x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
+                            CTR = x.Impression == 0 || x.Impression == null ? 0 : (decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100
                         }).ToList();
                     }
                     else if ((userId == (int)PartnerAccount.Garneza || userId == (int)PartnerAccount.BraritoKSA || userId == (int)PartnerAccount.Ixvonex) && grp == 1 && !regional)
@@ -1096,9 +1096,9 @@ namespace Partner.GarreLia.Controllers
                             ClickSale = x.PostClickSales ?? 0,
                             ViewSale = x.PostViewSale ?? 0,
                             Impression = x.Impression ?? 0,
-                            Sale = userId == 12349 ? x.PostViewSale.Value + x.PostClickSales.Value : x.Sales ?? 0,
-                            CR = x.TotalClicks == 0 ? 0 : (x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
-                            CTR = x.Impression == 0 ? 0 : (x.TotalClicks ?? 0) / x.Impression.Value * 100
+                            Sale = userId == 12349 ? (x.PostViewSale ?? 0) + (x.PostClickSales ?? 0) : x.Sales ?? 0,
+                            CR = (x.TotalClicks ?? 0) == 0 ? 0 : (decimal)(x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
+                            CTR = (x.Impression ?? 0) == 0 ? 0 : (decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100
                         }).ToList();
                     }
                     else if ((userId == (int)PartnerAccount.Normeno || userId == (int)PartnerAccount.NormenoB2B) && grp == 1)
@@ -1125,8 +1125,8 @@ namespace Partner.GarreLia.Controllers
                             ViewSale = x.PostViewSale ?? 0,
                             Impression = x.Impression ?? 0,
                             Sale = userId == (int)PartnerAccount.RenrilioPHP ? x.TotalSales ?? 0 : userId == 13220 ? x.ClientSales ?? 0 : x.TotalSales ?? 0,
-                            CR = x.TotalClicks == 0 || x.TotalClicks == null ? 0 : (x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
-                            CTR = x.Impression == 0 || x.Impression == null ? 0 : (x.TotalClicks ?? 0) / x.Impression.Value * 100
+                            CR = x.TotalClicks == 0 || x.TotalClicks == null ? 0 : (decimal)(x.TotalSales ?? 0) / x.TotalClicks.Value * 100,
+                            CTR = x.Impression == 0 || x.Impression == null ? 0 : (decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100
                         }).ToList();
                     }
                 }
