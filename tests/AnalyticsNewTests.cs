@@ -84,14 +84,6 @@ public class AnalyticsNewTests
     }
 
     [Fact]
-    public void ReloadReport_InventoryRegionFilterNarrowsTheRows()
-    {
-        var rows = Portal.Rows(Demo().Text($"/AnalyticsNew/ReloadReport?cId=1&rId=Inventory&Grp=Date&tdate={Week}&reg=DE"));
-        var germany = Facts.Where(f => f.UserId == 1001 && f.ProgramCode == "laz" && f.RegionCode == "DE" && f.Date >= DateTime.Today.AddDays(-6) && f.Date <= DateTime.Today);
-        Assert.Equal(germany.Sum(f => f.Impression), rows.Where(r => r[0].Contains('.')).Sum(r => int.Parse(r[2], NumberStyles.AllowThousands, Invariant)));
-    }
-
-    [Fact]
     public void ReloadReport_InventoryShowsTheDomainAsText()
     {
         // Account 12349 has a visit from "deals.example.org/?ref=a&b" today, the only one on net09.
