@@ -144,7 +144,7 @@ namespace Partner.GarreLia.Controllers
                         var service = new AnalyticsService();
                         // The workbook of each month in the report is read. Rows whose day has no
                         // match get the default value from FirstOrDefault.
-                        var data = localreport.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => service.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
+                        var data = service.GetIxvonexExcelData(localreport.Select(x => x.Date));
                         // Rows are matched to the loaded data by formatting both dates as
                         // dd/MM/yyyy strings, so only the calendar day counts. With grouping 5,
                         // the region is also matched to IPCountry, trimmed and case-insensitive,

@@ -1086,7 +1086,7 @@ namespace Partner.GarreLia.Controllers
                     else if ((userId == (int)PartnerAccount.Garneza || userId == (int)PartnerAccount.BraritoKSA || userId == (int)PartnerAccount.Ixvonex) && grp == 1 && !regional)
                     {
                         AnalyticsService dbService = new AnalyticsService();
-                        List<IxvonexModel> aliData = data.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => dbService.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
+                        List<IxvonexModel> aliData = dbService.GetIxvonexExcelData(data.Select(x => x.Date));
 
                         model = data.Select(x => new MetricModel
                         {

@@ -634,7 +634,7 @@ namespace Partner.GarreLia.Controllers
                 if ((userId == 12991 || userId == 12988 || userId == 2680) && grp == 1)
                 {
                     var analyticsService = new AnalyticsService();
-                    var aliData = resorder.Select(x => x.Date.ToString("MM yyyy")).Distinct().SelectMany(m => analyticsService.GetIxvonexExcelData(m.Split(' ')[0], m.Split(' ')[1])).ToList();
+                    var aliData = analyticsService.GetIxvonexExcelData(resorder.Select(x => x.Date));
 
                     resList = resorder.Select(x =>
                     {

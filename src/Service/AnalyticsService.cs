@@ -414,6 +414,15 @@ namespace Partner.GarreLia.Service
         #endregion
 
         #region Ixvonex
+        /// <summary>
+        /// The rows of the workbooks of every month that the given days fall in.
+        /// </summary>
+        public List<IxvonexModel> GetIxvonexExcelData(IEnumerable<DateTime> days)
+        {
+            return days.Select(d => new DateTime(d.Year, d.Month, 1)).Distinct()
+                .SelectMany(m => GetIxvonexExcelData(m.ToString("MM"), m.ToString("yyyy"))).ToList();
+        }
+
         public List<IxvonexModel> GetIxvonexExcelData(string month, string year)
         {
             List<IxvonexModel> csvData = new List<IxvonexModel>();
