@@ -1,18 +1,11 @@
-using Dapper;
-using Newtonsoft.Json;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Service;
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Net.Http;
-using System.Security.Cryptography;
-using System.Web;
-using System.Web.Hosting;
 using System.Web.Mvc;
-using Excel;
 
 namespace Partner.GarreLia.Controllers
 {

@@ -1,39 +1,11 @@
-#region Using
-
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Net.Http;
-using System.Net.Http.Formatting;
 using System.Net.Http.Headers;
-using System.Net.Mail;
-using System.Net.Mime;
-using System.Web;
 using System.Web.Mvc;
-using Newtonsoft.Json;
 using Partner.GarreLia.Models;
-using OfficeOpenXml;
-using OfficeOpenXml.Style;
 using System.Linq;
-using System.Data.Entity.Core.Objects;
 using System.Globalization;
-using NPOI.XSSF.UserModel;
-using NPOI.SS.UserModel;
-using NPOI.SS.Util;
-using System.Security.Cryptography;
-using NPOI.HSSF.Util;
-using NPOI.HSSF.UserModel;
-using NPOI.Util;
-using NPOI.POIFS.FileSystem;
-using System.Data.OleDb;
-using WebMatrix.WebData;
-using System.Security.Claims;
-using RestSharp;
-using SendMail;
-using System.Net.NetworkInformation;
-using System.Data.Entity.Infrastructure;
-
-#endregion
 
 namespace Partner.GarreLia.Controllers
 {

@@ -4,15 +4,9 @@ using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Web;
 using System.Web.Mvc;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Service;
-using System.Data;
-using Excel;
-using System.Web.UI;
-using Page = System.Web.UI.Page;
-using System.Net.Http.Formatting;
 
 namespace Partner.GarreLia.Controllers
 {

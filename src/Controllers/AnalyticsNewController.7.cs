@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Text;
-using System.Web;
 using System.Web.Mvc;
-using Partner.GarreLia;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Service;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Data;
 
 namespace Partner.GarreLia.Controllers
 {

@@ -1,23 +1,14 @@
-using Partner.GarreLia.Entity;
-using Partner.GarreLia.Filters;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Service;
-using Excel;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Text;
 using System.Web;
-using System.Web.Caching;
 using System.Web.Mvc;
-using WebMatrix.WebData;
-using SendMail;
 using System.Net.Http;
 using System.Globalization;
 using System.Net.Http.Headers;
-using System.Web.UI.WebControls;
-using System.Net.Http.Formatting;
 
 namespace Partner.GarreLia.Controllers
 {

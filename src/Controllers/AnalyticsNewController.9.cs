@@ -1,13 +1,8 @@
-using Excel;
 using Partner.GarreLia.Models;
-using Partner.GarreLia.Service;
-using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Text;
 using System.Web;
-using System.Web.Http.Results;
 using System.Web.Mvc;
 
 

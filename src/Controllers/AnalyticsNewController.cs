@@ -3,15 +3,10 @@ using Partner.GarreLia.Models.ViewModel;
 using Partner.GarreLia.Service;
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Linq;
-using System.Web;
 using System.Web.Mvc;
-//STEP 1: ADD A USING DIRECTIVE for the Excel library
 using System.Globalization;
 using System.Text;
-using System.Data;
-using System.Net.Http.Headers;
 using System.Net.Http;
 namespace Partner.GarreLia.Controllers
 {
