@@ -1,8 +1,0 @@
-using System.Web.Mvc;
-
-namespace Partner.GarreLia.Controllers
-{
-    public partial class AnalyticsNewController : Controller
-    {
-    }
-}
