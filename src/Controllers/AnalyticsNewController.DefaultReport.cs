@@ -25,7 +25,7 @@ namespace Partner.GarreLia.Controllers
             // Divisor that turns a percentage rate into a count. For example, a rate of 1.5 on
             // 20,000 impressions gives 1.5 * 20000 / 100 = 300 estimated clicks, and a cost of 300
             // * 0.2 = 60.
-            int dek = 100;
+            int percentBase = 100;
             var reports = new List<FinalReportModel>();
             var metric = new MetricModel();
             if (userId == 13060 || userId == 13253)
@@ -80,7 +80,7 @@ namespace Partner.GarreLia.Controllers
                 {
                     CultureInfo culture = new CultureInfo("en-US");
                     var localreport = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                    var fakeid = 1;
+                    var rowId = 1;
                     // These user-specific overrides replace whatever currency the service returned
                     // on every row. The result feeds GetCurrencySymbol in the Cost columns. Each
                     // check stands alone, and the id sets are disjoint, so at most one override
@@ -167,11 +167,11 @@ namespace Partner.GarreLia.Controllers
                                 VTR = x.Impression != null && x.Impression != 0 ? ((decimal)(x.PostViewSale ?? 0) / (decimal)x.Impression.Value * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
                                 TotalSales = x.TotalSales != null ? userId == 13220 ? (x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : x.TotalSales.Value.ToString("#,0", CultureInfo.InvariantCulture) : "0",
                                 CostCurrency = x.CommissionCurrency,
-                                MainId = fakeid,
+                                MainId = rowId,
                                 IPCountry = x.IPCountry,
 
-                                ClicksComputed = grouping != 5 ? (int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / dek) : (int)Math.Round((data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression).Value / 100, 0, MidpointRounding.AwayFromZero),
-                                Clicks = grouping != 5 ? ((int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / dek)).ToString() : ((int)(data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression / dek)).ToString(),
+                                ClicksComputed = grouping != 5 ? (int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / percentBase) : (int)Math.Round((data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression).Value / percentBase, 0, MidpointRounding.AwayFromZero),
+                                Clicks = grouping != 5 ? ((int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / percentBase)).ToString() : ((int)(data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression / percentBase)).ToString(),
                                 ImpressionComputed = x.Impression != null ? x.Impression.Value : 0,
                                 CTR = grouping != 5 ? data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault().ToString("#,0.00", new CultureInfo("en-US")) : data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault().ToString("#,0.00", new CultureInfo("en-US")),
                                 v_Clicks = grouping != 5 ? data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_clicks).FirstOrDefault().ToString() : data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_clicks).FirstOrDefault().ToString(),
@@ -179,12 +179,12 @@ namespace Partner.GarreLia.Controllers
                                 v_CTR = grouping != 5 ? data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_ctr).FirstOrDefault().ToString("#,0.00", new CultureInfo("en-US")) : data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_ctr).FirstOrDefault().ToString("#,0.00", new CultureInfo("en-US")),
                                 v_ClicksComputed = grouping != 5 ? data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_clicks).FirstOrDefault() : data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_clicks).FirstOrDefault(),
                                 v_CTRComputed = grouping != 5 ? data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_ctr).FirstOrDefault() : data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.v_ctr).FirstOrDefault(),
-                                Cost = grouping != 5 ? GetCurrencySymbol(x.CommissionCurrency) + ((int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / dek) * 0.2).ToString("#,0", CultureInfo.InvariantCulture) : GetCurrencySymbol(x.CommissionCurrency) + ((int)(data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression / dek) * 0.2).ToString("#,0", CultureInfo.InvariantCulture),
-                                ID = fakeid
+                                Cost = grouping != 5 ? GetCurrencySymbol(x.CommissionCurrency) + ((int)(data.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / percentBase) * 0.2).ToString("#,0", CultureInfo.InvariantCulture) : GetCurrencySymbol(x.CommissionCurrency) + ((int)(data.Where(m => m.region.Trim().ToLower() == x.IPCountry.Trim().ToLower() && m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.u_ctr).FirstOrDefault() * x.Impression / percentBase) * 0.2).ToString("#,0", CultureInfo.InvariantCulture),
+                                ID = rowId
                             });
-                            // fakeid numbers rows 1, 2, 3… in descending date order. After the
+                            // rowId numbers rows 1, 2, 3… in descending date order. After the
                             // loop it holds the next free number, which the totals row uses.
-                            fakeid++;
+                            rowId++;
                         }
                         // The totals row here is rebuilt from the already-built rows through the
                         // *Computed fields rather than from localreport. Sales-related columns are
@@ -208,9 +208,9 @@ namespace Partner.GarreLia.Controllers
                                 Cost = GetCurrencySymbol(reports.Select(x => x.CostCurrency).FirstOrDefault()) + (reports.Sum(x => x.ClicksComputed) * 0.2).ToString("#,0", CultureInfo.InvariantCulture),
                                 TotalSales = "0",
                                 CostCurrency = "",
-                                MainId = fakeid,
+                                MainId = rowId,
                                 FilterCode = "",
-                                ID = fakeid
+                                ID = rowId
                             });
                         }
                     }
@@ -218,7 +218,7 @@ namespace Partner.GarreLia.Controllers
                     {
                         // Rows sharing the same Date are merged into one row per day. GroupBy
                         // keeps first-occurrence order, so the descending date order survives.
-                        // These rows leave ID and MainId unset, and fakeid stays 1, so the totals
+                        // These rows leave ID and MainId unset, and rowId stays 1, so the totals
                         // row gets 1.
                         reports.AddRange(localreport.OrderByDescending(m => m.Date).GroupBy(x => x.Date).Select(g => new FinalReportModel
                         {
@@ -239,23 +239,23 @@ namespace Partner.GarreLia.Controllers
                             // Only user 13003 gets an explicit currency code on the metric. All
                             // others get an empty string.
                             string currencycode = (userId == 13003 ? "AED" : string.Empty);
-                            // anyl guards every sum and ratio, so an empty report produces zeros
+                            // anyRow guards every sum and ratio, so an empty report produces zeros
                             // and "0.00 %" instead of dividing by zero.
-                            var anyl = localreport.Any();
+                            var anyRow = localreport.Any();
                             // Summary ratios are recomputed from raw sums, not averaged from
                             // per-row percentages. For example, 50 sales over 2,000 clicks gives
                             // CR = 2.5.
                             metric = new MetricModel()
                             {
-                                Click = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) : 0,
-                                Impression = anyl ? localreport.Sum(x => x.Impression ?? 0) : 0,
-                                PostClick = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostClickSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0 : 0,
-                                PostView = anyl ? localreport.Sum(x => x.Impression ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : 0 : 0,
-                                Sale = anyl ? userId == 13220 ? localreport.Sum(x => x.ClientSales ?? 0) : localreport.Sum(x => x.TotalSales ?? 0) : 0,
-                                Cost = anyl ? userId == 13220 ? localreport.Sum(x => x.ClientCommission ?? 0) : localreport.Sum(x => x.CommissionValue ?? 0) : 0,
-                                ValueOrder = anyl ? localreport.Sum(x => x.TotalSales ?? 0) != 0 ? ordervalue / (decimal)localreport.Sum(x => x.TotalSales.Value) : 0 : 0,
-                                CR = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0,
-                                CTR = anyl ? localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : (localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : 0),
+                                Click = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) : 0,
+                                Impression = anyRow ? localreport.Sum(x => x.Impression ?? 0) : 0,
+                                PostClick = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostClickSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0 : 0,
+                                PostView = anyRow ? localreport.Sum(x => x.Impression ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : 0 : 0,
+                                Sale = anyRow ? userId == 13220 ? localreport.Sum(x => x.ClientSales ?? 0) : localreport.Sum(x => x.TotalSales ?? 0) : 0,
+                                Cost = anyRow ? userId == 13220 ? localreport.Sum(x => x.ClientCommission ?? 0) : localreport.Sum(x => x.CommissionValue ?? 0) : 0,
+                                ValueOrder = anyRow ? localreport.Sum(x => x.TotalSales ?? 0) != 0 ? ordervalue / (decimal)localreport.Sum(x => x.TotalSales.Value) : 0 : 0,
+                                CR = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0,
+                                CTR = anyRow ? localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : (localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : 0),
                                 CurrencyCode = currencycode
                             };
                             // Cost takes its currency symbol from the first row only, so
@@ -264,20 +264,20 @@ namespace Partner.GarreLia.Controllers
                             reports.Add(new FinalReportModel()
                             {
                                 Name = "Total",
-                                Clicks = anyl ? localreport.Sum(x => x.TotalClicks ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
-                                Impression = anyl ? localreport.Sum(x => x.Impression ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
-                                PCSale = anyl ? localreport.Sum(x => x.PostClickSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
-                                PVSale = anyl ? localreport.Sum(x => x.PostViewSale ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
-                                CR = !anyl ? "0.00 %" : localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
-                                CTR = !anyl ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
-                                VTR = !anyl ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                Clicks = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
+                                Impression = anyRow ? localreport.Sum(x => x.Impression ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
+                                PCSale = anyRow ? localreport.Sum(x => x.PostClickSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
+                                PVSale = anyRow ? localreport.Sum(x => x.PostViewSale ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : "0",
+                                CR = !anyRow ? "0.00 %" : localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                CTR = !anyRow ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                VTR = !anyRow ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
                                 Sales = userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                                 Cost = userId != 13220 ? GetCurrencySymbol(localreport.Select(x => x.CommissionCurrency).FirstOrDefault()) + localreport.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : GetCurrencySymbol(localreport.Select(x => x.CommissionCurrency).FirstOrDefault()) + localreport.Sum(x => x.ClientCommission ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
-                                TotalSales = !anyl ? "0" : userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                TotalSales = !anyRow ? "0" : userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                                 CostCurrency = localreport.Select(x => x.CommissionCurrency).FirstOrDefault(),
-                                MainId = fakeid,
+                                MainId = rowId,
                                 FilterCode = "",
-                                ID = fakeid
+                                ID = rowId
                             });
                         }
                     }
@@ -318,49 +318,49 @@ namespace Partner.GarreLia.Controllers
                             report.Cost = userId != 13220 ? x.CommissionValue.HasValue ? GetCurrencySymbol(x.CommissionCurrency) + x.CommissionValue.Value.ToString("#,0.00", new CultureInfo("en-US")) : GetCurrencySymbol(x.CommissionCurrency) + 0.ToString("#,0.00", CultureInfo.InvariantCulture) : x.ClientCommission.HasValue ? GetCurrencySymbol(x.CommissionCurrency) + x.ClientCommission.Value.ToString("#,0.00", new CultureInfo("en-US")) : GetCurrencySymbol(x.CommissionCurrency) + 0.ToString("#,0.00", new CultureInfo("en-US"));
                             report.TotalSales = x.TotalSales != null ? userId == 13220 ? (x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : x.TotalSales.Value.ToString("#,0", CultureInfo.InvariantCulture) : "0";
                             report.CostCurrency = x.CommissionCurrency;
-                            report.MainId = fakeid;
+                            report.MainId = rowId;
                             report.IPCountry = x.IPCountry;
-                            report.ID = fakeid;
+                            report.ID = rowId;
                             reports.Add(report);
-                            fakeid++;
+                            rowId++;
                         }
                         // Same totals and metric logic as the per-day branch. The totals row takes
-                        // the next fakeid after the last data row.
+                        // the next rowId after the last data row.
                         if (total)
                         {
                             decimal ordervalue = 0;
                             string currencycode = (userId == 13003 ? "AED" : string.Empty);
-                            var anyl = localreport.Any();
+                            var anyRow = localreport.Any();
                             metric = new MetricModel()
                             {
-                                Click = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) : 0,
-                                Impression = anyl ? localreport.Sum(x => x.Impression ?? 0) : 0,
-                                PostClick = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostClickSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0 : 0,
-                                PostView = anyl ? localreport.Sum(x => x.Impression ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : 0 : 0,
-                                Sale = anyl ? userId == 13220 ? localreport.Sum(x => x.ClientSales ?? 0) : localreport.Sum(x => x.TotalSales ?? 0) : 0,
-                                Cost = anyl ? userId == 13220 ? localreport.Sum(x => x.ClientCommission ?? 0) : localreport.Sum(x => x.CommissionValue ?? 0) : 0,
-                                ValueOrder = anyl ? localreport.Sum(x => x.TotalSales ?? 0) != 0 ? ordervalue / (decimal)localreport.Sum(x => x.TotalSales.Value) : 0 : 0,
-                                CR = anyl ? localreport.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0,
-                                CTR = anyl ? localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : (localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : 0),
+                                Click = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) : 0,
+                                Impression = anyRow ? localreport.Sum(x => x.Impression ?? 0) : 0,
+                                PostClick = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostClickSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0 : 0,
+                                PostView = anyRow ? localreport.Sum(x => x.Impression ?? 0) != 0 ? (decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : 0 : 0,
+                                Sale = anyRow ? userId == 13220 ? localreport.Sum(x => x.ClientSales ?? 0) : localreport.Sum(x => x.TotalSales ?? 0) : 0,
+                                Cost = anyRow ? userId == 13220 ? localreport.Sum(x => x.ClientCommission ?? 0) : localreport.Sum(x => x.CommissionValue ?? 0) : 0,
+                                ValueOrder = anyRow ? localreport.Sum(x => x.TotalSales ?? 0) != 0 ? ordervalue / (decimal)localreport.Sum(x => x.TotalSales.Value) : 0 : 0,
+                                CR = anyRow ? localreport.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100 : 0,
+                                CTR = anyRow ? localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100 : (localreport.Sum(x => x.Impression ?? 0) == 0 ? 0 : 0),
                                 CurrencyCode = currencycode
                             };
                             reports.Add(new FinalReportModel()
                             {
                                 Name = "Total",
-                                Clicks = !anyl ? "0" : localreport.Sum(x => x.TotalClicks ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
-                                Impression = !anyl ? "0" : localreport.Sum(x => x.Impression ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
-                                PCSale = !anyl ? "0" : localreport.Sum(x => x.PostClickSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
-                                PVSale = !anyl ? "0" : localreport.Sum(x => x.PostViewSale ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
-                                CR = !anyl ? "0.00 %" : localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
-                                CTR = !anyl ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
-                                VTR = !anyl ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                Clicks = !anyRow ? "0" : localreport.Sum(x => x.TotalClicks ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                Impression = !anyRow ? "0" : localreport.Sum(x => x.Impression ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                PCSale = !anyRow ? "0" : localreport.Sum(x => x.PostClickSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                PVSale = !anyRow ? "0" : localreport.Sum(x => x.PostViewSale ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                CR = !anyRow ? "0.00 %" : localreport.Sum(x => x.TotalClicks ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalSales ?? 0) / (decimal)localreport.Sum(x => x.TotalClicks.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                CTR = !anyRow ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.TotalClicks ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
+                                VTR = !anyRow ? "0.00 %" : localreport.Sum(x => x.Impression ?? 0) != 0 ? ((decimal)localreport.Sum(x => x.PostViewSale ?? 0) / (decimal)localreport.Sum(x => x.Impression.Value) * 100).ToString("#,0.00", new CultureInfo("en-US")) + " %" : "0.00 %",
                                 Sales = userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                                 Cost = userId != 13220 ? GetCurrencySymbol(localreport.Select(x => x.CommissionCurrency).FirstOrDefault()) + localreport.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : GetCurrencySymbol(localreport.Select(x => x.CommissionCurrency).FirstOrDefault()) + localreport.Sum(x => x.ClientCommission ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
-                                TotalSales = !anyl ? "0" : userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
+                                TotalSales = !anyRow ? "0" : userId != 13220 ? localreport.Sum(x => x.TotalSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture) : localreport.Sum(x => x.ClientSales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                                 CostCurrency = localreport.Select(x => x.CommissionCurrency).FirstOrDefault(),
-                                MainId = fakeid,
+                                MainId = rowId,
                                 FilterCode = "",
-                                ID = fakeid
+                                ID = rowId
                             });
                         }
                     }

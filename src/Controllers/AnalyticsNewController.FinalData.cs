@@ -18,7 +18,7 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> GetFinalData(List<ReportDtoModel> data, int count, string frtGrp, string scdGrp, string thdGrp, string rId, int uId, DateTime startDate, DateTime endDate, string dom, string reg, string camp, string cId, List<ColModel> colModel)
         {
 
-            var fdate = new List<FinalReportModel>();
+            var rows = new List<FinalReportModel>();
 
             var frt = new List<DropDownModel>();
             var scd = new List<DropDownModel>();
@@ -26,7 +26,7 @@ namespace Partner.GarreLia.Controllers
 
             if (data != null)
             {
-                var abc = new { id = string.Empty };
+                string id = string.Empty;
 
                 // GroupType "1", "2" and "3" mark the first, second and third grouping level.
                 // Lower levels are linked to their parent by ParentID matching the parent's ID.
@@ -41,8 +41,6 @@ namespace Partner.GarreLia.Controllers
                 int tcounter = 0;
                 int fcounter = 0;
                 int scounter = 0;
-
-                abc = new { id = string.Empty };
 
                 // Each lookup list maps the IDs of one grouping dimension to display names, so
                 // every level fetches the list for its own dimension.
@@ -64,7 +62,7 @@ namespace Partner.GarreLia.Controllers
                         // Example: with j = 1 the header uses 1 and 1, and the first child gets 3.
                         if (i == 0)
                         {
-                            fdate.Add(AddHeader(1, scdGrp, fcount, fcounter, colModel));
+                            rows.Add(AddHeader(1, scdGrp, fcount, fcounter, colModel));
                             fcount = fcount + 2;
                             i++;
                         }
@@ -84,7 +82,7 @@ namespace Partner.GarreLia.Controllers
                             // child gets 5 and the next child gets 6.
                             if (k == 0)
                             {
-                                fdate.Add(AddHeader(2, thdGrp, tcounter, scounter, colModel));
+                                rows.Add(AddHeader(2, thdGrp, tcounter, scounter, colModel));
                                 tcounter = tcounter + 2;
                                 k++;
                             }
@@ -96,7 +94,7 @@ namespace Partner.GarreLia.Controllers
                             var fdata = new FinalReportModel();
                             // IDs are trimmed before the lookup, but the list IDs are compared
                             // exactly. A name that is not found leaves Name null.
-                            abc = new { id = z.ID.Trim() };
+                            id = z.ID.Trim();
                             fdata.MainId = tcounter;
                             fdata.ParentId = scounter;
                             fdata.CR = z.CR.ToString("0.00", CultureInfo.InvariantCulture) + " %";
@@ -117,16 +115,16 @@ namespace Partner.GarreLia.Controllers
                             fdata.Level = 2;
                             fdata.Impression = z.Impression.ToString("#,0", CultureInfo.InvariantCulture);
                             fdata.Clicks = z.Clicks.ToString("#,0", CultureInfo.InvariantCulture);
-                            name = thd.Where(d => d.ID == abc.id).Select(d => d.Name).FirstOrDefault();
+                            name = thd.Where(d => d.ID == id).Select(d => d.Name).FirstOrDefault();
                             fdata.Name = name;
-                            fdate.Add(fdata);
+                            rows.Add(fdata);
                         }
 
                         // Resetting k gives the next second-level parent its own third-level
                         // header.
                         k = 0;
                         var gdata = new FinalReportModel();
-                        abc = new { id = y.ID.Trim() };
+                        id = y.ID.Trim();
                         // The parent row takes the fcount number that was reserved before its
                         // children were numbered, not the last number used.
                         gdata.MainId = fcount;
@@ -147,16 +145,16 @@ namespace Partner.GarreLia.Controllers
                         gdata.PVSale = y.PVSale.ToString("#,0", CultureInfo.InvariantCulture);
                         gdata.TotalSales = y.TotalSales.ToString("#,0", CultureInfo.InvariantCulture);
                         gdata.Sales = y.Sale.ToString("#,0", CultureInfo.InvariantCulture);
-                        name = scd.Where(d => d.ID == abc.id).Select(d => d.Name).FirstOrDefault();
+                        name = scd.Where(d => d.ID == id).Select(d => d.Name).FirstOrDefault();
                         gdata.Name = name;
                         gdata.Level = 1;
-                        fdate.Add(gdata);
+                        rows.Add(gdata);
                     }
 
                     // Resetting i gives the next first-level row its own second-level header.
                     i = 0;
                     var hdata = new FinalReportModel();
-                    abc = new { id = x.ID.Trim() };
+                    id = x.ID.Trim();
                     hdata.MainId = j;
                     hdata.Impression = x.Impression.ToString("#,0", CultureInfo.InvariantCulture);
                     hdata.Clicks = x.Clicks.ToString("#,0", CultureInfo.InvariantCulture);
@@ -174,10 +172,10 @@ namespace Partner.GarreLia.Controllers
                     hdata.PVSale = x.PVSale.ToString("#,0", CultureInfo.InvariantCulture);
                     hdata.TotalSales = x.TotalSales.ToString("#,0", CultureInfo.InvariantCulture);
                     hdata.Sales = x.Sale.ToString("#,0", CultureInfo.InvariantCulture);
-                    name = frt.Where(d => d.ID == abc.id).Select(d => d.Name).FirstOrDefault();
+                    name = frt.Where(d => d.ID == id).Select(d => d.Name).FirstOrDefault();
                     hdata.Name = name;
                     hdata.Level = 0;
-                    fdate.Add(hdata);
+                    rows.Add(hdata);
                     // The next first-level row starts one past the highest number used so far, so
                     // the blocks do not overlap, also after a row without children.
                     j = Math.Max(tcounter, j) + 1;
@@ -208,10 +206,10 @@ namespace Partner.GarreLia.Controllers
                 total.Sales = frtdat.Sum(d => d.Sale).ToString("#,0", CultureInfo.InvariantCulture);
                 total.CommissionValue = frtdat.Select(d => d.CommissionValue).FirstOrDefault().ToString("0.00", CultureInfo.InvariantCulture);
 
-                fdate.Add(total);
+                rows.Add(total);
             }
             // Rows were added children-first, so this sort by MainId restores the display order.
-            return fdate.OrderBy(d => d.MainId).ToList();
+            return rows.OrderBy(d => d.MainId).ToList();
         }
 
         /// <summary>

@@ -19,15 +19,12 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> LoadInventoryReportFromAPI(DateTime startDate, DateTime endDate, int grouping, int userId, string filters = "", bool total = true)
         {
             var report = new List<FinalReportModel>();
-            var metric = new MetricModel();
 
             // The false flag ignores user overrides of the culture, so ToTitleCase behaves the
             // same on every server.
             CultureInfo cultureInfo = new CultureInfo("en-US", false);
             TextInfo textInfo = cultureInfo.TextInfo;
             string filter = filters.Contains("fromDate") ? filters : filters + string.Format("&startdate={0}&enddate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
-
-            string source = string.Empty;
             string accountName = string.Empty;
             // Several user IDs share one account code. Every unlisted user falls to the
             // default code.
@@ -61,7 +58,7 @@ namespace Partner.GarreLia.Controllers
             // The filters and dates come first, then the account code as programCode. Dates
             // are sent as MM/dd/yyyy whatever the server culture. Grouping is passed through so the service aggregates the
             // rows before they arrive.
-            source = string.Format("{0}/api/report/GetInventory?userid={1}{2}&programCode={3}&regionCode=&networkCode=&grouping={4}", webApiUrl, userId, filter, accountName, grouping);
+            string source = string.Format("{0}/api/report/GetInventory?userid={1}{2}&programCode={3}&regionCode=&networkCode=&grouping={4}", webApiUrl, userId, filter, accountName, grouping);
 
             var httpClient = new HttpClient();
             httpClient.BaseAddress = new Uri(source);
@@ -78,7 +75,7 @@ namespace Partner.GarreLia.Controllers
                 // A null Click, Impression, ClickSale, ViewSale or Sale counts as 0.
                 List<ReportAPIModel> reportAPIModels = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
 
-                int fc = 1;
+                int rowId = 1;
                 // Rows are numbered in descending date order, so ID 1 is the latest date. The
                 // totals row takes the next number after the last data row.
                 foreach (var item in reportAPIModels.OrderByDescending(m => m.Date))
@@ -108,11 +105,11 @@ namespace Partner.GarreLia.Controllers
                         TotalSales = (item.Sale ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                         CostCurrency = item.CommissionCurrency,
                         PlacementId = item.PlacementId.ToString(),
-                        MainId = fc,
-                        ID = fc
+                        MainId = rowId,
+                        ID = rowId
                     });
 
-                    fc++;
+                    rowId++;
                 }
 
                 // When there are no rows, the totals show "0" and "0.00" with no currency
@@ -138,9 +135,9 @@ namespace Partner.GarreLia.Controllers
                         TotalSales = !anyRecord ? "0" : reportAPIModels.Sum(x => x.Sales ?? 0).ToString("#,0", CultureInfo.InvariantCulture),
                         CostCurrency = reportAPIModels.Select(x => x.CommissionCurrency).FirstOrDefault(),
 
-                        MainId = fc,
+                        MainId = rowId,
                         FilterCode = "",
-                        ID = fc
+                        ID = rowId
                     });
             }
             

@@ -59,10 +59,6 @@ namespace Partner.GarreLia.Controllers
                         subStyle = "background: rgb(227, 227, 227);";
                         break;
                 }
-
-                string trsy = subStyle;
-
-                string styCl = subStyle; 
                 StringBuilder sbRow = new StringBuilder();
                 string cls = hasGroup ? "treegrid-collapsed" : "";
                 // A parent that is not at level 1 also tags its children with the level-1 group of
@@ -75,11 +71,11 @@ namespace Partner.GarreLia.Controllers
                 // inside the data, not figures. It is rendered bold.
                 if (d.Clicks == "Clicks")
                 {
-                     tr.MergeAttribute("style", string.Format("{0}font-weight: bold;color:#333;font-size:12px;",trsy));
+                     tr.MergeAttribute("style", string.Format("{0}font-weight: bold;color:#333;font-size:12px;",subStyle));
                 }
                 else
                 {
-                     tr.MergeAttribute("style", string.Format("{0}",trsy));
+                     tr.MergeAttribute("style", string.Format("{0}",subStyle));
                 }
                 // The "Total" row gets bold grey text in every cell that applies fStyle.
                 string fStyle = d.Name == "Total" ? "font-weight: bold; color: #656d78;" : "";
@@ -100,261 +96,261 @@ namespace Partner.GarreLia.Controllers
                             // tree indent.
                             if (d.Name == "Campaign" || d.Name == "Region" || d.Name == "Domain" || d.Name == "Date")
                             {
-                                sbRow.AppendFormat("<td class='subheader' style='padding:8px;text-align:center;vertical-align: middle;font-size:12px;{0}{1}'><span>{2}</span></td>", fStyle,styCl, d.Name);
+                                sbRow.AppendFormat("<td class='subheader' style='padding:8px;text-align:center;vertical-align: middle;font-size:12px;{0}{1}'><span>{2}</span></td>", fStyle,subStyle, d.Name);
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td class='subHeaderCont' style='padding:8px;text-align:left;font-size:12px;{0}{1}'>{2}<span>{3}</span></td>", fStyle,styCl, gIndex,HttpUtility.HtmlEncode(d.Name));
+                                sbRow.AppendFormat("<td class='subHeaderCont' style='padding:8px;text-align:left;font-size:12px;{0}{1}'>{2}<span>{3}</span></td>", fStyle,subStyle, gIndex,HttpUtility.HtmlEncode(d.Name));
                             }
                             break;
                         case "Impression":
                             if (d.Impression == "Views")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Impression); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Impression); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,styCl, HttpUtility.HtmlEncode(d.Impression));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,subStyle, HttpUtility.HtmlEncode(d.Impression));
                             }
                             break;
                         case "Clicks":
                             if (d.Clicks == "Clicks")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Clicks); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Clicks); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,styCl, HttpUtility.HtmlEncode(d.Clicks));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,subStyle, HttpUtility.HtmlEncode(d.Clicks));
                             }
                             break;
                         case "CTR":
                               if (d.CTR == "CTR")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.CTR); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.CTR); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,styCl, HttpUtility.HtmlEncode(d.CTR));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", fStyle,subStyle, HttpUtility.HtmlEncode(d.CTR));
                             }
                             break;
                         case "TotalSales":
                              if (d.TotalSales == "Total Sales")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.TotalSales); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.TotalSales); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.TotalSales));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.TotalSales));
                             }
                             break;
                         case "Sales":
                             if (d.Sales == "Sales")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Sales); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Sales); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Sales));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Sales));
                             }
                             break;
                         case "CR":
                              if (d.CR == "Conversion Rate")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.CR); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.CR); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.CR));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.CR));
                             }
                             break;
                         case "PVSale":
                              if (d.PVSale == "Post View Sales")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.PVSale); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.PVSale); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.PVSale));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.PVSale));
                             }
                             break;
                         case "VTR":
                               if (d.VTR == "View Through Rate")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.VTR); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.VTR); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.VTR));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.VTR));
                             }
                             break;
                         case "CommissionType":
                             if (d.CommissionType == "Commission Type")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.CommissionType); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.CommissionType); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.CommissionType));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.CommissionType));
                             }
                             break;
                          case "Cost":
                             if (d.Cost == "Cost")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Cost); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Cost); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Cost));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Cost));
                             }
                             break;
                          case "CostCurrency":
                               if (d.CostCurrency == "Cost Currency")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.CostCurrency); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.CostCurrency); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.CostCurrency));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.CostCurrency));
                             }
                             break;
                         case "PCSale":
                               if (d.PCSale == "Post Click Sales")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.PCSale); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.PCSale); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.PCSale));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.PCSale));
                             }
                             break;
                         case "CommissionValue":
                               if (d.CommissionValue == "Commission Value")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl, d.CommissionValue); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle, d.CommissionValue); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.CommissionValue));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.CommissionValue));
                             }
                             break;
                        case "Date":
                               if (d.Date == "Date")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Date); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Date); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Date));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Date));
                             }
                             break;
                        case "ProgramName":
                               if (d.ProgramName == "Program")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.ProgramName); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.ProgramName); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.ProgramName));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.ProgramName));
                             }
                             break;
                        case "RegionName":
                               if (d.RegionName == "Region")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.RegionName); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.RegionName); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.RegionName));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.RegionName));
                             }
                             break;
                        case "SubId":
                               if (d.SubId == "SubId")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.SubId); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.SubId); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.SubId));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.SubId));
                             }
                             break;
                         case "OrderId":
                               if (d.OrderId == "Order Id")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.OrderId); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.OrderId); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.OrderId));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.OrderId));
                             }
                             break;
                         case "Amount":
                               if (d.Amount == "Amount")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Amount); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Amount); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Amount));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Amount));
                             }
                             break;
                        case "Commission":
                             if (d.Commission == "Commission")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Commission); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Commission); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Commission));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Commission));
                             }
                             break;
                         case "CustomerType":
                             if (d.CustomerType == "User Type")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl, d.CustomerType);
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle, d.CustomerType);
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.CustomerType));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.CustomerType));
                             }
                             break;
                         case "TimeToConversion":
                             if (d.TimeToConversion == "Time To Conversion")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.TimeToConversion);
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.TimeToConversion);
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.TimeToConversion));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.TimeToConversion));
                             }
                             break;
                         case "Domain":
                               if (d.Domain == "Domain")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", styCl,d.Domain); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;vertical-align: middle;{0}'>{1}</td>", subStyle,d.Domain); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.Domain));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.Domain));
                             }
                             break;
                         case "v_Clicks":
                               if (d.v_Clicks == "v_Clicks")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;{0}'>{1}</td>", styCl,d.v_Clicks);
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;{0}'>{1}</td>", subStyle,d.v_Clicks);
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>",  styCl,fStyle, HttpUtility.HtmlEncode(d.v_Clicks));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>",  subStyle,fStyle, HttpUtility.HtmlEncode(d.v_Clicks));
                             }
                             break;
                         case "v_CTR":
                               if (d.v_CTR == "v_CTR")
                             {
-                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;{0}'>{1}</td>", styCl,d.v_CTR); 
+                                sbRow.AppendFormat("<td style='padding:8px; text-align:center;{0}'>{1}</td>", subStyle,d.v_CTR); 
                             }
                             else
                             {
-                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", styCl,fStyle, HttpUtility.HtmlEncode(d.v_CTR));
+                                sbRow.AppendFormat("<td style='padding:8px;text-align:right;font-size:12px;{0}{1}'>{2}</td>", subStyle,fStyle, HttpUtility.HtmlEncode(d.v_CTR));
                             }
                             break;
                         default:
@@ -371,9 +367,7 @@ namespace Partner.GarreLia.Controllers
                 
             }
 
-            string s = sb.ToString();
-
-            return s;
+            return sb.ToString();
 
         }
 
@@ -750,12 +744,12 @@ namespace Partner.GarreLia.Controllers
             // Distinct keeps the first occurrence, so that order holds. Other report types build
             // their headers from the column list.
             var columnLabels = (ReportType != "Commission") ? CreateTableHeaders(col, ReportType, grouping) 
-                                                            : CreateTableHeadersCommisison(report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList(), ReportType);
+                                                            : CreateTableHeadersCommission(report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList(), ReportType);
 
             // Non-commission downloads drop the "Total" rows. Commission downloads pass the full
             // report on, totals included.
             var rowLabels = (ReportType != "Commission") ? CreateTableEntry(col, report.Where(x => x.Name != "Total").ToList(), ReportType, groupingCount, grouping) 
-                                                        : CreateTableEntryCommisison(report, ReportType, groupingCount);
+                                                        : CreateTableEntryCommission(report, ReportType, groupingCount);
 
             table.InnerHtml = columnLabels + rowLabels;
 

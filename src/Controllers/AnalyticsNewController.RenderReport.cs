@@ -50,8 +50,8 @@ namespace Partner.GarreLia.Controllers
             int groupCount = group.Count() == 0 ? 1 : group.Count();
             // Only the first word of rId selects the report, compared case-insensitively below.
             // For example, "Sales Summary" runs the "sales" branch.
-            var frtGrp = rId == "" ? "Default" : rId.Split(new char[] { ' ' })[0];
-            reportModel.colModel = GetColumnModels(userId, channelId, frtGrp, firstGroup);
+            var reportCode = rId == "" ? "Default" : rId.Split(new char[] { ' ' })[0];
+            reportModel.colModel = GetColumnModels(userId, channelId, reportCode, firstGroup);
 
             var qs = new StringBuilder();
             if (camp != "")
@@ -59,7 +59,7 @@ namespace Partner.GarreLia.Controllers
             if (reg != "")
                 qs.AppendFormat("&regioncode={0}", Uri.EscapeDataString(reg));
             reportModel.ReportGrouping = groupCount;
-            switch (frtGrp.ToLower())
+            switch (reportCode.ToLower())
             {
                 case "default":
                     reportModel.Data = DefaultReportForDownload(channelId, sd, ed, grp, userId, qs.ToString());
@@ -123,7 +123,7 @@ namespace Partner.GarreLia.Controllers
             // The whole query is put into BaseAddress, so the request below uses an empty relative
             // path.
             client.BaseAddress = new Uri(string.Format("{0}{1}", requestUrl, f));
-            TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
+            TextInfo textInfo = new CultureInfo("en-US", false).TextInfo;
             // The body is read as XML into ReportAPIModel, so this header has to match that
             // formatter.
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
@@ -144,8 +144,8 @@ namespace Partner.GarreLia.Controllers
                     ls = lstRslt.Select(x => new FinalReportModel()
                     {
                         Name = frtGrp == 3 ? FirstCharToUpper(x.RegionName.ToLower()) : (frtGrp == 2 ? FirstCharToUpper(x.ProgramName.ToLower()) : x.Date.ToString("dd.MM.yyyy ddd", enUS)),
-                        ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                        RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                        ProgramName = textInfo.ToTitleCase(x.ProgramName.ToLower()),
+                        RegionName = textInfo.ToTitleCase(x.RegionName.ToLower()),
                         Date = x.Date.ToString("dd.MM.yyyy ddd", enUS),
                         FilterCode = frtGrp == 3 ? x.RegionCode.Trim() : (frtGrp == 2 ? x.ProgramCode.Trim() : x.Date.ToString("MM-dd-yyyy", enUS)),
                         Clicks = x.TotalClicks != null ? x.TotalClicks.Value.ToString("#,0", System.Globalization.CultureInfo.InvariantCulture) : "0",
@@ -197,11 +197,9 @@ namespace Partner.GarreLia.Controllers
             tableHeader.MergeAttribute("class", "header-dbclick");
             // Levels 1 and 2 get progressively darker backgrounds so that nested headers stand
             // apart. Other levels get none.
-            var aStyle = subRow == 1 ? "background: rgb(241, 241, 241);" : (subRow == 2 ? "background: rgb(227, 227, 227);" : "");
-            var EditStyle = aStyle;
-            EditStyle = aStyle;
-            tableHeader.MergeAttribute("style", "border-top: 1px solid #ccc; border-top-style: solid;font-weight:bold;" + EditStyle);
-            StringBuilder saHtml = new StringBuilder();
+            var levelStyle = subRow == 1 ? "background: rgb(241, 241, 241);" : (subRow == 2 ? "background: rgb(227, 227, 227);" : "");
+            tableHeader.MergeAttribute("style", "border-top: 1px solid #ccc; border-top-style: solid;font-weight:bold;" + levelStyle);
+            StringBuilder cells = new StringBuilder();
 
 
             // Columns are emitted in Order, and hidden ones are skipped, so the headers line up
@@ -229,19 +227,18 @@ namespace Partner.GarreLia.Controllers
                             break;
                     }
 
-                    saHtml.AppendLine(header.ToString());
+                    cells.AppendLine(header.ToString());
                 }
             }
 
-            tableHeader.InnerHtml = saHtml.ToString();
+            tableHeader.InnerHtml = cells.ToString();
             MvcHtmlString html = new MvcHtmlString(tableHeader.ToString());
             return html;
         }
 
         public MvcHtmlString RenderChild(string cId = "", string pId = "", string sRow = "", string Grp = "", string tdate = "", string rId = "", string camp = "", string reg = "")
         {
-            UserModel ud = user.GetUserData();
-            var userId = ud.UserId;
+            var userId = user.GetUserData().UserId;
             var channelId = cId == "" ? 0 : int.Parse(cId);
             if (userId == 570 && channelId == 1)
             {
@@ -264,7 +261,6 @@ namespace Partner.GarreLia.Controllers
             // must hold at least two or three entries for those levels. Any other sRow falls back
             // to grouping value 1.
             var cGroup = subRow == 1 ? GetGrouping(group[1]) : (subRow == 2 ? GetGrouping(group[2]) : 1);
-            string groupBy = string.Empty;
             var arrDate = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             DateTime sd = tdate != "" ? DateTime.Parse(arrDate[0], new CultureInfo("en-US", false)) : DateTime.Now;
             DateTime ed = tdate != "" ? DateTime.Parse(arrDate[arrDate.Length - 1], new CultureInfo("en-US", false)) : DateTime.Now;
@@ -289,8 +285,7 @@ namespace Partner.GarreLia.Controllers
             var data = new List<FinalReportModel>();
             var colModel = GetColumnModels(userId, channelId, rId, firstGroup);
             // Level-1 rows can expand further only when a third group exists.
-            bool atp = subRow == 1 && thirdGroup != "";
-            string prTo = subRow == 1 ? secondGroup : thirdGroup;
+            bool hasGroup = subRow == 1 && thirdGroup != "";
             // rId is matched exactly and case-sensitively here, unlike in DownloadReport. Any
             // other value renders from an empty list.
             switch (rId)
@@ -302,10 +297,7 @@ namespace Partner.GarreLia.Controllers
                     data = LoadInventoryReportFromAPI(sd, ed, cGroup, userId, filter);
                     break;
             }
-            string resultKalo;
-            resultKalo = CreateTableChildRows(data, colModel, subRow, pId, atp);
-            MvcHtmlString html = new MvcHtmlString(resultKalo);
-            return html;
+            return new MvcHtmlString(CreateTableChildRows(data, colModel, subRow, pId, hasGroup));
         }
     }
 }

@@ -73,10 +73,10 @@ namespace Partner.GarreLia.Controllers
         {
             var key = string.Format("{0}{1}{2}{3}{4}{5}{6}{7}{8}{9}{10}", uId.ToString(), cId.ToString(), frtGrp, scdGrp, thdGrp, "", startDate.ToString("MMddyyy"), endDate.ToString("MMddyyy"), selectedDom, selectedReg, selectedProgram);
             var data = new List<ReportDtoModel>();
-            AnalyticsService badata = new AnalyticsService();
+            AnalyticsService service = new AnalyticsService();
             if (HttpContext.Cache.Get(key) == null)
             {
-                data = badata.GetDefaultReport(frtGrp, scdGrp, thdGrp, startDate, endDate, selectedReg, selectedProgram, selRow, uId, cId);
+                data = service.GetDefaultReport(frtGrp, scdGrp, thdGrp, startDate, endDate, selectedReg, selectedProgram, selRow, uId, cId);
 
                 if (data != null)
                 {
@@ -104,14 +104,14 @@ namespace Partner.GarreLia.Controllers
         }
         private string GetFilter(string id)
         {
-            var imp = string.Empty;
+            var field = string.Empty;
             switch (id)
             {
-                case "Campaign": imp = "ProgramCode"; break;
-                case "Region": imp = "RegionCode"; break;
-                case "Date": imp = "ReportDate"; break;
+                case "Campaign": field = "ProgramCode"; break;
+                case "Region": field = "RegionCode"; break;
+                case "Date": field = "ReportDate"; break;
             }
-            return imp;
+            return field;
         }
         private string AddFilter(string name, string id, string camp, string reg)
         {
@@ -147,11 +147,11 @@ namespace Partner.GarreLia.Controllers
         private List<ColModel> GetColumnModels(int userId, int channelId, string reportType, string headerName)
         {
             var data = new List<ColModel>();
-            ClientService badata = new ClientService();
+            ClientService service = new ClientService();
             var cacheKey = string.Format("ReportConfiguration_{0}", userId.ToString());
             if (HttpContext.Cache.Get(cacheKey) == null)
             {
-                data = badata.GetReportConfiguration(userId);
+                data = service.GetReportConfiguration(userId);
                 if (data != null)
                 {
                     HttpContext.Cache.Add(cacheKey, data, null, DateTime.UtcNow.AddSeconds(160),
@@ -180,12 +180,10 @@ namespace Partner.GarreLia.Controllers
                 startDate = startDate > new DateTime(2017, 11, 1) ? startDate : new DateTime(2017, 11, 1);
             }
 
-            var date = filters.Contains("fromDate") ? filters : filters + string.Format("&startdate={0}&enddate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
-            date = date.Contains("region") ? date : date + "&regionCode=";
-            string reportUrl = string.Empty;
-
+            var query = filters.Contains("fromDate") ? filters : filters + string.Format("&startdate={0}&enddate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            query = query.Contains("region") ? query : query + "&regionCode=";
             var userinfo = user.GetUserData();
-            reportUrl = string.Format("{0}/api/report/GetSales?userid={1}{2}&programCode=&networkCode=", webApiUrl, userId, date);
+            string reportUrl = string.Format("{0}/api/report/GetSales?userid={1}{2}&programCode=&networkCode=", webApiUrl, userId, query);
 
             var client = new HttpClient();
             var hash = new Sha256HashService();
@@ -199,15 +197,15 @@ namespace Partner.GarreLia.Controllers
             {
                 CultureInfo enUS = new CultureInfo("en-US");
                 var result = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
+                TextInfo textInfo = new CultureInfo("en-US", false).TextInfo;
 
-                var IsAny = result.Any();
+                var anyRow = result.Any();
                 reports = result.Select(x => new FinalReportModel
                 {
                     Date = x.Date.ToString("dd.MM.yyyy ddd", enUS),
                     DateSort = x.Date.ToString("yyyy/MM/dd", enUS),
-                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    ProgramName = textInfo.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = textInfo.ToTitleCase(x.RegionName.ToLower()),
                     OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
                     Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
                     TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
@@ -223,8 +221,8 @@ namespace Partner.GarreLia.Controllers
                     ProgramName = "",
                     RegionName = "",
                     OrderId = "",
-                    Amount = IsAny ? result.Sum(x => x.OrderValue ?? 0).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
-                    Commission = IsAny ? (userId == 13060) ? "EUR " + result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
+                    Amount = anyRow ? result.Sum(x => x.OrderValue ?? 0).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
+                    Commission = anyRow ? (userId == 13060) ? "EUR " + result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : result.Sum(x => x.CommissionValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
                     CostCurrency = (userId == 13060) ? result.Select(x => x.CommissionCurrency).FirstOrDefault() + " " + (result.Sum(x => x.OrderValue ?? 0) * 0.03M).ToString("#,0.00", CultureInfo.InvariantCulture) : result.Select(x => x.CommissionCurrency).FirstOrDefault(),
                     FilterCode = ""
                 });

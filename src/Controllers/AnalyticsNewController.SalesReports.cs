@@ -45,15 +45,15 @@ namespace Partner.GarreLia.Controllers
             if (response.IsSuccessStatusCode)
             {
                 CultureInfo culture = new CultureInfo("en-US");
-                List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
-                bool maxData = addatas.Any();
-                data = addatas.Select(x => new FinalReportModel
+                List<ReportAPIModel> rows = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo textInfo = new CultureInfo("en-US", false).TextInfo;
+                bool anyRow = rows.Any();
+                data = rows.Select(x => new FinalReportModel
                 {
                     Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
                     DateSort = x.Date.ToString("yyyy/MM/dd", culture),
-                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    ProgramName = textInfo.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = textInfo.ToTitleCase(x.RegionName.ToLower()),
                     OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
                     Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
                     TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
@@ -70,9 +70,9 @@ namespace Partner.GarreLia.Controllers
                     ProgramName = "",
                     RegionName = "",
                     OrderId = "",
-                    Amount = maxData ? addatas.Sum(x => x.OrderValue ?? 0M).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
-                    Commission = maxData ? addatas.Sum(x => x.CommissionValue ?? 0M).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
-                    CostCurrency = addatas.Select(x => x.CommissionCurrency).FirstOrDefault(),
+                    Amount = anyRow ? rows.Sum(x => x.OrderValue ?? 0M).ToString("#,0.00", CultureInfo.InvariantCulture) : "",
+                    Commission = anyRow ? rows.Sum(x => x.CommissionValue ?? 0M).ToString("#,0.00", new CultureInfo("en-US")) : "0.00",
+                    CostCurrency = rows.Select(x => x.CommissionCurrency).FirstOrDefault(),
                     FilterCode = ""
                 });
             }
@@ -90,8 +90,7 @@ namespace Partner.GarreLia.Controllers
         {
             List<FinalReportModel> data = new List<FinalReportModel>();
             string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
-            string url = string.Empty;
-            url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
+            string url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/getClientData?grouping=1&userid=" + userId + filter;
 
             HttpClient client = new HttpClient();
 
@@ -102,16 +101,16 @@ namespace Partner.GarreLia.Controllers
             if (response.IsSuccessStatusCode)
             {
                 CultureInfo culture = new CultureInfo("en-US");
-                List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
+                List<ReportAPIModel> rows = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo textInfo = new CultureInfo("en-US", false).TextInfo;
 
-                bool maxData = addatas.Any();
-                data = addatas.Select(x => new FinalReportModel
+                bool anyRow = rows.Any();
+                data = rows.Select(x => new FinalReportModel
                 {
                     Date = x.Date.ToString("dd.MM.yyyy ddd", culture),
                     DateSort = x.Date.ToString("yyyy/MM/dd", culture),
-                    ProgramName = myTI.ToTitleCase(x.ProgramName.ToLower()),
-                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    ProgramName = textInfo.ToTitleCase(x.ProgramName.ToLower()),
+                    RegionName = textInfo.ToTitleCase(x.RegionName.ToLower()),
                     OrderId = x.OrderId == "" ? "N/A" : x.OrderId,
                     Amount = (x.OrderValue ?? 0).ToString("#,0.00", new CultureInfo("en-US")),
                     TimeToConversion = x.ConversionTime != null ? x.ConversionTime == "1" ? x.ConversionTime + " day" : x.ConversionTime + " days" : "",
@@ -135,10 +134,9 @@ namespace Partner.GarreLia.Controllers
         private List<FinalReportModel> LoadCommissionReportFromAPI(DateTime startDate, DateTime endDate, int userId, String filters = "")
         {
             List<FinalReportModel> data = new List<FinalReportModel>();
-            bool maxData = (endDate - startDate).TotalDays > 60 ? true : false;
+            bool byMonth = (endDate - startDate).TotalDays > 60;
             string filter = filters.Contains("fromDate") ? filters : filters + "&fromDate=" + startDate.ToString("MM/dd/yyyy") + "&toDate=" + endDate.ToString("MM/dd/yyyy");
-            string url = string.Empty;
-            url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetCommissionReport?userid=" + userId + filter;
+            string url = System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/clientapi/GetCommissionReport?userid=" + userId + filter;
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
@@ -147,14 +145,14 @@ namespace Partner.GarreLia.Controllers
             if (response.IsSuccessStatusCode)
             {
                 CultureInfo culture = new CultureInfo("en-US");
-                List<ReportAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
-                TextInfo myTI = new CultureInfo("en-US", false).TextInfo;
-                data = addatas.Select(x => new FinalReportModel
+                List<ReportAPIModel> rows = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                TextInfo textInfo = new CultureInfo("en-US", false).TextInfo;
+                data = rows.Select(x => new FinalReportModel
                 {
-                    Date = !maxData ? x.Date.ToString("dd.MM.yyyy ddd", culture) : myTI.ToTitleCase(x.Date.ToString("MMM yyyy", culture)),
+                    Date = !byMonth ? x.Date.ToString("dd.MM.yyyy ddd", culture) : textInfo.ToTitleCase(x.Date.ToString("MMM yyyy", culture)),
                     DateSort = x.Date.ToString("yyyy/MM/dd", culture),
                     DateSorting = x.Date,
-                    RegionName = myTI.ToTitleCase(x.RegionName.ToLower()),
+                    RegionName = textInfo.ToTitleCase(x.RegionName.ToLower()),
                     CostCurrency = userId == 212 ? "USD" : x.CommissionCurrency,
                     Commission = x.CommissionValue != null ? Convert.ToDecimal(x.CommissionValue).ToString("#,0.00", new CultureInfo("en-US")) : "0.00"
                 }).ToList();
@@ -175,7 +173,7 @@ namespace Partner.GarreLia.Controllers
         /// <returns></returns>
         public ActionResult LoadReferralReport(int pageId, string date, string programCode)
         {
-            ReferralModel typeModels = new ReferralModel();
+            ReferralModel model = new ReferralModel();
             UserModel userInfo = user.GetUserData();
 
 
@@ -184,32 +182,30 @@ namespace Partner.GarreLia.Controllers
 
             programCode = userInfo.UserId == 2680 || userInfo.UserId == 12988 || userInfo.UserId == 12991 ? "abb" : userInfo.UserId == 12349 ? "uni" :
                             userInfo.UserId == 13076 ? "cha" : userInfo.UserId == 13061 ? "zvm" : userInfo.UserId == 13063 ? "blu" : userInfo.UserId == 12708 ? "tve" : "laz";
-            UserModel userData = user.GetUserData();
 
             List<DropDownModel> data = new List<DropDownModel>();
-            string url = string.Empty;
-            url = string.Format("{0}/api/Common/GetReferralDomain?pageId={1}&impressionDate={2}&programCode={3}&impressionEDate={4}", webApiUrl, pageId, impressionDate.ToString("MM/dd/yyyy"), programCode, impressionEDate.ToString("MM/dd/yyyy"));
+            string url = string.Format("{0}/api/Common/GetReferralDomain?pageId={1}&impressionDate={2}&programCode={3}&impressionEDate={4}", webApiUrl, pageId, impressionDate.ToString("MM/dd/yyyy"), programCode, impressionEDate.ToString("MM/dd/yyyy"));
 
             Sha256HashService hash = new Sha256HashService();
             HttpClient client = new HttpClient();
             client.BaseAddress = new Uri(url);
             client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
-            client.DefaultRequestHeaders.Add("Token", userData.UserName + ":" + hash.GetStringSha256Hash(userData.UserName + Convert.ToString(userData.UserId) + Convert.ToString(userData.UserTypeId)));
+            client.DefaultRequestHeaders.Add("Token", userInfo.UserName + ":" + hash.GetStringSha256Hash(userInfo.UserName + Convert.ToString(userInfo.UserId) + Convert.ToString(userInfo.UserTypeId)));
 
 
             HttpResponseMessage response = client.GetAsync(string.Empty).Result;
             if (response.IsSuccessStatusCode)
             {
                 CultureInfo culture = new CultureInfo("en-US");
-                List<DropDownAPIModel> addatas = response.Content.ReadAsAsync<IEnumerable<DropDownAPIModel>>().Result.ToList();
-                data = addatas.Select(x => new DropDownModel
+                List<DropDownAPIModel> rows = response.Content.ReadAsAsync<IEnumerable<DropDownAPIModel>>().Result.ToList();
+                data = rows.Select(x => new DropDownModel
                 {
                     Value = x.Referral.Contains("http:") ? x.Referral : "http://" + x.Referral,
                     Key = x.Referral
                 }).ToList();
             }
-            typeModels.ReferralReport = data;
-            return PartialView("ReferralReport", typeModels);
+            model.ReferralReport = data;
+            return PartialView("ReferralReport", model);
         }
 
         #endregion Referral

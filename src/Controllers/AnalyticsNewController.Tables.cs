@@ -9,41 +9,38 @@ using System.Web.Mvc;
 
 namespace Partner.GarreLia.Controllers
 {
-    #region Code to Create Table to display report
-
-
     public partial class AnalyticsNewController : Controller
     {
 
         /// <summary>
         /// Create Row Entry
         /// </summary>
-        private static string CreateTableEntryCommisison(List<FinalReportModel> report, string ReportType, int count)
+        private static string CreateTableEntryCommission(List<FinalReportModel> report, string ReportType, int count)
         {
             var tableBody = new TagBuilder("tbody");
             var htmlBuilder = new StringBuilder();
 
             // Dates are ordered by DateSorting before Distinct, and Distinct keeps first-seen
             // order. The column order therefore follows DateSorting, and the headers passed to
-            // CreateTableHeadersCommisison must be in the same order.
-            var date = report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList();
+            // CreateTableHeadersCommission must be in the same order.
+            var dates = report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList();
             // There is one row per distinct region name, in alphabetical order.
-            var campaigns = report.OrderBy(x => x.RegionName).Select(x => x.RegionName).Distinct().ToList();
+            var regions = report.OrderBy(x => x.RegionName).Select(x => x.RegionName).Distinct().ToList();
 
             {
-                string newData = "0.00";
-                string findingData = "";
-                foreach (var a in campaigns)
+                string cellValue = "0.00";
+                string commission = "";
+                foreach (var region in regions)
                 {
                     var row = new TagBuilder("tr");
                     // The row id is "1_" followed by the region name. Region names that repeat
                     // after trimming or that contain spaces give ids the client sees as they are.
-                    row.MergeAttribute("id", "1_" + a);
+                    row.MergeAttribute("id", "1_" + region);
 
                     var rowHtmlContent = new StringBuilder();
 
                     bool hasHeaderData = false;
-                    foreach (var c in date)
+                    foreach (var day in dates)
                     {
                         // The region label cell is written only once, inside the date loop. When
                         // there are no dates, the row is rendered with no cells at all.
@@ -51,21 +48,21 @@ namespace Partner.GarreLia.Controllers
                         {
                             rowHtmlContent.AppendFormat(
                            "<td class='subheader' style='padding:8px;text-align:left;font-size:12px;vertical-align:middle;'><span>{0}</span></td>",
-                           HttpUtility.HtmlEncode(a));
+                           HttpUtility.HtmlEncode(region));
                             hasHeaderData = true;
                         }
 
                         // Only the first matching entry is used, so a duplicate region/date pair
                         // shows one commission value. A pair with no entry, or with a null
                         // commission, is shown as "0.00".
-                        findingData = (report.Where(m => m.Date == c && m.RegionName == a).Select(m => m.Commission).FirstOrDefault());
-                        newData = findingData == null ? "0.00" : (findingData);
+                        commission = (report.Where(m => m.Date == day && m.RegionName == region).Select(m => m.Commission).FirstOrDefault());
+                        cellValue = commission == null ? "0.00" : (commission);
 
                         // Commission values are written exactly as stored and right-aligned. No
                         // number formatting is applied apart from the "0.00" default.
                         rowHtmlContent.AppendFormat(
                            "<td class='subheader' style='padding:8px;text-align:right;font-size:12px;vertical-align:middle;'><span>{0}</span></td>",
-                           HttpUtility.HtmlEncode(newData));
+                           HttpUtility.HtmlEncode(cellValue));
                     }
                     row.InnerHtml = rowHtmlContent.ToString();
                     htmlBuilder.AppendLine(row.ToString());
@@ -80,7 +77,7 @@ namespace Partner.GarreLia.Controllers
         /// Create Header
         /// </summary>
         /// <param name="headers"></param>
-        private static string CreateTableHeadersCommisison(List<string> headers, string ReportType)
+        private static string CreateTableHeadersCommission(List<string> headers, string ReportType)
         {
             var tableHeader = new TagBuilder("thead");
 
@@ -97,7 +94,7 @@ namespace Partner.GarreLia.Controllers
             htmlBuilder.AppendLine(hcell.ToString());
 
             // Headers are written in list order. They must match the date column order that
-            // CreateTableEntryCommisison produces, and since SetInnerText encodes them, they
+            // CreateTableEntryCommission produces, and since SetInnerText encodes them, they
             // appear as plain text.
             foreach (var header in headers)
             {
@@ -211,7 +208,7 @@ namespace Partner.GarreLia.Controllers
             var htmlBuilder = new StringBuilder();
 
             var parent = string.Empty;
-            var flyParent = string.Empty;
+            var nodeClass = string.Empty;
             var classes = string.Empty;
 
             //grouping =["Date","Region","Cammpaign"]
@@ -236,9 +233,9 @@ namespace Partner.GarreLia.Controllers
                 // Tree-grid wiring: with MainId 5 and ParentId 2 the row gets "treegrid-5
                 // treegrid-parent-2". A ParentId of 0 marks a root row, which only gets
                 // "treegrid-5".
-                flyParent = string.Format("treegrid-{0}", result.MainId);
+                nodeClass = string.Format("treegrid-{0}", result.MainId);
                 parent = result.ParentId == 0 ? "" : string.Format("treegrid-parent-{0}", result.ParentId);
-                classes = parent == "" ? flyParent : string.Format("{0} {1}", flyParent, parent);
+                classes = parent == "" ? nodeClass : string.Format("{0} {1}", nodeClass, parent);
 
                 // Rows named "Total" are bold and grey. Rows named after a grouping ("Campaign",
                 // "Domain", "Date", "Region") are grey only. Any other name keeps the default
@@ -722,7 +719,6 @@ namespace Partner.GarreLia.Controllers
         public AnalyticsNewController()
         {
         }
-        #endregion
 
 
     }

@@ -19,71 +19,71 @@ namespace Partner.GarreLia.Controllers
         /// </summary>
         public ActionResult Index(int id = 0,string report="")
         {
-            AnalyticsVM x = new AnalyticsVM();
+            AnalyticsVM model = new AnalyticsVM();
             report = report == "" ? "Default" : report;
           
-            UserModel rr = user.GetUserData();
+            UserModel userData = user.GetUserData();
             AnalyticsService ana = new AnalyticsService();
-            var tUserId = rr.UserId;
-            List<ChannelsModel> res = ana.GetChannel(rr);
+            var tUserId = userData.UserId;
+            List<ChannelsModel> channels = ana.GetChannel(userData);
             // User 570 gets four fixed channels added to the list from the service. All later
             // lookups for this user then run under another user id: 3 when id is 1, and 65 for
             // anything else.
-            if (rr.UserId == 570)
+            if (userData.UserId == 570)
             {
-                res.Add(new ChannelsModel() { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
-                res.Add(new ChannelsModel() { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
-                res.Add(new ChannelsModel() { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
-                res.Add(new ChannelsModel() { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
+                channels.Add(new ChannelsModel() { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
+                channels.Add(new ChannelsModel() { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
+                channels.Add(new ChannelsModel() { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
+                channels.Add(new ChannelsModel() { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
                 tUserId = id == 1 ? 3 : 65;
             }
             // The channel list is sorted by description only. Any order returned by the service is
             // not kept.
-            x.ChannelList = res.OrderBy(m => m.ChannelDesc).ToList();
+            model.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();
             // This check runs after the extra channels are added, so user 570 can also open ids 1,
             // 3, 4 and 5.
-            if (id != 0  && x.ChannelList.Where(m=>m.ChannelId == id).Count()<1)
+            if (id != 0  && model.ChannelList.Where(m=>m.ChannelId == id).Count()<1)
             {
                return  RedirectToAction("PageNotFound", "Error"); 
             }
 
 
-            x.CurrentId = id;
-            int[] test = {10,11};
-            x.ReportCode = report;
+            model.CurrentId = id;
+            int[] portletIds = {10,11};
+            model.ReportCode = report;
             // Only portlets 10 and 11 from the cached client configuration are shown on this page.
-            x.PortletList = GetClientConfiguration(x.CurrentId).Where(p=>test.Contains(p.PortletId)).ToList() ;
+            model.PortletList = GetClientConfiguration(model.CurrentId).Where(p=>portletIds.Contains(p.PortletId)).ToList() ;
             // These two user ids open grouped by region, and every other user opens grouped by
             // date. GetData applies the same rule when it picks grouping code 3 instead of 1.
             var groupid = tUserId == 13060 || tUserId == 13253 ? "Region" : "Date";
             // Empty date text makes GetData use today's date in UTC for both the start and the
             // end.
-            x.ReportModel = GetData(id.ToString(), report, groupid, "", "", "", "");
+            model.ReportModel = GetData(id.ToString(), report, groupid, "", "", "", "");
             
             
            
 
-            x.ReportList = ReportList(tUserId, x.CurrentId);
+            model.ReportList = ReportList(tUserId, model.CurrentId);
             // Both lists are asked for with start and end set to the current instant.
             List<DropDownModel> data = GetList("ProgramCode", tUserId, DateTime.UtcNow,DateTime.UtcNow, id.ToString());
             List<DropDownModel> lRegion = GetList("RegionCode", tUserId, DateTime.UtcNow, DateTime.UtcNow, id.ToString());
-            AnalyticsModel dd = new AnalyticsModel();
-            dd.RegionList = lRegion;
-            dd.ReportCode = report;
-            dd.CampaignList = data;
-            dd.HasGrouping = false;
-            dd.UserId = rr.UserId;
+            AnalyticsModel analytics = new AnalyticsModel();
+            analytics.RegionList = lRegion;
+            analytics.ReportCode = report;
+            analytics.CampaignList = data;
+            analytics.HasGrouping = false;
+            analytics.UserId = userData.UserId;
             // Filter controls are offered only when at least one campaign or region exists. Sales
             // and view-sales reports never get them.
             if ((data.Count() > 0 || lRegion.Count() > 0) && report!="Sales" && report!="ViewSale")
             {
-                dd.HasGrouping = true;
+                analytics.HasGrouping = true;
             }
-            x.UserId = rr.UserId;
-            x.Analytics = dd;
+            model.UserId = userData.UserId;
+            model.Analytics = analytics;
             
             
-            return View(x);
+            return View(model);
         }
 
         public ActionResult ReferralReport()
@@ -99,8 +99,8 @@ namespace Partner.GarreLia.Controllers
             // Maps the page's channel id to the TargetType used in menu settings, e.g. 1→2, 2→3,
             // 3→4, 4→1. Every other id, including 0, maps to 5.
             cId = cId == 1 ? 2 : cId == 2 ? 3 : cId == 3 ? 4 : cId == 4 ? 1 : 5;
-            var x = GetMenuSetting(userId);
-            var menu = x.Where(m=>m.TargetType==cId).ToList();
+            var settings = GetMenuSetting(userId);
+            var menu = settings.Where(m=>m.TargetType==cId).ToList();
             foreach (MenuSetting rs in menu)
             {
                 // Each matching menu row adds its own entries. If two rows match, keys such as
@@ -132,13 +132,11 @@ namespace Partner.GarreLia.Controllers
             //Try to get the cached item - if it is null then we’ll go to the DB to retrieve it
 
             List<MenuSetting> rModel = new List<MenuSetting>();
-            DashboardService ser = new DashboardService();
             if (HttpContext.Cache.Get(key) == null)
             {
-                string apiPath = string.Empty;
                 // The service is asked for XML, and the reply must deserialize as a sequence of
                 // MenuSetting.
-                apiPath =string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/GetMenuSettings?userid={0}", userId);
+                string apiPath = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/GetMenuSettings?userid={0}", userId);
                 
                 var client = new HttpClient();
                 client.BaseAddress = new Uri(apiPath);
@@ -240,15 +238,12 @@ namespace Partner.GarreLia.Controllers
         public ActionResult ReloadReport(String cId = "", string rId = "",string Grp="",string tdate="", string dom= "", string camp="", string reg="")
         {
             ReportModel rt = new ReportModel();
-            AnalyticsService can = new AnalyticsService();
             int tUserId = user.GetUserData().UserId;
             rt.Report = rId;
             rt.UserId = tUserId;
             int idc = cId == "" ? 0 : int.Parse(cId);
             string[] grp = Grp.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
             var grp1 = grp.Count() > 0 ? grp[0] : "Date";
-            var grp2 = grp.Count() > 1 ? grp[1] : "";
-            var grp3 = grp.Count() > 2 ? grp[2] : "";
             // No grouping gives code 1, the same as the default date grouping used by GetData.
             var grpc = grp.Count()>0 ? GetGrouping(grp[0]) : 1;
             string[] tds = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
@@ -306,14 +301,11 @@ namespace Partner.GarreLia.Controllers
         public ReportModel GetData(String cId = "", string rId = "", string Grp = "", string tdate = "", string dom = "", string camp = "", string reg = "")
         {
             ReportModel rt = new ReportModel();
-            AnalyticsService can = new AnalyticsService();
             int tUserId = user.GetUserData().UserId;
             rt.Report = rId;
             int idc = cId == "" ? 0 : int.Parse(cId);
             string[] grp = Grp.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
             var grp1 = grp.Count() > 0 ? grp[0] : "Date";
-            var grp2 = grp.Count() > 1 ? grp[1] : "";
-            var grp3 = grp.Count() > 2 ? grp[2] : "";
             string[] tds = tdate.Split(new string[] { "-" }, StringSplitOptions.RemoveEmptyEntries);
             var tDates = tdate != "" ? DateTime.Parse(tds[0], new CultureInfo("en-US", false)) : DateTime.UtcNow;
             var tDatee = tdate != "" ? DateTime.Parse(tds[tds.Length > 1 ? 1 : 0], new CultureInfo("en-US", false)) : DateTime.UtcNow;
