@@ -26,13 +26,13 @@ namespace Partner.GarreLia.Controllers
         }
         public ActionResult Index(int id)
         {
-            AnalyticsVM _AVM = new AnalyticsVM();
+            AnalyticsVM _viewModel = new AnalyticsVM();
             AnalyticsModel _model = new AnalyticsModel();
             AnalyticsService _service = new AnalyticsService();
 
-            UserModel UserData = user.GetUserData();
-            int userId = UserData.UserId;
-            List<ChannelsModel> _list = _service.GetChannel(UserData);
+            UserModel userData = user.GetUserData();
+            int userId = userData.UserId;
+            List<ChannelsModel> _list = _service.GetChannel(userData);
             // For this user the four extra channels are always added, on top of those returned by
             // the service. This can repeat a channel the service already returned.
             if (userId == 570)
@@ -43,10 +43,10 @@ namespace Partner.GarreLia.Controllers
                 _list.Add(new ChannelsModel() { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
             }
             // Sorted by description, so "first active" above means alphabetically first.
-            _AVM.ChannelList = _list.OrderBy(m => m.ChannelDesc).ToList();
+            _viewModel.ChannelList = _list.OrderBy(m => m.ChannelDesc).ToList();
             if (id != 0)
             {
-                if (_AVM.ChannelList.Where(m => m.ChannelId == id).Count() < 1)
+                if (_viewModel.ChannelList.Where(m => m.ChannelId == id).Count() < 1)
                 {
                     return RedirectToAction("PageNotFound", "Error");
                 }
@@ -55,14 +55,14 @@ namespace Partner.GarreLia.Controllers
             // When id is 0, the first active channel is chosen, or 0 if none is active. For a
             // nonzero id, the check above has already returned when id is not in the list, so this
             // resolves to id itself.
-            _AVM.CurrentId = id == 0 ? _AVM.ChannelList.Where(m => m.IsActive == true).Select(m => m.ChannelId).FirstOrDefault() : _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() == 0 ? (_AVM.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault() == 0 ? _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() : _AVM.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault()) : _AVM.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault();
+            _viewModel.CurrentId = id == 0 ? _viewModel.ChannelList.Where(m => m.IsActive == true).Select(m => m.ChannelId).FirstOrDefault() : _viewModel.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() == 0 ? (_viewModel.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault() == 0 ? _viewModel.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() : _viewModel.ChannelList.Where(m => m.DeafultView == true).Select(m => m.ChannelId).FirstOrDefault()) : _viewModel.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault();
             // Channel 2 never offers the Sales report.
-            _AVM.ReportList = _AVM.CurrentId == 2 ? _service.ReportList(_AVM.CurrentId).Where(m => m.Key != "Sales").ToList() : _service.ReportList(_AVM.CurrentId);
-            _AVM.ReportCode = "Default";
+            _viewModel.ReportList = _viewModel.CurrentId == 2 ? _service.ReportList(_viewModel.CurrentId).Where(m => m.Key != "Sales").ToList() : _service.ReportList(_viewModel.CurrentId);
+            _viewModel.ReportCode = "Default";
             // Campaigns and regions are loaded for today only, in UTC. Grouping is offered only
             // when either list has more than one entry.
-            List<DropDownModel> _campList = GetList("ProgramCode", userId, DateTime.UtcNow, DateTime.UtcNow, _AVM.CurrentId.ToString());
-            List<DropDownModel> _regList = GetList("RegionCode", userId, DateTime.UtcNow, DateTime.UtcNow, _AVM.CurrentId.ToString());
+            List<DropDownModel> _campList = GetList("ProgramCode", userId, DateTime.UtcNow, DateTime.UtcNow, _viewModel.CurrentId.ToString());
+            List<DropDownModel> _regList = GetList("RegionCode", userId, DateTime.UtcNow, DateTime.UtcNow, _viewModel.CurrentId.ToString());
             _model.CampaignList = _campList;
             _model.RegionList = _regList;
             _model.HasGrouping = false;
@@ -71,8 +71,8 @@ namespace Partner.GarreLia.Controllers
                 _model.HasGrouping = true;
             }
             _model.DateList = DateDropdown();
-            _AVM.Analytics = _model;
-            return View(_AVM);
+            _viewModel.Analytics = _model;
+            return View(_viewModel);
         }
 
         /// <summary>
@@ -649,15 +649,15 @@ namespace Partner.GarreLia.Controllers
         private List<DropDownModel> GetDateDropdown(DateTime startDate, DateTime endDate)
         {
 
-            DateTime StartDate = startDate.AddDays(-1);
+            DateTime day = startDate.AddDays(-1);
             List<DropDownModel> _list = new List<DropDownModel>();
             do
             {
                 CultureInfo ci = new CultureInfo("en-US");
-                _list.Add(new DropDownModel() { Key = StartDate.ToString("yyyy-MM-dd"), Value =  StartDate.ToString("dd.MM.yyyy ddd",ci)});
-                StartDate = StartDate.AddDays(1);
+                _list.Add(new DropDownModel() { Key = day.ToString("yyyy-MM-dd"), Value =  day.ToString("dd.MM.yyyy ddd",ci)});
+                day = day.AddDays(1);
 
-            } while (StartDate <= endDate);
+            } while (day <= endDate);
             return _list;
 
         }

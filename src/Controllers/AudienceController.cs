@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data.Entity.Validation;
 using System.Globalization;
 using System.Linq;
-using System.Web;
 using System.Web.Caching;
 using System.Web.Mvc;
-using System.Web.UI;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Service;
 
@@ -23,17 +20,17 @@ namespace Partner.GarreLia.Controllers
             UserModel userData = user.GetUserData();
             int uId = userData.UserId;
             
-            List<ChannelsModel> cmList = service.GetChannel(userData);
+            List<ChannelsModel> channels = service.GetChannel(userData);
             if(uId == 570)
             {
                 // hard code
-                cmList.Add(new ChannelsModel() { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-link" });
-                cmList.Add(new ChannelsModel() { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-screenshot" });
-                cmList.Add(new ChannelsModel() { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-fullscreen" });
-                cmList.Add(new ChannelsModel() { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-record" });
+                channels.Add(new ChannelsModel() { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-link" });
+                channels.Add(new ChannelsModel() { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-screenshot" });
+                channels.Add(new ChannelsModel() { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-fullscreen" });
+                channels.Add(new ChannelsModel() { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView=false,IconImg = "glyphicon glyphicon-record" });
             }
 
-            model.ChannelList = cmList.OrderBy(m => m.ChannelDesc).ToList();
+            model.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();
             // A non-zero id must match a channel in the user's list, otherwise the request is sent
             // to the not-found page; zero skips the check.
             if (id != 0 && model.ChannelList.Where(m => m.ChannelId == id).Count() < 1)

@@ -3,23 +3,15 @@ using Partner.GarreLia.Helper;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Models.ViewModel;
 using Partner.GarreLia.Service;
-using SendMail;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
 using System.Net.Http;
 using System.Net.Http.Headers;
-using System.Net.Http.Formatting;
 using System.Text;
 using System.Web;
 using System.Web.Mvc;
-using System.Web.UI;
-using Excel;
-using System.Security.Cryptography;
-using System.Collections;
 
 namespace Partner.GarreLia.Controllers
 {
@@ -136,7 +128,6 @@ namespace Partner.GarreLia.Controllers
 
         private void SendClientEmail(string content, string pay, string clientEmail)
         {
-            string emailResult = string.Empty;
             SendMail.SendMail email = new SendMail.SendMail();
 
             StringBuilder body = new StringBuilder();
@@ -154,19 +145,16 @@ namespace Partner.GarreLia.Controllers
                                     "<p>Please take note that your campaign will only start getting traffic upon receipt of your payment. Feel free to email us if you have any concern. You may also add support.contact in your Skype for any urgent inquiry about your account.</p></body></html>", content);
             }
 
-            emailResult = email.MailDetails(clientEmail, "publishers@mail.example", "partner@mail.example", "account.manager@mail.example", "Campaign Confirmation", body.ToString(), null);
+            email.MailDetails(clientEmail, "publishers@mail.example", "partner@mail.example", "account.manager@mail.example", "Campaign Confirmation", body.ToString(), null);
         }
 
         private void SendInternalEmail(string content, string subject)
         {
             StringBuilder body = new StringBuilder();
             body.AppendFormat("<html><body>{0}</body></html>", content);
-
-            string emailResult = string.Empty;
             SendMail.SendMail email = new SendMail.SendMail();
-            StringBuilder bodyInternal = new StringBuilder();
 
-            emailResult = email.MailDetails("partner@mail.example", "publishers@mail.example", "account.manager@mail.example", "account.manager@mail.example", subject, body.ToString(), null);
+            email.MailDetails("partner@mail.example", "publishers@mail.example", "account.manager@mail.example", "account.manager@mail.example", subject, body.ToString(), null);
         }
         #region Dashboard
 
@@ -477,19 +465,19 @@ namespace Partner.GarreLia.Controllers
             DashboardService dbService = new DashboardService();
             List<MetricModel> dbData = GetClientRangeData(cId, uid, currDate.AddDays(-30), currDate, 1, reg, camp);
 
-            List<MetricModel> bindate = new List<MetricModel>();
+            List<MetricModel> dailyData = new List<MetricModel>();
 
             bool hasData = false;
             for (int i = 1; i < 30; i++)
             {
                 if (dbData.Where(m => m.ReportDate.ToString("yyyy,MM,dd") == currDate.ToString("yyyy,MM,dd")).Count() > 0)
                 {
-                    bindate.Add(dbData.Where(m => m.ReportDate.ToString("yyyy,MM,dd") == currDate.ToString("yyyy,MM,dd")).FirstOrDefault());
+                    dailyData.Add(dbData.Where(m => m.ReportDate.ToString("yyyy,MM,dd") == currDate.ToString("yyyy,MM,dd")).FirstOrDefault());
                     hasData = true;
                 }
                 else
                 {
-                    bindate.Add(new MetricModel
+                    dailyData.Add(new MetricModel
                     {
                         ReportDate = currDate,
                     });
@@ -497,9 +485,9 @@ namespace Partner.GarreLia.Controllers
                 currDate = currDate.AddDays(-1);
             }
 
-            model.categories = bindate.OrderBy(x => x.ReportDate).Select(m => m.ReportDate.ToString("yyyy,MM,dd")).ToList();
-            model.FYData = dbService.GetAssignedMetric(bindate.OrderBy(x => x.ReportDate).ToList(), config.Metric1);
-            model.SYData = dbService.GetAssignedMetric(bindate.OrderBy(x => x.ReportDate).ToList(), config.Metric2);
+            model.categories = dailyData.OrderBy(x => x.ReportDate).Select(m => m.ReportDate.ToString("yyyy,MM,dd")).ToList();
+            model.FYData = dbService.GetAssignedMetric(dailyData.OrderBy(x => x.ReportDate).ToList(), config.Metric1);
+            model.SYData = dbService.GetAssignedMetric(dailyData.OrderBy(x => x.ReportDate).ToList(), config.Metric2);
             model.HasData = hasData;
 
             return Json(model, JsonRequestBehavior.AllowGet);
@@ -644,8 +632,6 @@ namespace Partner.GarreLia.Controllers
 
         public ActionResult LoadRegionalBreakdown(int cId, string pId, string sDate = "", string eDate = "", string period = "", string reg = "", string camp = "")
         {
-            ClientService csVideo = new ClientService();
-
             UserModel userData = user.GetUserData();
             int uid = userData.UserId;
             if (uid == (int)PartnerAccount.MIVEVO)
@@ -855,12 +841,12 @@ namespace Partner.GarreLia.Controllers
                 startDate = startDate > new DateTime(2017, 11, 1) ? startDate : new DateTime(2017, 11, 1);
             }
 
-            string APICallback = string.Empty;
+            string apiUrl = string.Empty;
             switch (channelId)
             {
                 case (int)ClientChannel.VPA:
                     {
-                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -868,7 +854,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Prospecting:
                     {
-                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -876,7 +862,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Pop:
                     {
-                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -884,7 +870,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Media:
                     {
-                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -892,7 +878,7 @@ namespace Partner.GarreLia.Controllers
                     } break;
                 case (int)ClientChannel.Branding:
                     {
-                        APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
+                        apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping=1&userid={2}{3}",
                             startDate.ToString("MM/dd/yyyy"),
                             endDate.ToString("MM/dd/yyyy"),
                             userId,
@@ -900,11 +886,11 @@ namespace Partner.GarreLia.Controllers
                     } break;
             }
 
-            HttpClient httpServer = new HttpClient();
-            httpServer.BaseAddress = new Uri(APICallback);
-            httpServer.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+            HttpClient client = new HttpClient();
+            client.BaseAddress = new Uri(apiUrl);
+            client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
 
-            HttpResponseMessage response = httpServer.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
+            HttpResponseMessage response = client.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
             if (response.IsSuccessStatusCode)
             {
                 var culture = new CultureInfo("en-US");
@@ -947,15 +933,15 @@ namespace Partner.GarreLia.Controllers
 
             try
             {
-                string APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}",
+                string apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/master/GetClientConfiguration?UserId={0}&ChannelId={1}",
                             userId,
                             channelId);
 
-                HttpClient httpServer = new HttpClient();
-                httpServer.BaseAddress = new Uri(APICallback);
-                httpServer.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+                HttpClient client = new HttpClient();
+                client.BaseAddress = new Uri(apiUrl);
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
 
-                HttpResponseMessage response = httpServer.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
+                HttpResponseMessage response = client.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
                 if (response.IsSuccessStatusCode)
                 {
                     var culture = new CultureInfo("en-US");
@@ -1006,12 +992,12 @@ namespace Partner.GarreLia.Controllers
 
             try
             {
-                string APICallback = string.Empty;
+                string apiUrl = string.Empty;
                 switch (channelId)
                 {
                     case (int)ClientChannel.VPA:
                         {
-                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportDataApi"] + "/api/report/getClientData?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1020,7 +1006,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Prospecting:
                         {
-                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetProspectivReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1029,7 +1015,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Pop:
                         {
-                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetPoPReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1038,7 +1024,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Media:
                         {
-                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetDisplayReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1047,7 +1033,7 @@ namespace Partner.GarreLia.Controllers
                         } break;
                     case (int)ClientChannel.Branding:
                         {
-                            APICallback = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
+                            apiUrl = string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetBrandingReport?fromDate={0}&toDate={1}&grouping={2}&userid={3}{4}",
                                 startDate.ToString("MM/dd/yyyy"),
                                 endDate.ToString("MM/dd/yyyy"),
                                 grp,
@@ -1056,12 +1042,12 @@ namespace Partner.GarreLia.Controllers
                         } break;
                 }
 
-                HttpClient httpServer = new HttpClient();
-                httpServer.BaseAddress = new Uri(APICallback);
+                HttpClient client = new HttpClient();
+                client.BaseAddress = new Uri(apiUrl);
 
-                httpServer.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+                client.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
 
-                HttpResponseMessage response = httpServer.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
+                HttpResponseMessage response = client.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
                 if (response.IsSuccessStatusCode)
                 {
                     var culture = new CultureInfo("en-US");
@@ -1086,13 +1072,13 @@ namespace Partner.GarreLia.Controllers
                     else if ((userId == (int)PartnerAccount.Garneza || userId == (int)PartnerAccount.BraritoKSA || userId == (int)PartnerAccount.Ixvonex) && grp == 1 && !regional)
                     {
                         AnalyticsService dbService = new AnalyticsService();
-                        List<IxvonexModel> aliData = dbService.GetIxvonexExcelData(data.Select(x => x.Date));
+                        List<IxvonexModel> dailyCtr = dbService.GetIxvonexExcelData(data.Select(x => x.Date));
 
                         model = data.Select(x => new MetricModel
                         {
                             ReportDate = x.Date,
                             RegionCode = x.RegionCode,
-                            Click = (int)(aliData.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / 100),
+                            Click = (int)(dailyCtr.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * x.Impression / 100),
                             ClickSale = x.PostClickSales ?? 0,
                             ViewSale = x.PostViewSale ?? 0,
                             Impression = x.Impression ?? 0,

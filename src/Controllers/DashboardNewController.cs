@@ -399,10 +399,7 @@ namespace Partner.GarreLia.Controllers
         #region API/Database
         private MetricModel LoadClientData(int channelId, int userId, DateTime startDate, DateTime endDate, string param)
         {
-            MetricModel resList = new MetricModel();
-
-            resList = LoadAPI(startDate, endDate, userId, channelId, param);
-            return resList;
+            return LoadAPI(startDate, endDate, userId, channelId, param);
         }
 
         /// <summary>
@@ -412,7 +409,7 @@ namespace Partner.GarreLia.Controllers
         /// </summary>
         private MetricModel LoadAPI(DateTime startDate, DateTime endDate, int userId, int channelId, string param)
         {
-            MetricModel resList = null;
+            MetricModel metric = null;
 
             // For these two accounts the start date is raised to a fixed floor, so earlier ranges
             // return data only from that date on.
@@ -454,13 +451,13 @@ namespace Partner.GarreLia.Controllers
                 if (response.IsSuccessStatusCode)
                 {
                     System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
-                    var resorder = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                    var rows = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
                     // A range with no rows has no data, so null lets the caller widen it.
-                    if (!resorder.Any())
+                    if (!rows.Any())
                     {
                         return null;
                     }
-                    resList = new MetricModel();
+                    metric = new MetricModel();
                     decimal totalValue = 0;
                     // The order values of the range's sales give the value per order.
                     HttpClient salesClient = new HttpClient();
@@ -470,7 +467,7 @@ namespace Partner.GarreLia.Controllers
                     {
                         totalValue = salesResponse.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.Sum(x => x.OrderValue ?? 0);
                     }
-                    string currencyCode = resorder.Select(x => x.CommissionCurrency).FirstOrDefault();
+                    string currencyCode = rows.Select(x => x.CommissionCurrency).FirstOrDefault();
 
                     // For these three accounts, clicks are not read from the report. They are
                     // estimated as the daily ctr_daily for the start date times total impressions
@@ -480,62 +477,62 @@ namespace Partner.GarreLia.Controllers
                     if (userId == 12991 || userId == 12988 || userId == 2680)
                     {
                         var analyticsService = new AnalyticsService();
-                        var aliData = analyticsService.GetIxvonexExcelData(startDate.ToString("MM"), startDate.ToString("yyyy"));
+                        var dailyCtr = analyticsService.GetIxvonexExcelData(startDate.ToString("MM"), startDate.ToString("yyyy"));
 
                         // Rates are percentages built from summed totals, not averages of per-row
                         // rates. For example, 1,200 clicks over 48,000 impressions give a CTR of
                         // 2.5.
-                        resList = new MetricModel
+                        metric = new MetricModel
                         {
-                            Click = (int)(aliData.Where(m => m.date.ToString("dd/MM/yyyy") == startDate.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * resorder.Sum(x => x.Impression ?? 0) / 100),
-                            Impression = resorder.Sum(x => x.Impression ?? 0),
-                            PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0,
-                            PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0,
-                            Sale = resorder.Sum(x => x.TotalSales ?? 0),
-                            Cost = resorder.Sum(x => x.CommissionValue ?? 0),
-                            ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0,
-                            CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100,
-                            CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100,
+                            Click = (int)(dailyCtr.Where(m => m.date.ToString("dd/MM/yyyy") == startDate.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault() * rows.Sum(x => x.Impression ?? 0) / 100),
+                            Impression = rows.Sum(x => x.Impression ?? 0),
+                            PostClick = rows.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostClickSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100 : 0,
+                            PostView = rows.Sum(x => x.Impression ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostViewSale ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100 : 0,
+                            Sale = rows.Sum(x => x.TotalSales ?? 0),
+                            Cost = rows.Sum(x => x.CommissionValue ?? 0),
+                            ValueOrder = rows.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / rows.Sum(x => x.TotalSales ?? 0) : 0,
+                            CR = rows.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100,
+                            CTR = rows.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalClicks ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100,
                             CurrencyCode = currencyCode
                         };
                     }
                     else if (userId == 13060 || userId == 13253)
                     {
-                        resList.Click = resorder.Sum(x => x.TotalClicks ?? 0);
-                        resList.Impression = resorder.Sum(x => x.Impression ?? 0);
-                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
-                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0;
+                        metric.Click = rows.Sum(x => x.TotalClicks ?? 0);
+                        metric.Impression = rows.Sum(x => x.Impression ?? 0);
+                        metric.PostClick = rows.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostClickSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
+                        metric.PostView = rows.Sum(x => x.Impression ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostViewSale ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100 : 0;
                         // Account 13220 cannot reach this branch, so Sale is always TotalSales
                         // here.
-                        resList.Sale = userId == 13220 ? resorder.Sum(x => x.ClientSales ?? 0) : resorder.Sum(x => x.TotalSales ?? 0);
-                        resList.Cost = resorder.Sum(x => x.CommissionValue ?? 0);
-                        resList.ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0;
+                        metric.Sale = userId == 13220 ? rows.Sum(x => x.ClientSales ?? 0) : rows.Sum(x => x.TotalSales ?? 0);
+                        metric.Cost = rows.Sum(x => x.CommissionValue ?? 0);
+                        metric.ValueOrder = rows.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / rows.Sum(x => x.TotalSales ?? 0) : 0;
                         // CR is sales over clicks times 100. For example, 30 sales on 1,200 clicks
                         // give 2.5. Zero clicks give 0 instead of a division error.
-                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100;
-                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100;
-                        resList.CurrencyCode = currencyCode;
+                        metric.CR = rows.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100;
+                        metric.CTR = rows.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalClicks ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100;
+                        metric.CurrencyCode = currencyCode;
                     }
                     else
                     {
-                        resList.Click = resorder.Sum(x => x.TotalClicks ?? 0);
-                        resList.Impression = resorder.Sum(x => x.Impression ?? 0);
-                        resList.PostClick = resorder.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostClickSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
-                        resList.PostView = resorder.Sum(x => x.Impression ?? 0) != 0 ? (decimal)resorder.Sum(x => x.PostViewSale ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100 : 0;
-                        resList.Sale = userId == 13220 ? resorder.Sum(x => x.ClientSales ?? 0) : resorder.Sum(x => x.TotalSales ?? 0);
-                        resList.Cost = resorder.Sum(x => x.CommissionValue ?? 0);
-                        resList.ValueOrder = resorder.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / resorder.Sum(x => x.TotalSales ?? 0) : 0;
-                        resList.CR = resorder.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalSales ?? 0) / resorder.Sum(x => x.TotalClicks ?? 0) * 100;
-                        resList.CTR = resorder.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)resorder.Sum(x => x.TotalClicks ?? 0) / resorder.Sum(x => x.Impression ?? 0) * 100;
-                        resList.CurrencyCode = currencyCode;
+                        metric.Click = rows.Sum(x => x.TotalClicks ?? 0);
+                        metric.Impression = rows.Sum(x => x.Impression ?? 0);
+                        metric.PostClick = rows.Sum(x => x.TotalClicks ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostClickSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100 : 0;
+                        metric.PostView = rows.Sum(x => x.Impression ?? 0) != 0 ? (decimal)rows.Sum(x => x.PostViewSale ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100 : 0;
+                        metric.Sale = userId == 13220 ? rows.Sum(x => x.ClientSales ?? 0) : rows.Sum(x => x.TotalSales ?? 0);
+                        metric.Cost = rows.Sum(x => x.CommissionValue ?? 0);
+                        metric.ValueOrder = rows.Sum(x => x.TotalSales ?? 0) != 0 ? totalValue / rows.Sum(x => x.TotalSales ?? 0) : 0;
+                        metric.CR = rows.Sum(x => x.TotalClicks ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalSales ?? 0) / rows.Sum(x => x.TotalClicks ?? 0) * 100;
+                        metric.CTR = rows.Sum(x => x.Impression ?? 0) == 0 ? 0 : (decimal)rows.Sum(x => x.TotalClicks ?? 0) / rows.Sum(x => x.Impression ?? 0) * 100;
+                        metric.CurrencyCode = currencyCode;
                     }
                     // The audience count depends on the signed-in user, not on the userId passed
                     // in, so it is unaffected by the 570 substitution.
-                    resList.Audience = LoadAudienceCount();
+                    metric.Audience = LoadAudienceCount();
                 }
             }
-            catch (Exception) { resList = null; }
-            return resList;
+            catch (Exception) { metric = null; }
+            return metric;
         }
 
         /// <summary>
@@ -554,13 +551,13 @@ namespace Partner.GarreLia.Controllers
                 // Display is lowercased before it is used, so a null Display throws here.
                 audienceData = GetAudienceCacheData(DateTime.Now.AddDays(-1), DateTime.Now.AddDays(-1), userData.UserId, userData.Display.ToLower());
 
-                var displayImpression = audienceData.Sum(x => x.Home);
-                var homeImpression = audienceData.Sum(x => x.Product);
-                var brandingImpression = audienceData.Sum(x => x.Category);
-                var PopImpression = audienceData.Sum(x => x.Basket);
-                var TotalImpression = audienceData.Sum(x => x.Checkout);
+                var home = audienceData.Sum(x => x.Home);
+                var product = audienceData.Sum(x => x.Product);
+                var category = audienceData.Sum(x => x.Category);
+                var basket = audienceData.Sum(x => x.Basket);
+                var checkout = audienceData.Sum(x => x.Checkout);
 
-                retVal = displayImpression + homeImpression + brandingImpression + PopImpression + TotalImpression;
+                retVal = home + product + category + basket + checkout;
             }
 
             return retVal;
@@ -628,19 +625,19 @@ namespace Partner.GarreLia.Controllers
             if (response.IsSuccessStatusCode)
             {
                 System.Globalization.CultureInfo culture = new System.Globalization.CultureInfo("en-US");
-                var resorder = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                var rows = response.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
                 // The ctr-based click estimate applies only at grouping 1. Other groupings use the
                 // reported clicks.
                 if ((userId == 12991 || userId == 12988 || userId == 2680) && grp == 1)
                 {
                     var analyticsService = new AnalyticsService();
-                    var aliData = analyticsService.GetIxvonexExcelData(resorder.Select(x => x.Date));
+                    var dailyCtr = analyticsService.GetIxvonexExcelData(rows.Select(x => x.Date));
 
-                    resList = resorder.Select(x =>
+                    resList = rows.Select(x =>
                     {
-                        var mult = 100;
+                        var percentBase = 100;
 
-                        var test = new MetricModel
+                        var metric = new MetricModel
                         {
                             ReportDate = x.Date,
                             RegionCode = x.RegionCode
@@ -649,50 +646,50 @@ namespace Partner.GarreLia.Controllers
 
                         // Each row is matched to the ctr_daily of its own date, compared as
                         // dd/MM/yyyy text. A row with no matching day gets a factor of 0.
-                        var cData = aliData.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault();
-                        decimal? imp = x.Impression * cData;
-                        decimal? imp2 = imp / mult;
+                        var ctrDaily = dailyCtr.Where(m => m.date.ToString("dd/MM/yyyy") == x.Date.ToString("dd/MM/yyyy")).Select(m => m.ctr_daily).FirstOrDefault();
+                        decimal? imp = x.Impression * ctrDaily;
+                        decimal? imp2 = imp / percentBase;
                         // The cast truncates: 249.9 becomes 249. A null Impression makes imp2
                         // null, and the cast throws.
-                        test.Click = (int)imp2;
+                        metric.Click = (int)imp2;
 
-                        test.ClickSale = x.PostClickSales ?? 0;
-                        test.ViewSale = x.PostViewSale ?? 0;
-                        test.Impression = x.Impression ?? 0;
+                        metric.ClickSale = x.PostClickSales ?? 0;
+                        metric.ViewSale = x.PostViewSale ?? 0;
+                        metric.Impression = x.Impression ?? 0;
                         // For account 12349, sales are post-view plus post-click and both must be
                         // non-null.
-                        test.Sale = (userId == 12349) ? (x.PostViewSale.Value + x.PostClickSales.Value) : x.Sales ?? 0;
+                        metric.Sale = (userId == 12349) ? (x.PostViewSale.Value + x.PostClickSales.Value) : x.Sales ?? 0;
 
 
                         // CR here uses Sales, while Sale above uses TotalSales or ClientSales, so
                         // the two can disagree for the same row.
-                        test.CR = (x.TotalClicks == 0) ? 0 : ((decimal)(x.Sales ?? 0) / x.TotalClicks.Value * 100);
-                        test.CTR = (x.Impression == 0) ? 0 : ((decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100);
+                        metric.CR = (x.TotalClicks == 0) ? 0 : ((decimal)(x.Sales ?? 0) / x.TotalClicks.Value * 100);
+                        metric.CTR = (x.Impression == 0) ? 0 : ((decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100);
 
-                        return test;
+                        return metric;
                     }).ToList();
                 }
                 else
                 {
 
-                    resList = resorder.Select(x =>
+                    resList = rows.Select(x =>
                     {
-                        var test = new MetricModel
+                        var metric = new MetricModel
                         {
                             ReportDate = x.Date,
                             RegionCode = x.RegionCode
                         };
-                        test.Click = x.TotalClicks ?? 0;
-                        test.ClickSale = x.PostClickSales ?? 0;
-                        test.ViewSale = x.PostViewSale ?? 0;
-                        test.Impression = x.Impression ?? 0;
+                        metric.Click = x.TotalClicks ?? 0;
+                        metric.ClickSale = x.PostClickSales ?? 0;
+                        metric.ViewSale = x.PostViewSale ?? 0;
+                        metric.Impression = x.Impression ?? 0;
                         // Sale priority is 12349's summed post sales, then 13220's client sales,
                         // then TotalSales.
-                        test.Sale = userId == 12349 ? (x.PostViewSale.Value + x.PostClickSales.Value) : userId == 13220 ? x.ClientSales ?? 0 : x.TotalSales ?? 0;
-                        test.CR = (x.TotalClicks == 0) ? 0 : ((decimal)(x.Sales ?? 0) / x.TotalClicks.Value * 100);
-                        test.CTR = (x.Impression == 0) ? 0 : ((decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100);
+                        metric.Sale = userId == 12349 ? (x.PostViewSale.Value + x.PostClickSales.Value) : userId == 13220 ? x.ClientSales ?? 0 : x.TotalSales ?? 0;
+                        metric.CR = (x.TotalClicks == 0) ? 0 : ((decimal)(x.Sales ?? 0) / x.TotalClicks.Value * 100);
+                        metric.CTR = (x.Impression == 0) ? 0 : ((decimal)(x.TotalClicks ?? 0) / x.Impression.Value * 100);
 
-                        return test;
+                        return metric;
                     }).ToList();
                 }
             }

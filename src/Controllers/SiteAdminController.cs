@@ -1,16 +1,11 @@
 using Partner.GarreLia.Helper;
 using Partner.GarreLia.Models;
 using Partner.GarreLia.Models.ViewModel;
-using Partner.GarreLia.Repository;
 using Partner.GarreLia.Service;
-using SendMail;
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.Linq;
 using System.Net.Http;
-using System.Net.Http.Headers;
-using System.Web;
 using System.Web.Mvc;
 
 namespace Partner.GarreLia.Controllers
@@ -57,19 +52,19 @@ namespace Partner.GarreLia.Controllers
             UserModel userData = user.GetUserData();
             int userId = userData.UserId;
 
-            List<ChannelsModel> _temp = serv.GetChannel(userData);
+            List<ChannelsModel> channels = serv.GetChannel(userData);
             // User 570 gets four extra channels on top of its own. The same list is built in
             // LoginInfo (GET and POST), so all three must be changed together.
             if (userId == 570)
             {
-                _temp.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
-                _temp.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
-                _temp.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
-                _temp.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
+                channels.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
+                channels.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
+                channels.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
+                channels.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
             }
             // The list is sorted by description after the extras are added, so the extras sit in
             // alphabetical order rather than at the end.
-            vm.ChannelList = _temp.OrderBy(m => m.ChannelDesc).ToList();
+            vm.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();
             if ((id != 0) && (vm.ChannelList.Where(m => m.ChannelId == id)).Count() < 1)
             {
                 return RedirectToAction("PageNotFound", "Error");
@@ -134,15 +129,15 @@ namespace Partner.GarreLia.Controllers
             int userId = userData.UserId;
 
 
-            List<ChannelsModel> _temp = serv.GetChannel(userData);
+            List<ChannelsModel> channels = serv.GetChannel(userData);
             if (userId == 570)
             {
-                _temp.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
-                _temp.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
-                _temp.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
-                _temp.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
+                channels.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
+                channels.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
+                channels.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
+                channels.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
             }
-            vm.ChannelList = _temp.OrderBy(m => m.ChannelDesc).ToList();
+            vm.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();
             if ((id != 0) && (vm.ChannelList.Where(m => m.ChannelId == id)).Count() < 1)
             {
                 return RedirectToAction("PageNotFound", "Error");
@@ -164,15 +159,15 @@ namespace Partner.GarreLia.Controllers
             UserModel userData = user.GetUserData();
             int userId = userData.UserId;
 
-            List<ChannelsModel> _temp = serv.GetChannel(userData);
+            List<ChannelsModel> channels = serv.GetChannel(userData);
             if (userId == 570)
             {
-                _temp.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
-                _temp.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
-                _temp.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
-                _temp.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
+                channels.Add(new ChannelsModel { ChannelId = 4, ChannelDesc = "Display", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-link" });
+                channels.Add(new ChannelsModel { ChannelId = 1, ChannelDesc = "Retargeting", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-screenshot" });
+                channels.Add(new ChannelsModel { ChannelId = 3, ChannelDesc = "Site Under", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-fullscreen" });
+                channels.Add(new ChannelsModel { ChannelId = 5, ChannelDesc = "Branding", IsActive = true, DeafultView = false, IconImg = "glyphicon glyphicon-record" });
             }
-            vm.ChannelList = _temp.OrderBy(m => m.ChannelDesc).ToList();
+            vm.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();
             // id is always 0 in the POST, so CurrentId always resolves to the default-view
             // channel.
             int id = 0;
@@ -276,11 +271,11 @@ namespace Partner.GarreLia.Controllers
             UserModel userData = user.GetUserData();
             int userId = userData.UserId;
 
-            List<ChannelsModel> _temp = serv.GetChannel(userData);
+            List<ChannelsModel> channels = serv.GetChannel(userData);
             // Unlike the other actions, this one does not check that id belongs to the user's
             // channels.
             vm.CurrentId = id;
-            vm.ChannelList = _temp.OrderBy(m => m.ChannelDesc).ToList();           
+            vm.ChannelList = channels.OrderBy(m => m.ChannelDesc).ToList();           
             ViewData["Message"] = "";
             vm.CommissionHistory = LoadCommission(userId);
             vm.UserData = userData;

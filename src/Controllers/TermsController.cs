@@ -1,7 +1,3 @@
-using Partner.GarreLia.Models;
-using Partner.GarreLia.Models.ViewModel;
-using System;
-using System.Web;
 using System.Web.Mvc;
 
 namespace Partner.GarreLia.Controllers
