@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -312,7 +311,7 @@ namespace Partner.GarreLia.Helpers
 
             StringBuilder sb = new StringBuilder();
             // A null or empty icon falls back to "default", giving the class "widget-default".
-            var iData = (portlet.Metric1Icon == "" || portlet.Metric1Icon == null) ? "default" : portlet.Metric1Icon;
+            var iconClass = (portlet.Metric1Icon == "" || portlet.Metric1Icon == null) ? "default" : portlet.Metric1Icon;
             
             // For this user, an Audience metric on the dashboard gets an empty widget with class
             // "widget-null" instead.
@@ -326,12 +325,12 @@ namespace Partner.GarreLia.Helpers
             // of the configured metric.
             else if (userId == 12349 && portlet.Metric1 == "Audience" && isAnalytics)
             {
-                sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iData);
+                sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iconClass);
                 sb.AppendFormat("<div class='widget-title'><div class='widget-int' id='overview_{0}'></div><div class='widget-title'>{1}</div><div class='widget-subtitle'>{2}</div></div></div>", "sale", "Sale", "Conversion Sale");
             }
             else
             {
-                sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iData);
+                sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iconClass);
                 sb.AppendFormat("<div class='widget-title'><div class='widget-int' id='overview_{0}'></div><div class='widget-title'>{1}</div><div class='widget-subtitle'>{2}</div></div></div>", portlet.Metric1.ToLower(), portlet.Metric1Name, portlet.Metric1Sub);
             }
             wrapper.InnerHtml = sb.ToString();
@@ -348,8 +347,8 @@ namespace Partner.GarreLia.Helpers
             wrapper.MergeAttribute("id", "overview_" + portlet.ConfigId.ToString());
 
             StringBuilder sb = new StringBuilder();
-            var iData = "default";
-            sb.AppendFormat("<div class='widget widget-{0} widget-carousel'><div class='owl-carousel' id='owl-example'><div><div class='widget-title'><div class='widget-int' id='overview_{1}'></div></div><div class='widget-title'>{2}</div><div class='widget-subtitle'>{3}</div></div>", iData, portlet.Metric1.ToLower(), portlet.Metric1Name, portlet.Metric1Sub);
+            var iconClass = "default";
+            sb.AppendFormat("<div class='widget widget-{0} widget-carousel'><div class='owl-carousel' id='owl-example'><div><div class='widget-title'><div class='widget-int' id='overview_{1}'></div></div><div class='widget-title'>{2}</div><div class='widget-subtitle'>{3}</div></div>", iconClass, portlet.Metric1.ToLower(), portlet.Metric1Name, portlet.Metric1Sub);
             
             // The second slide appears only when Metric2Name is non-empty. Metric2 itself must
             // then be non-null.
@@ -376,9 +375,9 @@ namespace Partner.GarreLia.Helpers
 
             StringBuilder sb = new StringBuilder();
 
-            var iData = (portlet.Metric1Icon == "" || portlet.Metric1Icon == null) ? "default" : portlet.Metric1Icon;
+            var iconClass = (portlet.Metric1Icon == "" || portlet.Metric1Icon == null) ? "default" : portlet.Metric1Icon;
 
-            sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iData);
+            sb.AppendFormat("<div class='widget widget-{0} widget-padding-sm' >", iconClass);
             sb.AppendFormat("<div class='chart-holder pieChart' id='dashboard-donut-1' style='height: 105px;'></div></div>");
             wrapper.InnerHtml = sb.ToString();
             return wrapper.ToString();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using System.Web;
 using System.Web.Mvc;
 using Partner.GarreLia.Models;
 namespace Partner.GarreLia.Helpers
@@ -143,10 +142,9 @@ namespace Partner.GarreLia.Helpers
                 // on the li does not touch its contents, so this order is not needed for
                 // correctness.
                 downUlLi.InnerHtml = downUlLiA.ToString();
-                string finalDown = downUlLiAudience.ToString();
                 // The nested list holds, in order, the Dashboard link, the Analytics link and
-                // finalDown, the Audience link.
-                downUl.InnerHtml = downUlLi.ToString() + downUlLiAnalytics.ToString() + finalDown;
+                // the Audience link.
+                downUl.InnerHtml = downUlLi.ToString() + downUlLiAnalytics.ToString() + downUlLiAudience.ToString();
 
                 // The toggle anchor must come before the nested ul.
                 upLi.InnerHtml = upLiA.ToString() + downUl.ToString();
@@ -199,15 +197,15 @@ namespace Partner.GarreLia.Helpers
                             break;
                     }
                 }
-                StringBuilder totaltemp = new StringBuilder();
+                StringBuilder topRowPanel = new StringBuilder();
                 // The panel heading and the "Yesterday" label are fixed text, and they are
                 // repeated for every key-figure row.
-                totaltemp.AppendFormat("<div class='row'><div class='col-md-12'><div class='panel panel-default'><div class='panel-heading'><div class='panel-title-box'><h3>Key Performance Indicators</h3><span>Yesterday</span></div></div>");
+                topRowPanel.AppendFormat("<div class='row'><div class='col-md-12'><div class='panel panel-default'><div class='panel-heading'><div class='panel-title-box'><h3>Key Performance Indicators</h3><span>Yesterday</span></div></div>");
                 topRow.InnerHtml = topRowPortlets.ToString();
                 // This closes the panel-body div and the three divs opened above. Only the portlet
                 // markup goes inside it; the topRow builder set just before is not written out.
-                totaltemp.AppendFormat("<div class='panel-body padding-0'>{0}</div></div></div></div>", topRowPortlets.ToString());
-                portlet.Append(totaltemp.ToString());
+                topRowPanel.AppendFormat("<div class='panel-body padding-0'>{0}</div></div></div></div>", topRowPortlets.ToString());
+                portlet.Append(topRowPanel.ToString());
             }
 
 

@@ -23,9 +23,9 @@ namespace Partner.GarreLia.Helpers
                 tag.MergeAttribute("class", "table table-bordered");
                 tag.MergeAttribute("id", "reportTable");
             }
-            var thead = ReportType!= "Commission" ? CreateTableHeaders(col, ReportType) : CreateTableHeadersCommisison(report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList(), ReportType);
+            var thead = ReportType!= "Commission" ? CreateTableHeaders(col, ReportType) : CreateTableHeadersCommission(report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList(), ReportType);
             var footer = ReportType != "Commission" ? CreateTableFooter(col, report.Where(x => x.Name == "Total").ToList(), ReportType, groupingCount, userId) : "";
-            var tbody = ReportType != "Commission"? CreateTableEntry(col, report.Where(x => x.Name != "Total").ToList(), ReportType, groupingCount): CreateTableEntryCommisison(report, ReportType, groupingCount);
+            var tbody = ReportType != "Commission"? CreateTableEntry(col, report.Where(x => x.Name != "Total").ToList(), ReportType, groupingCount): CreateTableEntryCommission(report, ReportType, groupingCount);
             
             tag.InnerHtml = thead + footer + tbody;
 
@@ -52,9 +52,9 @@ namespace Partner.GarreLia.Helpers
             {
                 TagBuilder tagRow = new TagBuilder("tr");
                 StringBuilder cols = new StringBuilder();
-                foreach (var headers in col.Where(m => m.hidden != true).OrderBy(m => m.Order))
+                foreach (var column in col.Where(m => m.hidden != true).OrderBy(m => m.Order))
                 {
-                    switch (headers.index)
+                    switch (column.index)
                     {
                         case "Name":
                             cols.AppendFormat("<td style='text-align:center;'>{0}</td>", item.Name);
@@ -208,7 +208,7 @@ namespace Partner.GarreLia.Helpers
             return thead.ToString();
         }
 
-        private static string CreateTableHeadersCommisison( List<string> headers, string ReportType)
+        private static string CreateTableHeadersCommission( List<string> headers, string ReportType)
         {
             TagBuilder thead = new TagBuilder("thead");
             TagBuilder tagRow = new TagBuilder("tr");
@@ -242,7 +242,7 @@ namespace Partner.GarreLia.Helpers
             TagBuilder tbody = new TagBuilder("tbody");
             StringBuilder sb = new StringBuilder();
             string currentParent = string.Empty;
-            string ident = string.Empty;
+            string nodeClass = string.Empty;
             string cssClass = string.Empty;
             
 
@@ -254,9 +254,9 @@ namespace Partner.GarreLia.Helpers
                 StringBuilder cols = new StringBuilder();
 
             
-                ident = string.Format("treegrid-{0}", item.MainId);
+                nodeClass = string.Format("treegrid-{0}", item.MainId);
                 currentParent = item.ParentId != 0 ? string.Format("treegrid-parent-{0}", item.ParentId) : "";
-                cssClass = currentParent == "" ? ident : string.Format("{0} {1}", ident, currentParent);
+                cssClass = currentParent == "" ? nodeClass : string.Format("{0} {1}", nodeClass, currentParent);
 
 
                 string FontStyle = item.Name == "Total" ? "font-weight: bold; color: #656d78;" 
@@ -265,13 +265,13 @@ namespace Partner.GarreLia.Helpers
                     : item.Name == "Date" ? "color: #656d78;"
                     : item.Name == "Region" ? "color: #656d78;"
                     :"";
-                string redirector = count > 1 ? "<div class='treegrid-expander treegrid-expander-collapsed' style='width: 20px; float: left;'></div>" : "";
+                string expander = count > 1 ? "<div class='treegrid-expander treegrid-expander-collapsed' style='width: 20px; float: left;'></div>" : "";
 
 
-                foreach (var headers in col.Where(m => m.hidden != true).OrderBy(m => m.Order))
+                foreach (var column in col.Where(m => m.hidden != true).OrderBy(m => m.Order))
                 {
                     tagRow.MergeAttribute("class", cssClass);
-                    switch (headers.index)
+                    switch (column.index)
                     {
                         case "Name":
                             if (item.Name == "Campaign" || item.Name == "Region" || item.Name == "Domain" || item.Name == "Date" || item.Name == "Total")
@@ -279,7 +279,7 @@ namespace Partner.GarreLia.Helpers
                                 cols.AppendFormat("<td class='subheader' style='padding:8px;text-align:center;font-size:12px;{0}{1}'><span>{2}</span></td>", FontStyle, colorRow, item.Name);
                             }
                             else {
-                                cols.AppendFormat("<td class='subHeaderCont' style='padding:8px;text-align:left;font-size:12px;{0}{1}'>{2}<span>{3}</span></td>", FontStyle, colorRow, redirector, item.Name);
+                                cols.AppendFormat("<td class='subHeaderCont' style='padding:8px;text-align:left;font-size:12px;{0}{1}'>{2}<span>{3}</span></td>", FontStyle, colorRow, expander, item.Name);
                             }
                             break;
                         case "Impression":
@@ -561,17 +561,17 @@ namespace Partner.GarreLia.Helpers
 
             return tbody.ToString();
         }
-        private static string CreateTableEntryCommisison(List<FinalReportModel> report, string ReportType, int count)
+        private static string CreateTableEntryCommission(List<FinalReportModel> report, string ReportType, int count)
         {
             TagBuilder tbody = new TagBuilder("tbody");
             StringBuilder sb = new StringBuilder();
             string currentParent = string.Empty;
-            string ident = string.Empty;
+            string nodeClass = string.Empty;
             string cssClass = string.Empty;
             List<string> Dates = report.OrderBy(x => x.DateSorting).Select(x => x.Date).Distinct().ToList();
             List<string> Regions = report.OrderBy(x => x.RegionName).Select(x => x.RegionName).Distinct().ToList();
             string commission = "0.00";
-            string check = "";
+            string found = "";
 
 
             foreach (var item in Regions)
@@ -581,14 +581,14 @@ namespace Partner.GarreLia.Helpers
                 StringBuilder cols = new StringBuilder();
                 bool start = false;
 
-                foreach (var headers in Dates)
+                foreach (var date in Dates)
                 {
                     if(start == false) {
                         cols.AppendFormat("<td class='subheader' style='padding:8px;text-align:left;font-size:12px;vertical-align:middle;'><span>{0}</span></td>", item);
                         start = true;
                     }
-                   check = report.Where(m => m.Date == headers && m.RegionName == item).Select(m => m.Commission).FirstOrDefault();
-                    commission = check == null ? "0.00" : check;
+                   found = report.Where(m => m.Date == date && m.RegionName == item).Select(m => m.Commission).FirstOrDefault();
+                    commission = found == null ? "0.00" : found;
                     cols.AppendFormat("<td class='subheader' style='padding:8px;text-align:right;font-size:12px;vertical-align:middle;'><span>{0}</span></td>", commission);
 
                 }
