@@ -5,10 +5,8 @@ using System.Net.Http;
 using System.Collections.Generic;
 using System.Configuration;
 using System.Data;
-using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Web;
 
 namespace Partner.GarreLia.Service
 {
@@ -38,9 +36,6 @@ namespace Partner.GarreLia.Service
         public List<DropDownModel> GetList(string grouping, int userId, DateTime startDate, DateTime endDate, string Cid)
         {
             List<DropDownModel> dropdownList = new List<DropDownModel>();
-            // clientId is only "1" when Cid is exactly "1" and is not used below, so the result
-            // depends on grouping alone.
-            int clientId = Cid == "1" ? 1 : 0;
             // An unknown grouping returns an empty list, not an error.
             switch (grouping)
             {
@@ -119,8 +114,7 @@ namespace Partner.GarreLia.Service
         private List<DropDownModel> LoadRegionListAPI(int userId, DateTime startDate, DateTime endDate)
         {
             List<DropDownModel> dropdownList = new List<DropDownModel>();
-            string strURL = string.Empty;
-            strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            string strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["MasterApi"] + "/api/master/ListRegionMaster?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(strURL);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
@@ -175,7 +169,7 @@ namespace Partner.GarreLia.Service
             // The list starts one day before startDate, so a range of 1 to 3 March yields four
             // entries, 28/29 Feb through 3 Mar. The do-while always adds at least one entry, even
             // when endDate is earlier than startDate.
-            DateTime tmpdt = startDate.AddDays(-1);
+            DateTime day = startDate.AddDays(-1);
             List<DropDownModel> dateList = new List<DropDownModel>();
             do
             {
@@ -183,9 +177,9 @@ namespace Partner.GarreLia.Service
                 // The key is sortable ISO form and the value is for display. "Ddd" is not a
                 // day-name pattern, because only lowercase "ddd" gives the weekday name, so the
                 // label shows the day number followed by literal text.
-                dateList.Add(new DropDownModel() { Key = tmpdt.ToString("yyyy-MM-dd"), Value = tmpdt.ToString("dd.MM.yyyy Ddd", provider) });
-                tmpdt = tmpdt.AddDays(1);
-            } while (tmpdt <= endDate);
+                dateList.Add(new DropDownModel() { Key = day.ToString("yyyy-MM-dd"), Value = day.ToString("dd.MM.yyyy Ddd", provider) });
+                day = day.AddDays(1);
+            } while (day <= endDate);
             return dateList;
         }
 
@@ -195,14 +189,14 @@ namespace Partner.GarreLia.Service
         /// </summary>
         public List<DropDownModel> GetDateDropdownTest(DateTime startDate, DateTime endDate)
         {
-            DateTime tmpdt = startDate;
+            DateTime day = startDate;
             List<DropDownModel> dateList = new List<DropDownModel>();
             do
             {
                 System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
-                dateList.Add(new DropDownModel() { Key = tmpdt.ToString("yyyy-MM-dd"), Value = tmpdt.ToString("yyyy,MM,dd", provider) });
-                tmpdt = tmpdt.AddDays(1);
-            } while (tmpdt <= endDate);
+                dateList.Add(new DropDownModel() { Key = day.ToString("yyyy-MM-dd"), Value = day.ToString("yyyy,MM,dd", provider) });
+                day = day.AddDays(1);
+            } while (day <= endDate);
             return dateList;
         }
 
@@ -220,17 +214,17 @@ namespace Partner.GarreLia.Service
 
         public List<DropDownModel> GetFrequencyCap()
         {
-            List<DropDownModel> frequencyCaprList = new List<DropDownModel>();
+            List<DropDownModel> frequencyCapList = new List<DropDownModel>();
             int lowerRange = 1;
             int maxCap = 30;
             // This yields the keys "1" to "30" inclusive, where key and value are the same text.
             do
             {
-                frequencyCaprList.Add(new DropDownModel() { Key = lowerRange.ToString(), Value = lowerRange.ToString() });
+                frequencyCapList.Add(new DropDownModel() { Key = lowerRange.ToString(), Value = lowerRange.ToString() });
                 lowerRange++;
             } while (lowerRange <= maxCap);
 
-            return frequencyCaprList;
+            return frequencyCapList;
         }
         public List<double> GenerateTestData(double start, double x)
         {

@@ -1,13 +1,8 @@
 using Partner.GarreLia.Models;
-using Partner.GarreLia.Repository;
 using System;
 using System.Net.Http;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
-using System.Globalization;
 using System.Linq;
-using System.Web;
 
 namespace Partner.GarreLia.Service
 {
@@ -27,7 +22,6 @@ namespace Partner.GarreLia.Service
             System.Net.Http.HttpResponseMessage response = client.GetAsync(string.Empty).Result;
             if (response.IsSuccessStatusCode)
             {
-                System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
                 var reportData = response.Content.ReadAsAsync<IEnumerable<AudienceReportAPI>>().Result.ToList();
 
                 audienceReport = reportData.Select(x => new AudienceReport()
@@ -45,15 +39,13 @@ namespace Partner.GarreLia.Service
         public List<AudienceReportAPI> LoadAudienceReportRaw(int userId, DateTime startDate, DateTime endDate, string programName)
         {
             List <AudienceReportAPI> audienceReport = new List<AudienceReportAPI>();
-            string strURL = string.Empty;
-            strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["AudienceApi"] + @"/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
+            string strURL = string.Format(System.Configuration.ConfigurationManager.AppSettings["AudienceApi"] + @"/AudienceService/GetDailyReport?programName={0}&Date={1}&ToDate={2}", programName, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
             var client = new System.Net.Http.HttpClient();
             client.BaseAddress = new Uri(strURL);
             client.DefaultRequestHeaders.Accept.Add(new System.Net.Http.Headers.MediaTypeWithQualityHeaderValue("application/xml"));
             System.Net.Http.HttpResponseMessage response = client.GetAsync(string.Empty).Result;
             if (response.IsSuccessStatusCode)
             {
-                System.Globalization.CultureInfo provider = new System.Globalization.CultureInfo("en-US");
                 // These are the raw service rows with no reformatting; a failure reaches the
                 // caller.
                 audienceReport = response.Content.ReadAsAsync<IEnumerable<AudienceReportAPI>>().Result.ToList();

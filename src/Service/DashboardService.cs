@@ -1,8 +1,6 @@
 using Partner.GarreLia.Models;
 using System.Collections.Generic;
-using System.Data.Entity;
 using System.Linq;
-using System.Web;
 using Partner.GarreLia.Repository;
 using Partner.GarreLia.Entity;
 

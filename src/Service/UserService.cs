@@ -1,6 +1,5 @@
 using System;
 using System.Web;
-using System.Web.Mvc;
 using System.Web.Security;
 using System.Web.Script.Serialization;
 using Partner.GarreLia.Models;

@@ -1,13 +1,7 @@
-using Partner.GarreLia.Entity;
 using Partner.GarreLia.Models;
 using System;
 using System.Collections.Generic;
-using System.Data;
-using System.Data.SqlClient;
 using System.Linq;
-using System.Net.Http;
-using System.Web;
-using System.Web.Http;
 
 namespace Partner.GarreLia.Service
 {

@@ -1,6 +1,5 @@
 using Partner.GarreLia.Models;
 
-using Partner.GarreLia.Repository;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,10 +1,6 @@
-using Dapper;
-using Excel;
 using Partner.GarreLia.Models;
 using System;
 using System.Collections.Generic;
-using System.Data.Entity.Core.Objects;
-using System.Data.SqlClient;
 using System.Linq;
 
 namespace Partner.GarreLia.Service

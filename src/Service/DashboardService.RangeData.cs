@@ -2,12 +2,7 @@ using System;
 using System.Linq;
 using System.Collections.Generic;
 using Partner.GarreLia.Models;
-using System.Data;
-using Partner.GarreLia.Entity;
-using System.Data.Entity.SqlServer;
 
-using System.Net.Http;
-using System.Net.Http.Headers;
 
 namespace Partner.GarreLia.Service
 {

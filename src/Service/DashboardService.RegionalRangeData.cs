@@ -1,5 +1,3 @@
-using Excel;
-using Partner.GarreLia.Entity;
 using Partner.GarreLia.Models;
 using System;
 using System.Collections.Generic;
