@@ -1,5 +1,3 @@
-using System.Web;
-
 namespace Partner.GarreLia.Models
 {
     /// <summary>

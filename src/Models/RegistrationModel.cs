@@ -1,7 +1,4 @@
 using System.ComponentModel.DataAnnotations;
-using System.Data.Entity.Migrations;
-using System.Web;
-using System.Web.Security;
 
 
 

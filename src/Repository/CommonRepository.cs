@@ -606,7 +606,6 @@ namespace Partner.GarreLia.Repository
         public bool UpdatePopStatus(int userId, int status)
         {
             bool result = false;
-            List<TrackingHistoryProspective> lstMetric = new List<TrackingHistoryProspective>();
             DataManager manager = new DataManager(_connectionString);
             manager.StoredProcedureName = "[Client_UpdatePopUpStatus]";
             manager.AddInParameter("@UserId", userId);
