@@ -1,6 +1,5 @@
 namespace Partner.GarreLia.Entity
 {
-    using System;
 
     /// <summary>
     /// A publisher request row shape. Status, CreatedDate and IsPublisherCreated are never null.

@@ -1,6 +1,5 @@
 namespace Partner.GarreLia.Entity
 {
-    using System;
     using System.Collections.Generic;
     
     public partial class CurrencyMaster

@@ -1,6 +1,4 @@
 using System;
-using System.ComponentModel.DataAnnotations;
-using System.Web;
 
 namespace Partner.GarreLia.Entity
 {

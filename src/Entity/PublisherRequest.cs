@@ -1,6 +1,5 @@
 namespace Partner.GarreLia.Entity
 {
-    using System;
     
     public partial class PublisherRequest
     {

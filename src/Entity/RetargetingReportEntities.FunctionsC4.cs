@@ -4,7 +4,6 @@ namespace Partner.GarreLia.Entity
     using System.Data.Entity;
     using System.Data.Entity.Infrastructure;
     using System.Data.Entity.Core.Objects;
-    using System.Data.Entity.Core.Objects.DataClasses;
     
     public partial class RetargetingReportEntities : DbContext
     {
