@@ -10,7 +10,6 @@ using System.Web.Mvc;
 
 namespace Partner.GarreLia.Controllers
 {
-    [Authorize]
     public partial class AnalyticsNewController : Controller
     {
         UserService user = new UserService();
