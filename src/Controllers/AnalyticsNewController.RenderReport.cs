@@ -16,7 +16,6 @@ namespace Partner.GarreLia.Controllers
         public MvcHtmlString DownloadReport(string cId = "", string rId = "", string Grp = "", string tdate = "", string dom = "", string camp = "", string reg = "")
         {
             ReportModel reportModel = new ReportModel();
-            AnalyticsService analyticService = new AnalyticsService();
             var userId = user.GetUserData().UserId;
             reportModel.Report = rId;
             var channelId = cId == "" ? 0 : int.Parse(cId);
