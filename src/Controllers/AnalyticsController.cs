@@ -84,7 +84,7 @@ namespace Partner.GarreLia.Controllers
             AnalyticsService _service = new AnalyticsService();
             AnalyticsModel _model = new AnalyticsModel();
             // This value is always replaced by the assignment below.
-            _model.HasGrouping = rCd == "Sales" ? false : true;
+            _model.HasGrouping = rCd != "Sales";
             int userId = user.GetUserData().UserId;
             List<DropDownModel> _campList = GetList("ProgramCode", userId, DateTime.UtcNow, DateTime.UtcNow, cId.ToString());
             List<DropDownModel> _regList = GetList("RegionCode", userId, DateTime.UtcNow, DateTime.UtcNow, cId.ToString());
@@ -160,7 +160,6 @@ namespace Partner.GarreLia.Controllers
         public ActionResult ReloadData(string cId = "", string rId = "", string Grp = "", string fdate = "", string tdate = "", string dom = "", string camp = "", string reg = "")
         {
             ReloadModel _model = new ReloadModel();
-            AnalyticsService _service = new AnalyticsService();
             int userId = user.GetUserData().UserId;
             // A non-numeric cId makes int.Parse throw.
             int channelId = cId == "" ? 0 : int.Parse(cId);
@@ -203,7 +202,6 @@ namespace Partner.GarreLia.Controllers
         public ActionResult GetData(string cId = "", string rId = "", string Grp = "", string fdate = "", string tdate = "", string dom = "", string camp = "", string reg = "")
         {
             ReportModel _model = new ReportModel();
-            AnalyticsService _service = new AnalyticsService();
             int userId = user.GetUserData().UserId;
             int channelId = cId == "" ? 0 : int.Parse(cId);
             string[] _grp = Grp.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);

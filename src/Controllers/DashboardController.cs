@@ -43,7 +43,7 @@ namespace Partner.GarreLia.Controllers
             vw.CurrentId = id == 0 ? vw.ChannelList.Select(m => m.ChannelId).FirstOrDefault() : vw.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault() == 0 ? vw.ChannelList.Where(m => m.IsActive).Select(m => m.ChannelId).FirstOrDefault() : vw.ChannelList.Where(m => m.ChannelId == id).Select(m => m.ChannelId).FirstOrDefault(); 
 
             vw.PortletList = GetClientConfiguration(vw.CurrentId);
-            vw.HasMap = vw.PortletList.Where(m => m.PortletId == 9).Count() > 0 ? true : false;
+            vw.HasMap = vw.PortletList.Where(m => m.PortletId == 9).Count() > 0;
 
             vw.PeriodList = DateDropdown();
 
@@ -225,12 +225,8 @@ namespace Partner.GarreLia.Controllers
             int configId = int.Parse(pId.Split('_')[1]);
             DateTime currDate = eDate == "" ? DateTime.Now : DateTime.Parse(eDate, new CultureInfo("en-US", false));
 
-            PortletModel config = GetClientConfiguration(cId).Where(m => m.ConfigId == configId).FirstOrDefault();
-
             List<PortletModel> configs = GetClientConfiguration(cId);
-            List<MetricModel> allData = GetClientRangeData(cId, uid, currDate.AddDays(-31), currDate, 1, reg, camp);
-            
-            allData = GetClientRangeData(cId, uid, currDate.AddDays(-31), currDate, 1, reg, camp,false).OrderByDescending(m => m.ReportDate).ToList();
+            List<MetricModel> allData = GetClientRangeData(cId, uid, currDate.AddDays(-31), currDate, 1, reg, camp,false).OrderByDescending(m => m.ReportDate).ToList();
 
             DashboardPortlet model = new DashboardPortlet();
 
@@ -318,7 +314,6 @@ namespace Partner.GarreLia.Controllers
         {
             string key = string.Format("MetricModel_{0}{1}{2}{3}{4}{5}", channelId.ToString(), userId.ToString(), startDate.ToString("MMddyyyy"), endDate.ToString("MMddyyyy"), regionCode, campaignCode);
             MetricModel data = new MetricModel();
-            var dbService = new DashboardService();
             if (HttpContext.Cache.Get(key) == null)
             {
                 string regionParam = regionCode != "" ? "&regionCode=" + Uri.EscapeDataString(regionCode) : "";
@@ -342,7 +337,6 @@ namespace Partner.GarreLia.Controllers
         {
             string key = string.Format("MetricRange_{0}{1}{2}{3}{4}{5}{6}", cId.ToString(), userId.ToString(), sDate.ToString("MMddyyyy"), eDate.ToString("MMddyyyy"), grp, regionCode, campaignCode);
             List<MetricModel> data = new List<MetricModel>();
-            var dbService = new DashboardService();
             if (HttpContext.Cache.Get(key) == null)
             {
                 string regionParam = regionCode != "" ? "&regionCode=" + Uri.EscapeDataString(regionCode) : "";

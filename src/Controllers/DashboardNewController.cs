@@ -127,7 +127,7 @@ namespace Partner.GarreLia.Controllers
             }
             viewData.CampaignList = map;
             // The map panel is shown only when the widget layout contains portlet 9.
-            viewData.HasMap = viewData.PortletList.Where(m => m.PortletId == 9).Count() > 0 ? true : false;
+            viewData.HasMap = viewData.PortletList.Where(m => m.PortletId == 9).Count() > 0;
             viewData.UserId = userId;
             return View(viewData);
         }
@@ -183,7 +183,6 @@ namespace Partner.GarreLia.Controllers
             string cKey = string.Format("MetricModel_{0}{1}{2}{3}{4}{5}", channelId.ToString(), userId.ToString(), startDate.ToString("MMddyyyy"), endDate.ToString("MMddyyyy"), regionCode, campaignCode);
 
             MetricModel metricData = new MetricModel();
-            DashboardService dashboardService = new DashboardService();
 
             if (HttpContext.Cache.Get(cKey) == null)
             {
