@@ -87,9 +87,6 @@ namespace Partner.GarreLia.Controllers
         {
             int frtGrp = grouping.Count() > 0 ? grouping[0] : 1, secGrp = grouping.Count() > 1 ? grouping[1] : 0, trdGrp = grouping.Count() > 2 ? grouping[2] : 0;
             var ls = new List<FinalReportModel>();
-            var lsPerDay = new List<FinalReportModel>();
-            var lsPerCampaignName = new List<FinalReportModel>();
-            var lsPerRegionName = new List<FinalReportModel>();
             // Dates are appended only when the caller's filters carry no fromDate, so a filter
             // string that already has one keeps its own range.
             var f = filters.Contains("fromDate") ? filters : filters + string.Format("&fromDate={0}&toDate={1}", startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy"));
@@ -254,7 +251,6 @@ namespace Partner.GarreLia.Controllers
             var subRow = sRow == "" ? 1 : int.Parse(sRow);
             var group = Grp.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
             string firstGroup = group.Count() > 0 ? group[0] : "Date";
-            string secondGroup = group.Count() > 1 ? group[1] : "";
             string thirdGroup = group.Count() > 2 ? group[2] : "";
             // Child level 1 is grouped by the second entry of Grp and level 2 by the third, so Grp
             // must hold at least two or three entries for those levels. Any other sRow falls back
