@@ -170,9 +170,6 @@ namespace Partner.GarreLia.Controllers
             string frtGrp = _grp.Count() > 0 ? GetFilter(_grp[0]) : "ReportDate";
             string scdGrp = _grp.Count() > 1 ? GetFilter(_grp[1]) : "";
             string thdGrp = _grp.Count() > 2 ? GetFilter(_grp[2]) : "";
-
-
-            string[] formattedTime = fdate.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
             // Dates are read as US format, so "03/04/2024" is 4 March. An empty value means the
             // server's local time now.
             DateTime startTime = fdate != "" ? DateTime.Parse(fdate, new CultureInfo("en-US", false)) : DateTime.Now;
@@ -209,9 +206,6 @@ namespace Partner.GarreLia.Controllers
             string frtGrp = _grp.Count() > 0 ? GetFilter(_grp[0]) : "ReportDate";
             string scdGrp = _grp.Count() > 1 ? GetFilter(_grp[1]) : "";
             string thdGrp = _grp.Count() > 2 ? GetFilter(_grp[2]) : "";
-
-
-            string[] formattedTime = fdate.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
             DateTime startTime = fdate != "" ? DateTime.Parse(fdate, new CultureInfo("en-US", false)) : DateTime.Now;
             DateTime endTime = tdate != "" ? DateTime.Parse(tdate, new CultureInfo("en-US", false)) : DateTime.Now;
             int selectedRow = _grp.Count();

@@ -893,14 +893,14 @@ namespace Partner.GarreLia.Controllers
                 //get sales reference for revenue
                 decimal commission = 0;
 
-                HttpClient httpServerSales = new HttpClient();
-                httpServerSales.BaseAddress = new Uri(string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetSalesData?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy")));
-                httpServerSales.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
+                HttpClient salesClient = new HttpClient();
+                salesClient.BaseAddress = new Uri(string.Format(System.Configuration.ConfigurationManager.AppSettings["ReportApi"] + "/api/clientapi/GetSalesData?userid={0}&fromDate={1}&toDate={2}", userId, startDate.ToString("MM/dd/yyyy"), endDate.ToString("MM/dd/yyyy")));
+                salesClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/xml"));
 
-                HttpResponseMessage salResp = httpServerSales.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
-                if (salResp.IsSuccessStatusCode)
+                HttpResponseMessage salesResponse = salesClient.GetAsync(string.Empty).Result;  // Blocking call! Program will wait here until a response is received or a timeout occurs.
+                if (salesResponse.IsSuccessStatusCode)
                 {
-                    var salesRef = salResp.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
+                    var salesRef = salesResponse.Content.ReadAsAsync<IEnumerable<ReportAPIModel>>().Result.ToList();
                     commission = salesRef.Sum(x => x.OrderValue).Value;
                 }
                 model = new MetricModel
